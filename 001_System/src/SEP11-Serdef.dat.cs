@@ -1,0 +1,358 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Xml.Xsl;
+using System.Xml.XPath;
+using System.Xml.Xsl.Runtime;
+using System.Xml.Schema;
+
+public static partial class SEP11_Serdef_dat {
+
+    /// <summary>
+    /// Writes one LI per child element of the given node: the qualified name in italics, then its
+    /// value or joined list items. A UL of that element's attributes follows from et. Elements with
+    /// no children write nothing. The parameter lists are passed on to et in a different order, so
+    /// arguments must stay matched by name, not position.
+    /// </summary>
+    private static void es(XmlQueryRuntime ass, XPathNavigator by, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+        NodeKindContentIterator iter = new NodeKindContentIterator();
+        ElementContentIterator iter_i_k_m = new ElementContentIterator();
+        ElementContentIterator iter_i_k_n = new ElementContentIterator();
+        ElementContentIterator iter_i_k_o = new ElementContentIterator();
+        ElementContentIterator iter_i_k_p = new ElementContentIterator();
+        XmlQueryOutput output = ass.Output;
+        iter.Create(by, XPathNodeType.Element);
+        while (iter.MoveNext()) {
+            output.WriteStartElementLocalName("LI");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("I");
+            output.StartElementContentUnchecked();
+            // Names are shown as "prefix:local", or just "local" when there is no prefix. All name
+            // comparisons below use this same form, so a prefixed attribute never matches the
+            // plain names.
+            output.WriteStringUnchecked(iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName);
+            output.WriteStringUnchecked(": ");
+            output.WriteEndElementUnchecked("I");
+            // Only these six element names are rendered as lists. Any other element, including one
+            // with child items, is printed as its full string value, which runs all its descendant
+            // text together.
+            if ((iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("ExtensionsList") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("SelectedExtensionsList") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("Folders") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("Recipients") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("FileListingDetails") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("Items")) {
+
+                // The list is built in three passes: direct children of one name, then direct
+                // children of a second name, then the grandchildren under a third. Items therefore
+                // appear grouped by kind, not in document order. Each item is followed by ", ", so
+                // the last one keeps a trailing separator. An empty list prints nothing after the
+                // label.
+                iter_i_k_m.Create(iter.Current, ass.GetAtomizedName(3), ass.GetAtomizedName(1));
+                while (iter_i_k_m.MoveNext()) {
+                    output.WriteStringUnchecked(iter_i_k_m.Current.Value);
+                    output.WriteStringUnchecked(", ");
+                }
+                iter_i_k_n.Create(iter.Current, ass.GetAtomizedName(259), ass.GetAtomizedName(1));
+                while (iter_i_k_n.MoveNext()) {
+                    output.WriteStringUnchecked(iter_i_k_n.Current.Value);
+                    output.WriteStringUnchecked(", ");
+                }
+                // Only children of the first name are read inside these wrapper elements. Other
+                // content under a wrapper is ignored.
+                iter_i_k_o.Create(iter.Current, ass.GetAtomizedName(274), ass.GetAtomizedName(1));
+                while (iter_i_k_o.MoveNext()) {
+                    iter_i_k_p.Create(iter_i_k_o.Current, ass.GetAtomizedName(3), ass.GetAtomizedName(1));
+                    while (iter_i_k_p.MoveNext()) {
+                        output.WriteStringUnchecked(iter_i_k_p.Current.Value);
+                        output.WriteStringUnchecked(", ");
+                    }
+                }
+            } else {
+                output.WriteStringUnchecked(iter.Current.Value);
+            }
+            // The LI is closed before et runs, so the attribute UL becomes a sibling of the LI
+            // rather than nested inside it.
+            output.WriteEndElement();
+            et(ass, iter.Current, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt);
+        }
+    }
+
+    /// <summary>
+    /// Writes a UL for the attributes of one element. It always opens and closes the UL, even when
+    /// every attribute is skipped or there are none.
+    /// </summary>
+    private static void et(XmlQueryRuntime ass, XPathNavigator by, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt) {
+        AttributeIterator iter = new AttributeIterator();
+        XPathNavigator vLocation_i_k_n = null;
+        XPathNavigator vLocation_i_k_n_i = null;
+        XmlQueryOutput output = ass.Output;
+        output.WriteStartElementLocalName("UL");
+        iter.Create(by);
+        while (iter.MoveNext()) {
+            // The "locked" note is written before the skip checks below. It is the only output for
+            // this attribute, because the later check drops it before an LI is made.
+            if ((iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("locked")) {
+                output.WriteStartElementLocalName("I");
+                output.WriteStartAttributeUnchecked("class");
+                output.WriteStringUnchecked("small applymode");
+                output.WriteEndAttributeUnchecked();
+                output.StartElementContentUnchecked();
+                output.WriteStringUnchecked(" (ApplyMode: ");
+                // An attribute's parent is its owning element, so ApplyMode is read from the same
+                // element that carries "locked". If that attribute is missing, the note shows
+                // "ApplyMode: " with nothing after it. SyncToNavigator reuses the navigator across
+                // iterations instead of cloning each time.
+                vLocation_i_k_n = SyncToNavigator(vLocation_i_k_n, iter.Current);
+                if (vLocation_i_k_n.MoveToParent()) {
+                    vLocation_i_k_n_i = SyncToNavigator(vLocation_i_k_n_i, vLocation_i_k_n);
+                    if (vLocation_i_k_n_i.MoveToAttribute(ass.GetAtomizedName(160), ass.GetAtomizedName(1))) {
+                        output.WriteStringUnchecked(vLocation_i_k_n_i.Value);
+                    } else {
+                        output.WriteStringUnchecked("");
+                    }
+                } else {
+                    output.WriteStringUnchecked("");
+                }
+                output.WriteStringUnchecked(", Lock: ");
+                output.WriteStringUnchecked(iter.Current.Value);
+                output.WriteStringUnchecked(")");
+                output.WriteEndElement();
+            }
+            // The skip checks are case-sensitive. "locked" does not start with "Lock", so it needs
+            // its own check further down, or it would also get a plain LI.
+            if ((iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("Name")) {
+                continue;
+            }
+            if (XsltFunctions.StartsWith(iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName, "Lock")) {
+                continue;
+            }
+            if (XsltFunctions.StartsWith(iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName, "ApplyMode")) {
+                continue;
+            }
+            // This check drops "locked" after its note has been written above. Removing it would
+            // list the attribute twice.
+            if ((iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("locked")) {
+                continue;
+            }
+            output.WriteStartElementLocalName("LI");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("I");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked(iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName);
+            output.WriteEndElementUnchecked("I");
+            output.WriteStringUnchecked(": ");
+            output.WriteStringUnchecked(iter.Current.Value);
+            // The raw value is printed unchanged. This only adds a unit hint, with no conversion
+            // to a date.
+            if ((iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("Created")) {
+                output.WriteStartElementUnchecked("I");
+                output.StartElementContentUnchecked();
+                output.WriteStringUnchecked(" (epoch; seconds since 1970)");
+                output.WriteEndElementUnchecked("I");
+            }
+            // Whatever w writes for this attribute is wrapped in parentheses inside an italic
+            // element after the raw value.
+            if ((iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("MinOfDay")) {
+                output.WriteStartElementLocalName("I");
+                output.StartElementContentUnchecked();
+                output.WriteStringUnchecked(" (");
+                w(ass, iter.Current);
+                output.WriteStringUnchecked(")");
+                output.WriteEndElement();
+            }
+            // Whatever x writes is wrapped in the same way as the MinOfDay note.
+            if ((iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("DayOfWeek")) {
+                output.WriteStartElementLocalName("I");
+                output.StartElementContentUnchecked();
+                output.WriteStringUnchecked(" (");
+                x(ass, iter.Current);
+                output.WriteStringUnchecked(")");
+                output.WriteEndElement();
+            }
+            if ((iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("ScanTuning")) {
+                // The value is compared as a number, so "5.0" matches the same as "5". Values
+                // other than 0, 5 or 10, and non-numeric values (NaN), get no label.
+                if (XsltConvert.ToDouble(iter.Current.Value) == 0) {
+                    output.WriteStartElementUnchecked("I");
+                    output.StartElementContentUnchecked();
+                    output.WriteStringUnchecked(" (Best Scan Performance)");
+                    output.WriteEndElementUnchecked("I");
+                }
+                if (XsltConvert.ToDouble(iter.Current.Value) == 5) {
+                    output.WriteStartElementUnchecked("I");
+                    output.StartElementContentUnchecked();
+                    output.WriteStringUnchecked(" (Balanced Performance)");
+                    output.WriteEndElementUnchecked("I");
+                }
+                if (XsltConvert.ToDouble(iter.Current.Value) == 10) {
+                    output.WriteStartElementUnchecked("I");
+                    output.StartElementContentUnchecked();
+                    output.WriteStringUnchecked(" (Best Application Performance)");
+                    output.WriteEndElementUnchecked("I");
+                }
+            }
+            // u runs for every listed attribute after the built-in notes, with its qualified name
+            // passed as a string.
+            u(ass, iter.Current, iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName);
+            output.WriteEndElement();
+        }
+        output.WriteEndElement();
+    }
+
+
+    /// <summary>
+    /// This is the same listing as es, but the attribute UL is written inline instead of through
+    /// et. It gives the "locked" note, skip rules and u call, but none of the Created, MinOfDay,
+    /// DayOfWeek or ScanTuning notes. Changes to the shared rules must be made in both places.
+    /// </summary>
+    private static void eu(XmlQueryRuntime ass, XPathNavigator by, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+        NodeKindContentIterator iter = new NodeKindContentIterator();
+        ElementContentIterator iter_i_k_m = new ElementContentIterator();
+        ElementContentIterator iter_i_k_n = new ElementContentIterator();
+        ElementContentIterator iter_i_k_o = new ElementContentIterator();
+        ElementContentIterator iter_i_k_p = new ElementContentIterator();
+        AttributeIterator iter_i_k_q = new AttributeIterator();
+        XPathNavigator vLocation_i_k_r = null;
+        XPathNavigator vLocation_i_k_r_i = null;
+        XmlQueryOutput output = ass.Output;
+        iter.Create(by, XPathNodeType.Element);
+        while (iter.MoveNext()) {
+            output.WriteStartElementLocalName("LI");
+            output.StartElementContentUnchecked();
+            output.WriteStartElementUnchecked("I");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked(iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName);
+            output.WriteStringUnchecked(": ");
+            output.WriteEndElementUnchecked("I");
+            if ((iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("ExtensionsList") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("SelectedExtensionsList") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("Folders") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("Recipients") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("FileListingDetails") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("Items")) {
+
+                iter_i_k_m.Create(iter.Current, ass.GetAtomizedName(3), ass.GetAtomizedName(1));
+                while (iter_i_k_m.MoveNext()) {
+                    output.WriteStringUnchecked(iter_i_k_m.Current.Value);
+                    output.WriteStringUnchecked(", ");
+                }
+                iter_i_k_n.Create(iter.Current, ass.GetAtomizedName(259), ass.GetAtomizedName(1));
+                while (iter_i_k_n.MoveNext()) {
+                    output.WriteStringUnchecked(iter_i_k_n.Current.Value);
+                    output.WriteStringUnchecked(", ");
+                }
+                iter_i_k_o.Create(iter.Current, ass.GetAtomizedName(274), ass.GetAtomizedName(1));
+                while (iter_i_k_o.MoveNext()) {
+                    iter_i_k_p.Create(iter_i_k_o.Current, ass.GetAtomizedName(3), ass.GetAtomizedName(1));
+                    while (iter_i_k_p.MoveNext()) {
+                        output.WriteStringUnchecked(iter_i_k_p.Current.Value);
+                        output.WriteStringUnchecked(", ");
+                    }
+                }
+            } else {
+                output.WriteStringUnchecked(iter.Current.Value);
+            }
+            output.WriteEndElement();
+            // As in es, this UL comes after the closed LI, so it is a sibling of it.
+            output.WriteStartElementLocalName("UL");
+            iter_i_k_q.Create(iter.Current);
+            while (iter_i_k_q.MoveNext()) {
+                if ((iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName).Equals("locked")) {
+                    output.WriteStartElementLocalName("I");
+                    output.WriteStartAttributeUnchecked("class");
+                    output.WriteStringUnchecked("small applymode");
+                    output.WriteEndAttributeUnchecked();
+                    output.StartElementContentUnchecked();
+                    output.WriteStringUnchecked(" (ApplyMode: ");
+                    vLocation_i_k_r = SyncToNavigator(vLocation_i_k_r, iter_i_k_q.Current);
+                    if (vLocation_i_k_r.MoveToParent()) {
+                        vLocation_i_k_r_i = SyncToNavigator(vLocation_i_k_r_i, vLocation_i_k_r);
+                        if (vLocation_i_k_r_i.MoveToAttribute(ass.GetAtomizedName(160), ass.GetAtomizedName(1))) {
+                            output.WriteStringUnchecked(vLocation_i_k_r_i.Value);
+                        } else {
+                            output.WriteStringUnchecked("");
+                        }
+                    } else {
+                        output.WriteStringUnchecked("");
+                    }
+                    output.WriteStringUnchecked(", Lock: ");
+                    output.WriteStringUnchecked(iter_i_k_q.Current.Value);
+                    output.WriteStringUnchecked(")");
+                    output.WriteEndElement();
+                }
+                if ((iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName).Equals("Name")) {
+                    continue;
+                }
+                if (XsltFunctions.StartsWith(iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName, "Lock")) {
+                    continue;
+                }
+                if (XsltFunctions.StartsWith(iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName, "ApplyMode")) {
+                    continue;
+                }
+                if ((iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName).Equals("locked")) {
+                    continue;
+                }
+                output.WriteStartElementLocalName("LI");
+                output.StartElementContentUnchecked();
+                output.WriteStartElementUnchecked("I");
+                output.StartElementContentUnchecked();
+                output.WriteStringUnchecked(iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName);
+                output.WriteEndElementUnchecked("I");
+                output.WriteStringUnchecked(": ");
+                output.WriteStringUnchecked(iter_i_k_q.Current.Value);
+                u(ass, iter_i_k_q.Current, iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName);
+                output.WriteEndElement();
+            }
+            output.WriteEndElement();
+        }
+    }
+
+
+    /// <summary>
+    /// This only forwards to ex. The parameter order here differs from the callers of es and eu, so
+    /// arguments must be matched by name.
+    /// </summary>
+    private static void ew(XmlQueryRuntime ass, XPathNavigator by, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+        ex(ass, by, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+    }
+
+
+    /// <summary>
+    /// Writes the "Other Settings" heading tagged with the node's location, then hands the body to
+    /// fa.
+    /// </summary>
+    private static void ez(XmlQueryRuntime ass, XPathNavigator by, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+        XmlQueryOutput output = ass.Output;
+        output.WriteStartElementLocalName("H4");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked("Anti-Virus: Other Settings: ");
+        output.WriteStartElementUnchecked("span");
+        output.WriteStartAttributeUnchecked("class");
+        output.WriteStringUnchecked("subloc");
+        output.WriteEndAttributeUnchecked();
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked("(location: ");
+        output.WriteStartElementUnchecked("span");
+        output.StartElementContentUnchecked();
+        XPathNavigator vLocation_i_k_p = null;
+        vLocation_i_k_p = SyncToNavigator(vLocation_i_k_p, by);
+        // If the location attribute is missing, the heading still renders as "(location: )" with
+        // an empty span.
+        output.WriteStringUnchecked(vLocation_i_k_p.MoveToAttribute(ass.GetAtomizedName(14), ass.GetAtomizedName(1)) ? vLocation_i_k_p.Value : "");
+        output.WriteEndElementUnchecked("span");
+        output.WriteStringUnchecked(")");
+        output.WriteEndElementUnchecked("span");
+        output.WriteEndElement();
+        fa(ass, by, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+    }
+
+
+    /// <summary>
+    /// This only forwards to fd, reordering the lists to fd's parameter order. The local output
+    /// variable is not used here.
+    /// </summary>
+    private static void fb(XmlQueryRuntime ass, XPathNavigator by, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+        XmlQueryOutput output = ass.Output;
+        fd(ass, by, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+    }
+
+
+    /// <summary>
+    /// This only forwards to fi in the same reordered way.
+    /// </summary>
+    private static void fc(XmlQueryRuntime ass, XPathNavigator by, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+        XmlQueryOutput output = ass.Output;
+        fi(ass, by, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+    }
+}

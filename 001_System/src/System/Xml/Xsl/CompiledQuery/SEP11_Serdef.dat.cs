@@ -1,0 +1,377 @@
+#pragma warning disable 1591
+
+namespace System.Xml.Xsl.CompiledQuery {
+    using System.Collections.Generic;
+    using System.Xml.Xsl;
+    using System.Xml.Xsl.Runtime;
+    using System.Xml;
+    using System.Xml.XPath;
+    
+    
+    public static partial class SEP11_Serdef_dat {
+        
+        /// <summary>
+        /// Writes one table row per HTTP(S) server entry of every location, then calls cc so that
+        /// the FTP rows follow. Each row always has ten cells in a fixed order, so the column
+        /// headers of the surrounding table depend on that order.
+        /// </summary>
+        private static void cb(XmlQueryRuntime runtime, XPathNavigator navigator_By, IList<XPathNavigator> HIDLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MEMLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> LICLink, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> ExCommLink) {
+            // The iterators and cached navigators are created once and reused on every iteration.
+            // Create resets an iterator, and SyncToNavigator repositions a navigator that is
+            // already allocated.
+            ElementContentIterator iterator_IPLocation = new ElementContentIterator();
+            ElementContentIterator iterator_ExCommLink = new ElementContentIterator();
+            XPathNavigator stackNavigator4 = null;
+            XPathNavigator stackNavigator5 = null;
+            XPathNavigator stackNavigator6 = null;
+            XPathNavigator stackNavigator7 = null;
+            XPathNavigator stackNavigator8 = null;
+            XPathNavigator stackNavigator9 = null;
+            XPathNavigator stackNavigator10 = null;
+            XPathNavigator stackNavigator11 = null;
+            XPathNavigator stackNavigator12 = null;
+            XPathNavigator stackNavigator13 = null;
+            XPathNavigator stackNavigator14 = null;
+            XPathNavigator stackNavigator15 = null;
+            XPathNavigator stackNavigator16 = null;
+            XmlQueryOutput output = runtime.Output;
+            // The outer loop visits each child of navigator_By named by index 207 in namespace
+            // index 1. When there is no such child, no rows are written at all.
+            iterator_IPLocation.Create(navigator_By, runtime.GetAtomizedName(207), runtime.GetAtomizedName(1));
+            while (iterator_IPLocation.MoveNext()) {
+                // The inner loop restarts for each location and yields that location's child
+                // entries named by index 205. Each entry becomes exactly one row, and a location
+                // with none adds nothing.
+                iterator_ExCommLink.Create(iterator_IPLocation.Current, runtime.GetAtomizedName(205), runtime.GetAtomizedName(1));
+                while (iterator_ExCommLink.MoveNext()) {
+                    // The opening TR uses the checked local-name writer, while every cell inside
+                    // uses the unchecked writers. The unchecked calls rely on this exact sequence:
+                    // start, attributes, content start, content, end. Changing that order can
+                    // produce malformed output instead of an error.
+                    output.WriteStartElementLocalName("TR");
+                    output.StartElementContentUnchecked();
+                    output.WriteStartElementUnchecked("TD");
+                    output.StartElementContentUnchecked();
+                    // The platform and protocol cells are fixed text. In this method every row is
+                    // labelled "Macintosh" and "HTTP(S)", whatever attributes the entry carries.
+                    output.WriteStringUnchecked("Macintosh");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.StartElementContentUnchecked();
+                    output.WriteStringUnchecked("HTTP(S)");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput1 = output;
+                    // MoveToAttribute moves the navigator it is called on, so each read first
+                    // syncs its own cached navigator back to the current entry. Reading several
+                    // attributes through one unsynced navigator would look for them on an
+                    // attribute node and write empty strings.
+                    stackNavigator4 = SyncToNavigator(stackNavigator4, iterator_ExCommLink.Current);
+                    // A missing attribute writes an empty string instead of skipping the cell.
+                    // This keeps every row at ten cells even when the entry lacks data.
+                    VariableOutput1.WriteStringUnchecked(stackNavigator4.MoveToAttribute(runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)) ? stackNavigator4.Value : "");
+                    // Each single-value cell ends with an empty BR element after its text.
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput2 = output;
+                    stackNavigator5 = SyncToNavigator(stackNavigator5, iterator_ExCommLink.Current);
+                    VariableOutput2.WriteStringUnchecked(stackNavigator5.MoveToAttribute(runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)) ? stackNavigator5.Value : "");
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    // The "cen" class is set on this cell and the next two. The class attribute
+                    // must be written before StartElementContentUnchecked, because attributes
+                    // cannot follow element content.
+                    output.WriteStartAttributeUnchecked("class");
+                    output.WriteStringUnchecked("cen");
+                    output.WriteEndAttributeUnchecked();
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput3 = output;
+                    stackNavigator6 = SyncToNavigator(stackNavigator6, iterator_ExCommLink.Current);
+                    VariableOutput3.WriteStringUnchecked(stackNavigator6.MoveToAttribute(runtime.GetAtomizedName(209), runtime.GetAtomizedName(1)) ? stackNavigator6.Value : "");
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.WriteStartAttributeUnchecked("class");
+                    output.WriteStringUnchecked("cen");
+                    output.WriteEndAttributeUnchecked();
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput4 = output;
+                    stackNavigator7 = SyncToNavigator(stackNavigator7, iterator_ExCommLink.Current);
+                    VariableOutput4.WriteStringUnchecked(stackNavigator7.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(1)) ? stackNavigator7.Value : "");
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.WriteStartAttributeUnchecked("class");
+                    output.WriteStringUnchecked("cen");
+                    output.WriteEndAttributeUnchecked();
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput5 = output;
+                    stackNavigator8 = SyncToNavigator(stackNavigator8, iterator_ExCommLink.Current);
+                    VariableOutput5.WriteStringUnchecked(stackNavigator8.MoveToAttribute(runtime.GetAtomizedName(210), runtime.GetAtomizedName(1)) ? stackNavigator8.Value : "");
+                    stackNavigator9 = SyncToNavigator(stackNavigator9, iterator_ExCommLink.Current);
+                    // The bracketed suffix is written only when attribute 211 exists on the entry.
+                    // When it is absent, the cell shows the 210 value alone and no empty "()"
+                    // appears. For example, values "On" and "Weekdays" give "On (Weekdays)".
+                    if (stackNavigator9.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1))) {
+                        output.WriteStringUnchecked(" (");
+                        XmlQueryOutput VariableOutput7 = output;
+                        stackNavigator10 = SyncToNavigator(stackNavigator10, iterator_ExCommLink.Current);
+                        // MoveToAttribute on stackNavigator9 above has already moved that
+                        // navigator onto the attribute. A separate navigator is synced back to the
+                        // entry here before the same attribute is read again for its value.
+                        VariableOutput7.WriteStringUnchecked(stackNavigator10.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1)) ? stackNavigator10.Value : "");
+                        output.WriteStringUnchecked(")");
+                    }
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    // This cell uses the class "smallest", while the FTP rows in cc use "small"
+                    // for the same cell. HTTP(S) and FTP rows therefore differ in styling only
+                    // here.
+                    output.WriteStartElementUnchecked("TD");
+                    output.WriteStartAttributeUnchecked("class");
+                    output.WriteStringUnchecked("smallest");
+                    output.WriteEndAttributeUnchecked();
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput8 = output;
+                    stackNavigator11 = SyncToNavigator(stackNavigator11, iterator_ExCommLink.Current);
+                    // The values of 212 and 213 are written back to back with no separator, so
+                    // they run together as one string on the first line of this cell.
+                    VariableOutput8.WriteStringUnchecked(stackNavigator11.MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? stackNavigator11.Value : "");
+                    XmlQueryOutput VariableOutput9 = output;
+                    stackNavigator12 = SyncToNavigator(stackNavigator12, iterator_ExCommLink.Current);
+                    VariableOutput9.WriteStringUnchecked(stackNavigator12.MoveToAttribute(runtime.GetAtomizedName(213), runtime.GetAtomizedName(1)) ? stackNavigator12.Value : "");
+                    // This line break splits the cell into two lines: 212 and 213 on the first,
+                    // 214 and 215 on the second. Unlike the other data cells, this one does not
+                    // end with a trailing break.
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    XmlQueryOutput VariableOutput10 = output;
+                    stackNavigator13 = SyncToNavigator(stackNavigator13, iterator_ExCommLink.Current);
+                    VariableOutput10.WriteStringUnchecked(stackNavigator13.MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? stackNavigator13.Value : "");
+                    XmlQueryOutput VariableOutput11 = output;
+                    stackNavigator14 = SyncToNavigator(stackNavigator14, iterator_ExCommLink.Current);
+                    VariableOutput11.WriteStringUnchecked(stackNavigator14.MoveToAttribute(runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)) ? stackNavigator14.Value : "");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.WriteStartAttributeUnchecked("class");
+                    output.WriteStringUnchecked("small");
+                    output.WriteEndAttributeUnchecked();
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput12 = output;
+                    stackNavigator15 = SyncToNavigator(stackNavigator15, iterator_ExCommLink.Current);
+                    VariableOutput12.WriteStringUnchecked(stackNavigator15.MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? stackNavigator15.Value : "");
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.WriteStartAttributeUnchecked("class");
+                    output.WriteStringUnchecked("small cen");
+                    output.WriteEndAttributeUnchecked();
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput13 = output;
+                    stackNavigator16 = SyncToNavigator(stackNavigator16, iterator_ExCommLink.Current);
+                    VariableOutput13.WriteStringUnchecked(stackNavigator16.MoveToAttribute(runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)) ? stackNavigator16.Value : "");
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    // The row is closed with the checked WriteEndElement, which ends the element
+                    // opened at WriteStartElementLocalName above.
+                    output.WriteEndElement();
+                }
+            }
+            // This call comes only after both loops finish. The report therefore lists every
+            // HTTP(S) row for all locations before any FTP row, and rows of one location are not
+            // grouped together. The arguments are matched to cc's parameters by name; cc declares
+            // them in a different order.
+            cc(runtime, navigator_By, ExCommLink, LocationAVXpEmb, LICLink, CurrentLocation, MEMLink, GEMLink, MacExluLink, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink, ExluLink, LinuxExluLink, IPSLink, MacIPSLink, HIDLink);
+        }
+        
+        /// <summary>
+        /// Writes the FTP rows the same way cb writes the HTTP(S) rows. It walks the same location
+        /// children of navigator_By again, but selects the entries named by index 206 instead of
+        /// 205. The cells, their classes and their order match cb exactly, so both row kinds line
+        /// up under one header.
+        /// </summary>
+        private static void cc(XmlQueryRuntime runtime, XPathNavigator navigator_By, IList<XPathNavigator> ExCommLink, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> LICLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> MEMLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> HIDLink) {
+            // These are separate instances from cb's and are reused on every FTP entry.
+            ElementContentIterator iterator_IPLocation = new ElementContentIterator();
+            ElementContentIterator iterator_ExCommLink = new ElementContentIterator();
+            XPathNavigator stackNavigator17 = null;
+            XPathNavigator stackNavigator18 = null;
+            XPathNavigator stackNavigator19 = null;
+            XPathNavigator stackNavigator20 = null;
+            XPathNavigator stackNavigator21 = null;
+            XPathNavigator stackNavigator22 = null;
+            XPathNavigator stackNavigator23 = null;
+            XPathNavigator stackNavigator24 = null;
+            XPathNavigator stackNavigator25 = null;
+            XPathNavigator stackNavigator26 = null;
+            XPathNavigator stackNavigator27 = null;
+            XPathNavigator stackNavigator28 = null;
+            XPathNavigator stackNavigator29 = null;
+            XmlQueryOutput output = runtime.Output;
+            iterator_IPLocation.Create(navigator_By, runtime.GetAtomizedName(207), runtime.GetAtomizedName(1));
+            while (iterator_IPLocation.MoveNext()) {
+                // Index 206 selects the FTP entries here, where cb uses 205 for HTTP(S). The
+                // location loop above is the same one cb uses.
+                iterator_ExCommLink.Create(iterator_IPLocation.Current, runtime.GetAtomizedName(206), runtime.GetAtomizedName(1));
+                while (iterator_ExCommLink.MoveNext()) {
+                    output.WriteStartElementLocalName("TR");
+                    output.StartElementContentUnchecked();
+                    output.WriteStartElementUnchecked("TD");
+                    output.StartElementContentUnchecked();
+                    // Fixed labels: every row written here reads "Macintosh" and "FTP".
+                    output.WriteStringUnchecked("Macintosh");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.StartElementContentUnchecked();
+                    output.WriteStringUnchecked("FTP");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput14 = output;
+                    stackNavigator17 = SyncToNavigator(stackNavigator17, iterator_ExCommLink.Current);
+                    VariableOutput14.WriteStringUnchecked(stackNavigator17.MoveToAttribute(runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)) ? stackNavigator17.Value : "");
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput15 = output;
+                    stackNavigator18 = SyncToNavigator(stackNavigator18, iterator_ExCommLink.Current);
+                    VariableOutput15.WriteStringUnchecked(stackNavigator18.MoveToAttribute(runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)) ? stackNavigator18.Value : "");
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.WriteStartAttributeUnchecked("class");
+                    output.WriteStringUnchecked("cen");
+                    output.WriteEndAttributeUnchecked();
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput16 = output;
+                    stackNavigator19 = SyncToNavigator(stackNavigator19, iterator_ExCommLink.Current);
+                    VariableOutput16.WriteStringUnchecked(stackNavigator19.MoveToAttribute(runtime.GetAtomizedName(209), runtime.GetAtomizedName(1)) ? stackNavigator19.Value : "");
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.WriteStartAttributeUnchecked("class");
+                    output.WriteStringUnchecked("cen");
+                    output.WriteEndAttributeUnchecked();
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput17 = output;
+                    stackNavigator20 = SyncToNavigator(stackNavigator20, iterator_ExCommLink.Current);
+                    VariableOutput17.WriteStringUnchecked(stackNavigator20.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(1)) ? stackNavigator20.Value : "");
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.WriteStartAttributeUnchecked("class");
+                    output.WriteStringUnchecked("cen");
+                    output.WriteEndAttributeUnchecked();
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput18 = output;
+                    stackNavigator21 = SyncToNavigator(stackNavigator21, iterator_ExCommLink.Current);
+                    VariableOutput18.WriteStringUnchecked(stackNavigator21.MoveToAttribute(runtime.GetAtomizedName(210), runtime.GetAtomizedName(1)) ? stackNavigator21.Value : "");
+                    stackNavigator22 = SyncToNavigator(stackNavigator22, iterator_ExCommLink.Current);
+                    // The suffix in brackets appears only when attribute 211 is present; otherwise
+                    // the cell holds just the 210 value.
+                    if (stackNavigator22.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1))) {
+                        output.WriteStringUnchecked(" (");
+                        XmlQueryOutput VariableOutput20 = output;
+                        stackNavigator23 = SyncToNavigator(stackNavigator23, iterator_ExCommLink.Current);
+                        VariableOutput20.WriteStringUnchecked(stackNavigator23.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1)) ? stackNavigator23.Value : "");
+                        output.WriteStringUnchecked(")");
+                    }
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    // The FTP rows use "small" here, where cb uses "smallest" for the same column.
+                    output.WriteStartElementUnchecked("TD");
+                    output.WriteStartAttributeUnchecked("class");
+                    output.WriteStringUnchecked("small");
+                    output.WriteEndAttributeUnchecked();
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput21 = output;
+                    stackNavigator24 = SyncToNavigator(stackNavigator24, iterator_ExCommLink.Current);
+                    // The 212 and 213 values are joined directly, with no space between them.
+                    VariableOutput21.WriteStringUnchecked(stackNavigator24.MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? stackNavigator24.Value : "");
+                    XmlQueryOutput VariableOutput22 = output;
+                    stackNavigator25 = SyncToNavigator(stackNavigator25, iterator_ExCommLink.Current);
+                    VariableOutput22.WriteStringUnchecked(stackNavigator25.MoveToAttribute(runtime.GetAtomizedName(213), runtime.GetAtomizedName(1)) ? stackNavigator25.Value : "");
+                    // This break separates the 212/213 line from the 214/215 line in the same
+                    // cell; no break follows the second line.
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    XmlQueryOutput VariableOutput23 = output;
+                    stackNavigator26 = SyncToNavigator(stackNavigator26, iterator_ExCommLink.Current);
+                    VariableOutput23.WriteStringUnchecked(stackNavigator26.MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? stackNavigator26.Value : "");
+                    XmlQueryOutput VariableOutput24 = output;
+                    stackNavigator27 = SyncToNavigator(stackNavigator27, iterator_ExCommLink.Current);
+                    VariableOutput24.WriteStringUnchecked(stackNavigator27.MoveToAttribute(runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)) ? stackNavigator27.Value : "");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.WriteStartAttributeUnchecked("class");
+                    output.WriteStringUnchecked("small");
+                    output.WriteEndAttributeUnchecked();
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput25 = output;
+                    stackNavigator28 = SyncToNavigator(stackNavigator28, iterator_ExCommLink.Current);
+                    VariableOutput25.WriteStringUnchecked(stackNavigator28.MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? stackNavigator28.Value : "");
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.WriteStartAttributeUnchecked("class");
+                    output.WriteStringUnchecked("small cen");
+                    output.WriteEndAttributeUnchecked();
+                    output.StartElementContentUnchecked();
+                    XmlQueryOutput VariableOutput26 = output;
+                    stackNavigator29 = SyncToNavigator(stackNavigator29, iterator_ExCommLink.Current);
+                    VariableOutput26.WriteStringUnchecked(stackNavigator29.MoveToAttribute(runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)) ? stackNavigator29.Value : "");
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    // The checked end call closes the TR opened at the top of this iteration.
+                    output.WriteEndElement();
+                }
+            }
+        }
+        
+        /// <summary>
+        /// This method writes nothing itself and hands over directly to cf. Unlike cb and cc, it
+        /// takes no ExCommLink, and it passes the remaining lists on by name.
+        /// </summary>
+        private static void ce(XmlQueryRuntime AVPolicy_Runtime, XPathNavigator AVPolicy_ByNavigator, IList<XPathNavigator> HIDLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MEMLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> LICLink, IList<XPathNavigator> LocationAVXpEmb) {
+            XmlQueryOutput output = AVPolicy_Runtime.Output;
+            cf(AVPolicy_Runtime, AVPolicy_ByNavigator, LocationAVXpEmb, LICLink, CurrentLocation, MEMLink, GEMLink, MacExluLink, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink, ExluLink, LinuxExluLink, IPSLink, MacIPSLink, HIDLink);
+        }
+    }
+}
+
+#pragma warning restore 1591
