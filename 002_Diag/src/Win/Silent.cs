@@ -1,8 +1,8 @@
 using Diag.CmdLineCommands;
 using Diag.Lib;
 using Diag.Sfx;
-using Diag.Sfx.Download;
-using Diag.Sfx.Update;
+using static Diag.Sfx.Download;
+using static Diag.Sfx.Update;
 using TorvaTorSfx;
 using System;
 using System.Linq;

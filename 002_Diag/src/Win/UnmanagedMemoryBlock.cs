@@ -298,7 +298,7 @@ namespace Diag.Win
             }
             catch
             {
-                ZeroFreeHGlobal( p, Length * 6 );
+                ZeroFreeHGlobal( p, Length * 3 );
                 throw;
             }
         }

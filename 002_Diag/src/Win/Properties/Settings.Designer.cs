@@ -9,5 +9,12 @@ namespace Diag.Win.Properties {
 		private static Settings defaultInstance = (Settings)SettingsBase.Synchronized(new Settings());
 
 		public static Settings Default => defaultInstance;
+
+		[UserScopedSetting]
+		[DefaultSettingValue("https://downloads.example/tool/")]
+		public string UpdateServer {
+			get => (string)this["UpdateServer"];
+			set => this["UpdateServer"] = value;
+		}
 	}
 }
