@@ -156,7 +156,7 @@ public static partial class SEP11_Serdef_dat {
                     // MoveToAttribute moves the navigator off the element. A reused, already-moved
                     // navigator would look up the next attribute from the wrong node. A missing
                     // attribute renders as an empty string, not an error.
-                    nameNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(nameNavigator, serverChildIterator.Current);
+                    nameNavigator = SyncToNavigator(nameNavigator, serverChildIterator.Current);
                     nameOutput.WriteStringUnchecked((!nameNavigator.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) ? "" : nameNavigator.Value));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
@@ -168,7 +168,7 @@ public static partial class SEP11_Serdef_dat {
                     // The Description cell holds the description attribute followed directly by
                     // the server element's own string value, with no separator between them. Both
                     // are written even if either one is empty.
-                    descriptionNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(descriptionNavigator, serverChildIterator.Current);
+                    descriptionNavigator = SyncToNavigator(descriptionNavigator, serverChildIterator.Current);
                     descriptionOutput.WriteStringUnchecked((!descriptionNavigator.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(1)) ? "" : descriptionNavigator.Value));
                     output.WriteStringUnchecked(serverChildIterator.Current.Value);
                     output.WriteStartElementUnchecked("BR");
@@ -178,7 +178,7 @@ public static partial class SEP11_Serdef_dat {
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
                     System.Xml.Xsl.Runtime.XmlQueryOutput protocolOutput = output;
-                    protocolNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(protocolNavigator, serverChildIterator.Current);
+                    protocolNavigator = SyncToNavigator(protocolNavigator, serverChildIterator.Current);
                     protocolOutput.WriteStringUnchecked((!protocolNavigator.MoveToAttribute(runtime.GetAtomizedName(200), runtime.GetAtomizedName(1)) ? "" : protocolNavigator.Value));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
@@ -187,7 +187,7 @@ public static partial class SEP11_Serdef_dat {
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
                     System.Xml.Xsl.Runtime.XmlQueryOutput urlOutput = output;
-                    urlNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(urlNavigator, serverChildIterator.Current);
+                    urlNavigator = SyncToNavigator(urlNavigator, serverChildIterator.Current);
                     urlOutput.WriteStringUnchecked((!urlNavigator.MoveToAttribute(runtime.GetAtomizedName(247), runtime.GetAtomizedName(1)) ? "" : urlNavigator.Value));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
@@ -196,7 +196,7 @@ public static partial class SEP11_Serdef_dat {
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
                     System.Xml.Xsl.Runtime.XmlQueryOutput encryptOutput = output;
-                    encryptNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(encryptNavigator, serverChildIterator.Current);
+                    encryptNavigator = SyncToNavigator(encryptNavigator, serverChildIterator.Current);
                     encryptOutput.WriteStringUnchecked((!encryptNavigator.MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? "" : encryptNavigator.Value));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
@@ -205,7 +205,7 @@ public static partial class SEP11_Serdef_dat {
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
                     System.Xml.Xsl.Runtime.XmlQueryOutput userOutput = output;
-                    userNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(userNavigator, serverChildIterator.Current);
+                    userNavigator = SyncToNavigator(userNavigator, serverChildIterator.Current);
                     userOutput.WriteStringUnchecked((!userNavigator.MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? "" : userNavigator.Value));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
@@ -219,7 +219,7 @@ public static partial class SEP11_Serdef_dat {
                     // the password's length but not its text.
                     string mask = "********************";
                     double start = 1d;
-                    passwordNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(passwordNavigator, serverChildIterator.Current);
+                    passwordNavigator = SyncToNavigator(passwordNavigator, serverChildIterator.Current);
                     // Worked lengths: an 8-character password gives 8 asterisks. A 25-character
                     // password is capped at 20 because the mask has only 20 characters. A missing
                     // or empty password attribute gives length 0 and an empty cell.
@@ -328,7 +328,7 @@ public static partial class SEP11_Serdef_dat {
                 System.Xml.Xsl.Runtime.XmlQueryOutput modeOutput = output;
                 // As in the server table, each attribute gets its own navigator synced to the
                 // proxy element. A missing attribute renders as an empty string.
-                modeNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(modeNavigator, proxyIterator.Current);
+                modeNavigator = SyncToNavigator(modeNavigator, proxyIterator.Current);
                 modeOutput.WriteStringUnchecked((!modeNavigator.MoveToAttribute(runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)) ? "" : modeNavigator.Value));
                 output.WriteStartElementUnchecked("BR");
                 output.StartElementContentUnchecked();
@@ -337,7 +337,7 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteStartElementUnchecked("TD");
                 output.StartElementContentUnchecked();
                 System.Xml.Xsl.Runtime.XmlQueryOutput hostOutput = output;
-                hostNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(hostNavigator, proxyIterator.Current);
+                hostNavigator = SyncToNavigator(hostNavigator, proxyIterator.Current);
                 hostOutput.WriteStringUnchecked((!hostNavigator.MoveToAttribute(runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)) ? "" : hostNavigator.Value));
                 output.WriteStartElementUnchecked("BR");
                 output.StartElementContentUnchecked();
@@ -349,7 +349,7 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
                 System.Xml.Xsl.Runtime.XmlQueryOutput portOutput = output;
-                portNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(portNavigator, proxyIterator.Current);
+                portNavigator = SyncToNavigator(portNavigator, proxyIterator.Current);
                 portOutput.WriteStringUnchecked((!portNavigator.MoveToAttribute(runtime.GetAtomizedName(209), runtime.GetAtomizedName(1)) ? "" : portNavigator.Value));
                 output.WriteStartElementUnchecked("BR");
                 output.StartElementContentUnchecked();
@@ -361,7 +361,7 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
                 System.Xml.Xsl.Runtime.XmlQueryOutput httpsPortOutput = output;
-                httpsPortNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(httpsPortNavigator, proxyIterator.Current);
+                httpsPortNavigator = SyncToNavigator(httpsPortNavigator, proxyIterator.Current);
                 httpsPortOutput.WriteStringUnchecked((!httpsPortNavigator.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(1)) ? "" : httpsPortNavigator.Value));
                 output.WriteStartElementUnchecked("BR");
                 output.StartElementContentUnchecked();
@@ -373,17 +373,17 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
                 System.Xml.Xsl.Runtime.XmlQueryOutput authenticationOutput = output;
-                authenticationNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(authenticationNavigator, proxyIterator.Current);
+                authenticationNavigator = SyncToNavigator(authenticationNavigator, proxyIterator.Current);
                 authenticationOutput.WriteStringUnchecked((!authenticationNavigator.MoveToAttribute(runtime.GetAtomizedName(210), runtime.GetAtomizedName(1)) ? "" : authenticationNavigator.Value));
                 // The detail in parentheses is added only when attribute 211 exists. For example,
                 // a value "Basic" with detail "NTLM" would render "Basic (NTLM)". Without the
                 // detail it renders just "Basic", with no empty parentheses. An empty but present
                 // detail still gives " ()".
-                authenticationDetailCheckNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(authenticationDetailCheckNavigator, proxyIterator.Current);
+                authenticationDetailCheckNavigator = SyncToNavigator(authenticationDetailCheckNavigator, proxyIterator.Current);
                 if (authenticationDetailCheckNavigator.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1))) {
                     output.WriteStringUnchecked(" (");
                     System.Xml.Xsl.Runtime.XmlQueryOutput authenticationDetailOutput = output;
-                    authenticationDetailNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(authenticationDetailNavigator, proxyIterator.Current);
+                    authenticationDetailNavigator = SyncToNavigator(authenticationDetailNavigator, proxyIterator.Current);
                     authenticationDetailOutput.WriteStringUnchecked((!authenticationDetailNavigator.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1)) ? "" : authenticationDetailNavigator.Value));
                     output.WriteStringUnchecked(")");
                 }
@@ -400,10 +400,10 @@ public static partial class SEP11_Serdef_dat {
                 // no separator, then a BR. The second line holds the masked password followed by
                 // attribute 215.
                 System.Xml.Xsl.Runtime.XmlQueryOutput userOutput = output;
-                userNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(userNavigator, proxyIterator.Current);
+                userNavigator = SyncToNavigator(userNavigator, proxyIterator.Current);
                 userOutput.WriteStringUnchecked((!userNavigator.MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? "" : userNavigator.Value));
                 System.Xml.Xsl.Runtime.XmlQueryOutput userSuffixOutput = output;
-                userSuffixNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(userSuffixNavigator, proxyIterator.Current);
+                userSuffixNavigator = SyncToNavigator(userSuffixNavigator, proxyIterator.Current);
                 userSuffixOutput.WriteStringUnchecked((!userSuffixNavigator.MoveToAttribute(runtime.GetAtomizedName(213), runtime.GetAtomizedName(1)) ? "" : userSuffixNavigator.Value));
                 output.WriteStartElementUnchecked("BR");
                 output.StartElementContentUnchecked();
@@ -413,10 +413,10 @@ public static partial class SEP11_Serdef_dat {
                 // asterisks, capped at 20, and a missing password gives an empty string.
                 string mask = "********************";
                 double start = 1d;
-                passwordNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(passwordNavigator, proxyIterator.Current);
+                passwordNavigator = SyncToNavigator(passwordNavigator, proxyIterator.Current);
                 passwordOutput.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltFunctions.Substring(mask, start, System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!passwordNavigator.MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? "" : passwordNavigator.Value).Length)));
                 System.Xml.Xsl.Runtime.XmlQueryOutput passwordSuffixOutput = output;
-                passwordSuffixNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(passwordSuffixNavigator, proxyIterator.Current);
+                passwordSuffixNavigator = SyncToNavigator(passwordSuffixNavigator, proxyIterator.Current);
                 passwordSuffixOutput.WriteStringUnchecked((!passwordSuffixNavigator.MoveToAttribute(runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)) ? "" : passwordSuffixNavigator.Value));
                 // Unlike the other cells, this one ends without a trailing BR, because the BR
                 // written above already separates its two lines.
@@ -427,7 +427,7 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
                 System.Xml.Xsl.Runtime.XmlQueryOutput encryptOutput = output;
-                encryptNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(encryptNavigator, proxyIterator.Current);
+                encryptNavigator = SyncToNavigator(encryptNavigator, proxyIterator.Current);
                 encryptOutput.WriteStringUnchecked((!encryptNavigator.MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? "" : encryptNavigator.Value));
                 output.WriteStartElementUnchecked("BR");
                 output.StartElementContentUnchecked();
@@ -439,7 +439,7 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
                 System.Xml.Xsl.Runtime.XmlQueryOutput lockOutput = output;
-                lockNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(lockNavigator, proxyIterator.Current);
+                lockNavigator = SyncToNavigator(lockNavigator, proxyIterator.Current);
                 lockOutput.WriteStringUnchecked((!lockNavigator.MoveToAttribute(runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)) ? "" : lockNavigator.Value));
                 output.WriteStartElementUnchecked("BR");
                 output.StartElementContentUnchecked();

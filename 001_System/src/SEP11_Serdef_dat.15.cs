@@ -71,9 +71,9 @@ public static partial class SEP11_Serdef_dat {
                     string applyMode = "";
                     // The navigators are re-synced and reused for each attribute rather than
                     // cloned. This leaves attributes.Current unmoved, so the loop keeps its place.
-                    parentNavigator = XmlQueryRuntime.SyncToNavigator(parentNavigator, attributes.Current);
+                    parentNavigator = SyncToNavigator(parentNavigator, attributes.Current);
                     if (parentNavigator.MoveToParent()) {
-                        applyModeNavigator = XmlQueryRuntime.SyncToNavigator(applyModeNavigator, parentNavigator);
+                        applyModeNavigator = SyncToNavigator(applyModeNavigator, parentNavigator);
                         // If the owning element lacks this attribute, applyMode stays "" and the
                         // note reads "(ApplyMode: , Lock: x)".
                         if (applyModeNavigator.MoveToAttribute(runtime.GetAtomizedName(160), runtime.GetAtomizedName(1))) {
@@ -255,9 +255,9 @@ public static partial class SEP11_Serdef_dat {
                     output.StartElementContentUnchecked();
                     output.WriteStringUnchecked(" (ApplyMode: ");
                     string applyMode = "";
-                    parentNavigator = XmlQueryRuntime.SyncToNavigator(parentNavigator, attributes.Current);
+                    parentNavigator = SyncToNavigator(parentNavigator, attributes.Current);
                     if (parentNavigator.MoveToParent()) {
-                        applyModeNavigator = XmlQueryRuntime.SyncToNavigator(applyModeNavigator, parentNavigator);
+                        applyModeNavigator = SyncToNavigator(applyModeNavigator, parentNavigator);
                         if (applyModeNavigator.MoveToAttribute(runtime.GetAtomizedName(160), runtime.GetAtomizedName(1))) {
                             applyMode = applyModeNavigator.Value;
                         }

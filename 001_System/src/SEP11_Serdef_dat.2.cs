@@ -28,7 +28,7 @@ public static partial class SEP11_Serdef_dat
 
         // Select, per descendant, the first entry whose guid matches one of the policy entries
         XmlQueryNodeSequence matchSequence = XmlQueryNodeSequence.CreateOrReuse(null);
-        XPathNavigator rootNavigator = ms.SyncToNavigator(null, contextNode);
+        XPathNavigator rootNavigator = SyncToNavigator(null, contextNode);
         // The search starts from the document root, so matching entries anywhere in the document
         // are found, not only those below contextNode.
         rootNavigator.MoveToRoot();
@@ -46,7 +46,7 @@ public static partial class SEP11_Serdef_dat
             entryIterator.Create(descendantIterator.Current, runtime.GetAtomizedName(107), runtime.GetAtomizedName(1));
             while (entryIterator.MoveNext())
             {
-                guidNavigator = ms.SyncToNavigator(guidNavigator, entryIterator.Current);
+                guidNavigator = SyncToNavigator(guidNavigator, entryIterator.Current);
                 // An entry with no guid attribute is skipped and does not count toward the
                 // per-descendant limit.
                 if (!guidNavigator.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)))
@@ -162,12 +162,12 @@ public static partial class SEP11_Serdef_dat
                     ruleIterator.Create(groupIterator.Current, runtime.GetAtomizedName(110), runtime.GetAtomizedName(1));
                     while (ruleIterator.MoveNext())
                     {
-                        actionNavigator = ms.SyncToNavigator(actionNavigator, ruleIterator.Current);
+                        actionNavigator = SyncToNavigator(actionNavigator, ruleIterator.Current);
                         // A rule without an action attribute is left out of every row.
                         if (actionNavigator.MoveToAttribute(runtime.GetAtomizedName(54), runtime.GetAtomizedName(1))
                             && string.Equals(actionNavigator.Value, actionValues[row]))
                         {
-                            idNavigator = ms.SyncToNavigator(idNavigator, ruleIterator.Current);
+                            idNavigator = SyncToNavigator(idNavigator, ruleIterator.Current);
                             // A rule without an id attribute still adds an empty entry followed by
                             // its separator.
                             output.WriteString(idNavigator.MoveToAttribute(runtime.GetAtomizedName(111), runtime.GetAtomizedName(1)) ? idNavigator.Value : "");

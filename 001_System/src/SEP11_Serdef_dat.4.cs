@@ -100,7 +100,7 @@ public static partial class SEP11_Serdef_dat {
                 // Resynced here because the cell was left on an attribute of row by the previous
                 // read. The value of attribute 211 is appended in parentheses only when present,
                 // e.g. "443 (x)"; when absent nothing extra is written.
-                cell = global::System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(cell, row);
+                cell = SyncToNavigator(cell, row);
                 if (cell.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1))) {
                     output.WriteStringUnchecked(" (");
                     output.WriteStringUnchecked(cell.Value);
@@ -299,7 +299,7 @@ public static partial class SEP11_Serdef_dat {
     /// null on first use.
     /// </summary>
     private static void WriteServerAttribute(global::System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, global::System.Xml.Xsl.Runtime.XmlQueryOutput output, ref global::System.Xml.XPath.XPathNavigator scratch, global::System.Xml.XPath.XPathNavigator node, int attributeName) {
-        scratch = global::System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(scratch, node);
+        scratch = SyncToNavigator(scratch, node);
         output.WriteStringUnchecked(scratch.MoveToAttribute(runtime.GetAtomizedName(attributeName), runtime.GetAtomizedName(1)) ? scratch.Value : "");
     }
 }

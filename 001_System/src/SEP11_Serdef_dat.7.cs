@@ -8,7 +8,6 @@ using System.Xml.Xsl;
 using System.Xml.Xsl.Runtime;
 using System.Xml.XPath;
 
-[GeneratedCodeAttribute("System.Xml.Xsl.XslCompiledTransform", "4.0.0.0")]
 public static partial class SEP11_Serdef_dat {
   private static void Execute2(XmlQueryRuntime runtime, XPathNavigator navigator, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink) {
     XmlQueryOutput output = runtime.Output;
@@ -167,7 +166,7 @@ public static partial class SEP11_Serdef_dat {
           output.StartElementContentUnchecked();
           output.WriteStartElementUnchecked("TD");
           output.StartElementContentUnchecked();
-          node1 = XmlQueryRuntime.SyncToNavigator(node1, iter4.Current);
+          node1 = SyncToNavigator(node1, iter4.Current);
           output.WriteStringUnchecked(node1.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) ? node1.Value : "");
           output.WriteStartElementUnchecked("BR");
           output.StartElementContentUnchecked();
@@ -175,7 +174,7 @@ public static partial class SEP11_Serdef_dat {
           output.WriteEndElementUnchecked("TD");
           output.WriteStartElementUnchecked("TD");
           output.StartElementContentUnchecked();
-          node2 = XmlQueryRuntime.SyncToNavigator(node2, iter4.Current);
+          node2 = SyncToNavigator(node2, iter4.Current);
           output.WriteStringUnchecked(node2.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(1)) ? node2.Value : "");
           output.WriteStringUnchecked(iter4.Current.Value);
           output.WriteStartElementUnchecked("BR");
@@ -184,7 +183,7 @@ public static partial class SEP11_Serdef_dat {
           output.WriteEndElementUnchecked("TD");
           output.WriteStartElementUnchecked("TD");
           output.StartElementContentUnchecked();
-          node3 = XmlQueryRuntime.SyncToNavigator(node3, iter4.Current);
+          node3 = SyncToNavigator(node3, iter4.Current);
           output.WriteStringUnchecked(node3.MoveToAttribute(runtime.GetAtomizedName(200), runtime.GetAtomizedName(1)) ? node3.Value : "");
           output.WriteStartElementUnchecked("BR");
           output.StartElementContentUnchecked();
@@ -192,7 +191,7 @@ public static partial class SEP11_Serdef_dat {
           output.WriteEndElementUnchecked("TD");
           output.WriteStartElementUnchecked("TD");
           output.StartElementContentUnchecked();
-          node4 = XmlQueryRuntime.SyncToNavigator(node4, iter4.Current);
+          node4 = SyncToNavigator(node4, iter4.Current);
           output.WriteStringUnchecked(node4.MoveToAttribute(runtime.GetAtomizedName(247), runtime.GetAtomizedName(1)) ? node4.Value : "");
           output.WriteStartElementUnchecked("BR");
           output.StartElementContentUnchecked();
@@ -200,7 +199,7 @@ public static partial class SEP11_Serdef_dat {
           output.WriteEndElementUnchecked("TD");
           output.WriteStartElementUnchecked("TD");
           output.StartElementContentUnchecked();
-          node5 = XmlQueryRuntime.SyncToNavigator(node5, iter4.Current);
+          node5 = SyncToNavigator(node5, iter4.Current);
           output.WriteStringUnchecked(node5.MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? node5.Value : "");
           output.WriteStartElementUnchecked("BR");
           output.StartElementContentUnchecked();
@@ -208,7 +207,7 @@ public static partial class SEP11_Serdef_dat {
           output.WriteEndElementUnchecked("TD");
           output.WriteStartElementUnchecked("TD");
           output.StartElementContentUnchecked();
-          node6 = XmlQueryRuntime.SyncToNavigator(node6, iter4.Current);
+          node6 = SyncToNavigator(node6, iter4.Current);
           output.WriteStringUnchecked(node6.MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? node6.Value : "");
           output.WriteStartElementUnchecked("BR");
           output.StartElementContentUnchecked();
@@ -216,7 +215,7 @@ public static partial class SEP11_Serdef_dat {
           output.WriteEndElementUnchecked("TD");
           output.WriteStartElementUnchecked("TD");
           output.StartElementContentUnchecked();
-          node7 = XmlQueryRuntime.SyncToNavigator(node7, iter4.Current);
+          node7 = SyncToNavigator(node7, iter4.Current);
           output.WriteStringUnchecked(XsltFunctions.Substring("********************", 1, XsltConvert.ToDouble((node7.MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? node7.Value : "").Length)));
           output.WriteStartElementUnchecked("BR");
           output.StartElementContentUnchecked();

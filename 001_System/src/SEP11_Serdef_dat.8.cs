@@ -407,7 +407,7 @@ public static partial class SEP11_Serdef_dat {
                 // Each column keeps its own navigator, re-synced to the current server before
                 // MoveToAttribute, because MoveToAttribute moves the navigator onto the attribute
                 // and a shared one would no longer sit on the server element for the next column.
-                nameNav = XmlQueryRuntime.SyncToNavigator(nameNav, rowServers.Current);
+                nameNav = SyncToNavigator(nameNav, rowServers.Current);
                 // A missing attribute writes an empty string, so every row always has all seven
                 // cells and columns stay aligned with the headers.
                 output.WriteStringUnchecked((nameNav.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) ? nameNav.Value : ""));
@@ -420,7 +420,7 @@ public static partial class SEP11_Serdef_dat {
                 // Text: <TD>
                 output.WriteStartElementUnchecked("TD");
                 output.StartElementContentUnchecked();
-                descriptionNav = XmlQueryRuntime.SyncToNavigator(descriptionNav, rowServers.Current);
+                descriptionNav = SyncToNavigator(descriptionNav, rowServers.Current);
                 output.WriteStringUnchecked((descriptionNav.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(1)) ? descriptionNav.Value : ""));
                 // The server element's own text value is written right after the description
                 // attribute in the same cell, with no separator between them.
@@ -434,7 +434,7 @@ public static partial class SEP11_Serdef_dat {
                 // Text: <TD>
                 output.WriteStartElementUnchecked("TD");
                 output.StartElementContentUnchecked();
-                protocolNav = XmlQueryRuntime.SyncToNavigator(protocolNav, rowServers.Current);
+                protocolNav = SyncToNavigator(protocolNav, rowServers.Current);
                 output.WriteStringUnchecked((protocolNav.MoveToAttribute(runtime.GetAtomizedName(200), runtime.GetAtomizedName(1)) ? protocolNav.Value : ""));
                 // Text: <BR/>
                 output.WriteStartElementUnchecked("BR");
@@ -445,7 +445,7 @@ public static partial class SEP11_Serdef_dat {
                 // Text: <TD>
                 output.WriteStartElementUnchecked("TD");
                 output.StartElementContentUnchecked();
-                urlNav = XmlQueryRuntime.SyncToNavigator(urlNav, rowServers.Current);
+                urlNav = SyncToNavigator(urlNav, rowServers.Current);
                 output.WriteStringUnchecked((urlNav.MoveToAttribute(runtime.GetAtomizedName(247), runtime.GetAtomizedName(1)) ? urlNav.Value : ""));
                 // Text: <BR/>
                 output.WriteStartElementUnchecked("BR");
@@ -456,7 +456,7 @@ public static partial class SEP11_Serdef_dat {
                 // Text: <TD>
                 output.WriteStartElementUnchecked("TD");
                 output.StartElementContentUnchecked();
-                encryptNav = XmlQueryRuntime.SyncToNavigator(encryptNav, rowServers.Current);
+                encryptNav = SyncToNavigator(encryptNav, rowServers.Current);
                 output.WriteStringUnchecked((encryptNav.MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? encryptNav.Value : ""));
                 // Text: <BR/>
                 output.WriteStartElementUnchecked("BR");
@@ -467,7 +467,7 @@ public static partial class SEP11_Serdef_dat {
                 // Text: <TD>
                 output.WriteStartElementUnchecked("TD");
                 output.StartElementContentUnchecked();
-                userNav = XmlQueryRuntime.SyncToNavigator(userNav, rowServers.Current);
+                userNav = SyncToNavigator(userNav, rowServers.Current);
                 output.WriteStringUnchecked((userNav.MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? userNav.Value : ""));
                 // Text: <BR/>
                 output.WriteStartElementUnchecked("BR");
@@ -478,7 +478,7 @@ public static partial class SEP11_Serdef_dat {
                 // Text: <TD>
                 output.WriteStartElementUnchecked("TD");
                 output.StartElementContentUnchecked();
-                passwordNav = XmlQueryRuntime.SyncToNavigator(passwordNav, rowServers.Current);
+                passwordNav = SyncToNavigator(passwordNav, rowServers.Current);
                 // The mask is the first N characters of a fixed run of twenty asterisks, where N
                 // is the password's length, so the report reveals length but not content; a
                 // password longer than twenty characters still shows only twenty asterisks, and a

@@ -104,18 +104,18 @@ public static partial class SEP11_Serdef_dat
 								// Each attribute read syncs a separate navigator to the current
 								// node first. That way MoveToAttribute never leaves the iterator's
 								// own position moved.
-								xPathNavigator = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(xPathNavigator, iterator6.Current);
+								xPathNavigator = SyncToNavigator(xPathNavigator, iterator6.Current);
 								output3.WriteStringUnchecked((xPathNavigator.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1))) ? xPathNavigator.Value : "");
 								output.WriteStartElementUnchecked("I");
 								output.StartElementContentUnchecked();
 								output.WriteStringUnchecked(" (");
 								System.Xml.Xsl.Runtime.XmlQueryOutput output4 = output;
-								xPathNavigator2 = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(xPathNavigator2, iterator6.Current);
+								xPathNavigator2 = SyncToNavigator(xPathNavigator2, iterator6.Current);
 								output4.WriteStringUnchecked((xPathNavigator2.MoveToAttribute(runtime.GetAtomizedName(56), runtime.GetAtomizedName(1))) ? xPathNavigator2.Value : "");
 								output.WriteStringUnchecked(") ");
 								output.WriteEndElementUnchecked("I");
 								System.Xml.Xsl.Runtime.XmlQueryOutput output5 = output;
-								xPathNavigator3 = System.Xml.Xsl.Runtime.XmlQueryRuntime.SyncToNavigator(xPathNavigator3, iterator6.Current);
+								xPathNavigator3 = SyncToNavigator(xPathNavigator3, iterator6.Current);
 								output5.WriteStringUnchecked((xPathNavigator3.MoveToAttribute(runtime.GetAtomizedName(251), runtime.GetAtomizedName(1))) ? xPathNavigator3.Value : "");
 								// The tabs and newlines inside these literals are written into the
 								// output text as is. Quotation marks wrap the element's string

@@ -1,5 +1,3 @@
-namespace EpClientTransforms
-{
 	using System;
 	using System.Xml.Xsl;
 	using System.Xml.Xsl.Runtime;
@@ -285,4 +283,3 @@ namespace EpClientTransforms
 			builder.WriteEndElement();
 		}
 	}
-}

@@ -1,4 +1,3 @@
-namespace EpClientTransforms {
     using System.Xml.Xsl.Runtime;
 
     public static partial class SEP11_Serdef_dat {
@@ -323,4 +322,3 @@ namespace EpClientTransforms {
             au(runtime, navigator3, MacExluLink, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink, ExluLink, LinuxExluLink, IPSLink);
         }
     }
-}

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace System.Xml.Xsl.CompiledQuery {
     using System;
     using System.Xml;
     using System.Xml.Xsl;
@@ -353,6 +352,5 @@ namespace System.Xml.Xsl.CompiledQuery {
             output.WriteEndElement();
         }
     }
-}
 
 #pragma warning restore 1591

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace System.Xml.Xsl.CompiledQuery {
     using System.Collections.Generic;
     using System.Xml.Xsl;
     using System.Xml.Xsl.Runtime;
@@ -372,6 +371,5 @@ namespace System.Xml.Xsl.CompiledQuery {
             cf(AVPolicy_Runtime, AVPolicy_ByNavigator, LocationAVXpEmb, LICLink, CurrentLocation, MEMLink, GEMLink, MacExluLink, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink, ExluLink, LinuxExluLink, IPSLink, MacIPSLink, HIDLink);
         }
     }
-}
 
 #pragma warning restore 1591

@@ -1,6 +1,5 @@
 #pragma warning disable 1591
 
-namespace System.Xml.Xsl.CompiledQuery {
     
     
     public static partial class SEP11_Serdef_dat {
@@ -346,6 +345,5 @@ namespace System.Xml.Xsl.CompiledQuery {
 
         }
     }
-}
 
 #pragma warning restore 1591

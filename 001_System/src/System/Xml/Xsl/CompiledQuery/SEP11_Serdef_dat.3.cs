@@ -1,4 +1,3 @@
-namespace System.Xml.Xsl.CompiledQuery {
     using System;
     using System.Xml;
     using System.Xml.Xsl;
@@ -593,4 +592,3 @@ namespace System.Xml.Xsl.CompiledQuery {
             hm(runtime, input);
         }
     }
-}

@@ -6,7 +6,6 @@ using System.Xml;
 using System.Xml.Xsl;
 using System.Xml.XPath;
 using System.Xml.Xsl.Runtime;
-namespace System.Xml.Xsl.CompiledQuery {
 public static partial class SEP11_Serdef_dat {
 
 	/// <summary>
@@ -646,5 +645,4 @@ public static partial class SEP11_Serdef_dat {
 		// collected sets placed first. That order must match ai's parameter list.
 		ai(runtime_1, context_1, query_result, query_result2, query_result4, query_result6, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
 	}
-}
 }
