@@ -53,7 +53,7 @@ public static partial class SEP11_Serdef_dat {
             output.WriteStringUnchecked("(");
             XPathItem o1 = XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(iter3.Current.Value) * 60, 1, runtime);
             sequence1 = XmlQueryItemSequence.CreateOrReuse(sequence1, o1);
-            TextReal2(runtime, sequence1, "");
+            v(runtime, sequence1, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
           }
@@ -230,6 +230,6 @@ public static partial class SEP11_Serdef_dat {
     output.StartElementContentUnchecked();
     output.WriteStringUnchecked("Proxy:");
     output.WriteEndElement();
-    Function103(runtime, navigator, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink);
+    cs(runtime, navigator, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink);
   }
 }

@@ -53,8 +53,8 @@ public static partial class SEP11_Serdef_dat {
                         output.StartElementContentUnchecked();
                         output.WriteStringUnchecked(" (");
                         // StartTime gets its value written raw first and then a formatted form in
-                        // parentheses from WriteTime.
-                        WriteTime(runtime, signatureAttributes.Current);
+                        // parentheses from w (minutes as hh:mm).
+                        w(runtime, signatureAttributes.Current);
                         output.WriteStringUnchecked(")");
                         output.WriteEndElement();
                     }
@@ -71,7 +71,7 @@ public static partial class SEP11_Serdef_dat {
                         output.StartElementContentUnchecked();
                         output.WriteStringUnchecked("(");
                         retrySeconds = XmlQueryItemSequence.CreateOrReuse(retrySeconds, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(signatureAttributes.Current.Value) * 60.0, 1, runtime));
-                        WriteDuration(runtime, retrySeconds, "");
+                        v(runtime, retrySeconds, "");
                         output.WriteStringUnchecked(")");
                         output.WriteEndElement();
                     }
@@ -92,7 +92,7 @@ public static partial class SEP11_Serdef_dat {
                         // reused across attributes through CreateOrReuse so no new sequence is
                         // allocated for each row.
                         frequencySeconds = XmlQueryItemSequence.CreateOrReuse(frequencySeconds, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(signatureAttributes.Current.Value) * 60.0, 1, runtime));
-                        WriteDuration(runtime, frequencySeconds, "");
+                        v(runtime, frequencySeconds, "");
                         output.WriteStringUnchecked(")");
                         output.WriteEndElement();
                     }
@@ -250,7 +250,7 @@ public static partial class SEP11_Serdef_dat {
                             // here, e.g. "30" becomes 1800.0; a non-numeric value becomes NaN by
                             // XSLT number conversion rather than raising an error.
                             randomizeSeconds = XmlQueryItemSequence.CreateOrReuse(randomizeSeconds, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(elementAttributes.Current.Value) * 60.0, 1, runtime));
-                            WriteDuration(runtime, randomizeSeconds, "");
+                            v(runtime, randomizeSeconds, "");
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }
