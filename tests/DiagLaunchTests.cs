@@ -74,3 +74,27 @@ public class DiagLaunchTests {
 		Directory.Delete(dir, true);
 	}
 }
+
+public class DiagSignatureTests {
+	/// <summary>A catalog-like PKCS #7 file signed by a new self-signed certificate, made with openssl.</summary>
+	private static string SignedCatalog(string signerName) {
+		string dir = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+		Directory.CreateDirectory(dir);
+		File.WriteAllText(Path.Combine(dir, "data"), "catalog");
+		foreach (string args in new[] {
+			"req -x509 -newkey rsa:2048 -nodes -keyout key.pem -out cert.pem -days 2 -subj \"/CN=" + signerName + "\"",
+			"cms -sign -in data -signer cert.pem -inkey key.pem -outform DER -nodetach -out signed.cat" }) {
+			var openssl = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("openssl", args) { WorkingDirectory = dir, UseShellExecute = false, RedirectStandardError = true });
+			openssl.StandardError.ReadToEnd();
+			openssl.WaitForExit();
+		}
+		return Path.Combine(dir, "signed.cat");
+	}
+
+	[Fact]
+	public void OnlyACatalogSignedBySyvenorPasses() {
+		Assert.True(DllVerify.VerifyIsSyvenorSigned(SignedCatalog("Syvenor")));
+		Assert.False(DllVerify.VerifyIsSyvenorSigned(SignedCatalog("Someone Else")));
+		Assert.False(DllVerify.VerifyIsSyvenorSigned(Path.Combine(Path.GetTempPath(), "missing.cat")));
+	}
+}
