@@ -25,6 +25,16 @@ public class DiagLaunchTests {
 	}
 
 	[Fact]
+	public void WindowsFindTheirRtfResources() {
+		using (var eula = new StreamReader(SdSfxProperties.Current.ExecutingAssembly.GetResourceStream("eula_english.rtf"))) {
+			Assert.StartsWith("{\\rtf1", eula.ReadToEnd());
+		}
+		using (var help = new StreamReader(typeof(SfxExit).Assembly.GetManifestResourceStream("Diag.Win.Help.CmdLine.rtf"))) {
+			Assert.Contains("sd-skip=accept-eula", help.ReadToEnd());
+		}
+	}
+
+	[Fact]
 	public void LogFileAppendsMessagesAndExceptions() {
 		string path = Path.GetTempFileName();
 		var log = new LogFile(path);
