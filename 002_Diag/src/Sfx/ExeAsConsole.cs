@@ -42,12 +42,12 @@ namespace Diag.Sfx {
 			string file = Path.Combine(dir, exeName);
 			try {
 				LogFile.Current.Write("Downloading updated file to: " + file);
-				File.WriteAllBytes(file, SdSfxProperties.Current.HttpClient.GetByteArrayAsync(Download.FileUri(exeName)).Result);
+				byte[] fileBytes = SdSfxProperties.Current.HttpClient.GetByteArrayAsync(Download.FileUri(exeName)).Result;
+				File.WriteAllBytes(file, fileBytes);
 
 				string fileHash;
-				using (SHA256 sha256 = SHA256.Create())
-				using (FileStream dlStream = File.OpenRead(file)) {
-					fileHash = BitConverter.ToString(sha256.ComputeHash(dlStream)).Replace("-", "").ToLowerInvariant();
+				using (SHA256 sha256 = SHA256.Create()) {
+					fileHash = BitConverter.ToString(sha256.ComputeHash(fileBytes)).Replace("-", "").ToLowerInvariant();
 				}
 				if (!string.Equals(fileHash, dlVersion.Sha256, StringComparison.OrdinalIgnoreCase)) {
 					LogFile.Current.Write("Downloaded file has sha256 " + fileHash + ", expected " + dlVersion.Sha256);
