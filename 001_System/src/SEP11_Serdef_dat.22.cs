@@ -1,0 +1,515 @@
+using System.Collections.Generic;
+using System.Xml.XPath;
+using System.Xml.Xsl.Runtime;
+
+public static partial class SEP11_Serdef_dat {
+    /// <summary>
+    /// Collects the links of context (name 64 under name 65) whose type attribute (56) equals type,
+    /// in document order, the same walk ah makes for the four Linux sets.
+    /// </summary>
+    private static XmlQueryNodeSequence LinksOfType(XmlQueryRuntime runtime, XPathNavigator context, string type) {
+        XmlQueryNodeSequence links = XmlQueryNodeSequence.CreateOrReuse(null);
+        ElementContentIterator lists = default(ElementContentIterator);
+        ElementContentIterator entries = default(ElementContentIterator);
+        XPathNavigator typeNav = null;
+        lists.Create(context, runtime.GetAtomizedName(65), runtime.GetAtomizedName(1));
+        while (lists.MoveNext()) {
+            entries.Create(lists.Current, runtime.GetAtomizedName(64), runtime.GetAtomizedName(1));
+            while (entries.MoveNext()) {
+                typeNav = SyncToNavigator(typeNav, entries.Current);
+                if (typeNav.MoveToAttribute(runtime.GetAtomizedName(56), runtime.GetAtomizedName(1)) && string.Equals(typeNav.Value, type)) {
+                    links.AddClone(entries.Current);
+                }
+            }
+        }
+        return links;
+    }
+
+    /// <summary>
+    /// Writes one LI per attribute of each node in nodes, "name: value", as the settings lists of
+    /// the location do.
+    /// </summary>
+    private static void WriteAttributeItems(XmlQueryRuntime runtime, IList<XPathNavigator> nodes) {
+        XmlQueryOutput output = runtime.Output;
+        AttributeIterator attributes = default(AttributeIterator);
+        for (int index = 0; index < nodes.Count; index++) {
+            attributes.Create(nodes[index]);
+            while (attributes.MoveNext()) {
+                output.WriteStartElementLocalName("LI");
+                output.StartElementContentUnchecked();
+                output.WriteStartElementUnchecked("I");
+                output.StartElementContentUnchecked();
+                output.WriteStringUnchecked(QualifiedName(attributes.Current));
+                output.WriteStringUnchecked(": ");
+                output.WriteEndElementUnchecked("I");
+                output.WriteStringUnchecked(attributes.Current.Value);
+                output.WriteEndElement();
+            }
+        }
+    }
+
+    /// <summary>
+    /// Writes the advanced settings of one location: the attributes of its advanced elements, then
+    /// every section that works on the location's policy links, handing each the link sets it
+    /// takes.
+    /// </summary>
+    private static void aa(XmlQueryRuntime runtime, XPathNavigator location, IList<XPathNavigator> advancedSequence) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteAttributeItems(runtime, advancedSequence);
+        output.WriteEndElement();
+        XPathNavigator context = location;
+        IList<XPathNavigator> LocationSecurityPolicy = LinksOfType(runtime, context, "SecurityPolicy");
+        IList<XPathNavigator> LocationOSPPolicy = LinksOfType(runtime, context, "OSPPolicy");
+        IList<XPathNavigator> ArbLink = LinksOfType(runtime, context, "Arb");
+        IList<XPathNavigator> LocationDevMgr = LinksOfType(runtime, context, "DevMgr");
+        IList<XPathNavigator> MacLocationDevMgr = LinksOfType(runtime, context, "MacDevMgr");
+        IList<XPathNavigator> AVAPLink = LinksOfType(runtime, context, "AVAutoProtect");
+        IList<XPathNavigator> AVEmailLink = LinksOfType(runtime, context, "AVEmail");
+        IList<XPathNavigator> AVCmdScanOpt = LinksOfType(runtime, context, "AVCommandScanOptions");
+        IList<XPathNavigator> AVAdmScanOpt = LinksOfType(runtime, context, "AVAdminDefinedScanOptions");
+        IList<XPathNavigator> AVGenLink = LinksOfType(runtime, context, "AVGeneral");
+        IList<XPathNavigator> AVQuaLink = LinksOfType(runtime, context, "AVQuarantine");
+        IList<XPathNavigator> AVDefLink = LinksOfType(runtime, context, "AVDefinitions");
+        IList<XPathNavigator> DevAction = LinksOfType(runtime, context, "DevAction");
+        IList<XPathNavigator> DevActionLink = LinksOfType(runtime, context, "DevActionLink");
+        IList<XPathNavigator> OSPPatternMatchLink = LinksOfType(runtime, context, "OSPPatternMatchLink");
+        IList<XPathNavigator> OSPPermissionGroupLink = LinksOfType(runtime, context, "OSPPermissionGroupLink");
+        IList<XPathNavigator> HostRemote = LinksOfType(runtime, context, "HostRemote");
+        IList<XPathNavigator> HostLocal = LinksOfType(runtime, context, "HostLocal");
+        IList<XPathNavigator> HostGroup = LinksOfType(runtime, context, "HostGroup");
+        IList<XPathNavigator> App = LinksOfType(runtime, context, "App");
+        IList<XPathNavigator> AppGroup = LinksOfType(runtime, context, "AppGroup");
+        IList<XPathNavigator> LocationNetworkInterface = LinksOfType(runtime, context, "LocationNetworkInterface");
+        IList<XPathNavigator> SecurityRuleEnabled = LinksOfType(runtime, context, "SecurityRuleEnabled");
+        IList<XPathNavigator> rulename = LinksOfType(runtime, context, "RuleName");
+        IList<XPathNavigator> SecurityRuleGroupLinks = LinksOfType(runtime, context, "SecurityRuleGroupLinks");
+        IList<XPathNavigator> Action = LinksOfType(runtime, context, "Action");
+        IList<XPathNavigator> ActionGroup = LinksOfType(runtime, context, "ActionGroup");
+        IList<XPathNavigator> Time = LinksOfType(runtime, context, "Time");
+        IList<XPathNavigator> TimeGroup = LinksOfType(runtime, context, "TimeGroup");
+        IList<XPathNavigator> Service = LinksOfType(runtime, context, "Service");
+        IList<XPathNavigator> SrvGrp = LinksOfType(runtime, context, "SrvGrp");
+        IList<XPathNavigator> SrvGroup = LinksOfType(runtime, context, "SrvGroup");
+        IList<XPathNavigator> HostSrc = LinksOfType(runtime, context, "HostSrc");
+        IList<XPathNavigator> HostDest = LinksOfType(runtime, context, "HostDest");
+        output.WriteStartElementLocalName("H4");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked("Firewall Policy:");
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("TABLE");
+        output.WriteStartAttributeUnchecked("class");
+        output.WriteStringUnchecked("fwtable");
+        output.WriteEndAttributeUnchecked();
+        output.StartElementContentUnchecked();
+        ha(runtime, context, LocationSecurityPolicy);
+        hc(runtime, context, LocationSecurityPolicy);
+        hd(runtime, context, LocationSecurityPolicy);
+        output.WriteEndElement();
+        he(runtime, context, LocationSecurityPolicy);
+        output.WriteStartElementLocalName("H4");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked("Firewall Rules:");
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("TABLE");
+        output.WriteStartAttributeUnchecked("class");
+        output.WriteStringUnchecked("fwtable");
+        output.WriteEndAttributeUnchecked();
+        output.StartElementContentUnchecked();
+        gq(runtime, context, Action, ActionGroup, Time, TimeGroup, Service, SrvGrp, SrvGroup, HostSrc, HostDest, LocationSecurityPolicy, ArbLink, SecurityRuleGroupLinks, rulename, SecurityRuleEnabled, LocationNetworkInterface, AppGroup, App, HostGroup, HostLocal, HostRemote);
+        output.WriteStartElementLocalName("TR");
+        output.StartElementContentUnchecked();
+        go(runtime, context, 1, HostRemote, HostLocal, HostGroup, App, AppGroup, LocationNetworkInterface, SecurityRuleEnabled, rulename, LocationSecurityPolicy, ArbLink, SecurityRuleGroupLinks);
+        gx(runtime, Action, ActionGroup, Time, TimeGroup, Service, SrvGrp, SrvGroup, HostSrc, HostDest, LocationSecurityPolicy, ArbLink, SecurityRuleGroupLinks, rulename, SecurityRuleEnabled, LocationNetworkInterface, AppGroup, App, HostGroup, HostLocal, HostRemote);
+        fz(runtime, DevAction, DevActionLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr);
+        gd(runtime, context, OSPPatternMatchLink, OSPPermissionGroupLink, context, LocationOSPPolicy, LocationSecurityPolicy, ArbLink);
+        output.WriteEndElement();
+        output.WriteEndElement();
+        WriteSettingsList(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+        WriteAutoProtectSettings(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+        ew(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+        ez(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+        fe(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+        fg(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, "");
+        fk(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+        fo(runtime, context, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+    }
+
+    /// <summary>
+    /// Writes the Linux anti-virus sections, then gathers the heuristics links for dp.
+    /// </summary>
+    private static void ai(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("H4");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked("Linux Anti-Virus Policies:");
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        dw(runtime, context, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+        dy(runtime, context, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+        ed(runtime, context, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+        eg(runtime, context, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+        eh(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt);
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("TABLE");
+        output.WriteStartAttributeUnchecked("class");
+        output.WriteStringUnchecked("avtable");
+        output.WriteEndAttributeUnchecked();
+        output.StartElementContentUnchecked();
+        output.WriteStartElementLocalName("TR");
+        output.StartElementContentUnchecked();
+        ej(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt);
+        output.WriteEndElement();
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        el(runtime, context, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+        output.WriteEndElement();
+        IList<XPathNavigator> HpLink = LinksOfType(runtime, context, "HeuristicProtection");
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        dp(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt);
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Lists the firewall policies that the IPS exceptions of au refer to, then gathers the
+    /// location's remaining link sets and writes the sections that take them.
+    /// </summary>
+    private static void av(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> policySequence, IList<XPathNavigator> IPSLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> MacExluLink) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteAttributeItems(runtime, policySequence);
+        output.WriteEndElement();
+        IList<XPathNavigator> CurrentLocation = LinksOfType(runtime, context, "CurrentLocation");
+        IList<XPathNavigator> GEMLink = LinksOfType(runtime, context, "GenericExploitMitigation");
+        IList<XPathNavigator> HIDLink = LinksOfType(runtime, context, "HardwareIDs");
+        IList<XPathNavigator> LICLink = LinksOfType(runtime, context, "License");
+        IList<XPathNavigator> LocationAVXpEmb = LinksOfType(runtime, context, "AVXPEmbedded");
+        IList<XPathNavigator> MEMLink = LinksOfType(runtime, context, "MemoryExploitMitigation");
+        IList<XPathNavigator> MacIPSLink = LinksOfType(runtime, context, "MacIPS");
+        IList<XPathNavigator> ExCommLink = LinksOfType(runtime, context, "ExternalCommunication");
+        IList<XPathNavigator> CommLink = LinksOfType(runtime, context, "Communication");
+        IList<XPathNavigator> HISCriptLink = LinksOfType(runtime, context, "HIScript");
+        ce(runtime, context, HIDLink, MacIPSLink, IPSLink, LinuxExluLink, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink, MacExluLink, GEMLink, MEMLink, CurrentLocation, LICLink, LocationAVXpEmb);
+        bu(runtime, context, HIDLink, MacIPSLink, IPSLink, LinuxExluLink, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink, MacExluLink, GEMLink, MEMLink, CurrentLocation, LICLink, LocationAVXpEmb, ExCommLink);
+        bf(runtime, context, CommLink, HIDLink, MacIPSLink, IPSLink, LinuxExluLink, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink, MacExluLink, GEMLink, MEMLink, CurrentLocation, LICLink, LocationAVXpEmb, ExCommLink, HISCriptLink);
+    }
+
+    /// <summary>
+    /// Writes the host integrity script links of the location as a list.
+    /// </summary>
+    private static void bg(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HISCriptLink, IList<XPathNavigator> ExCommLink, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> LICLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> MEMLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> HIDLink, IList<XPathNavigator> CommLink) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("H4");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked("Host Integrity Scripts:");
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteAttributeItems(runtime, HISCriptLink);
+        output.WriteEndElement();
+        bh(runtime, context, CommLink, HIDLink, MacIPSLink, IPSLink, LinuxExluLink, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink, MacExluLink, GEMLink, MEMLink, CurrentLocation, LICLink, LocationAVXpEmb, ExCommLink, HISCriptLink);
+    }
+
+    /// <summary>
+    /// Writes the communication links of the location as a list.
+    /// </summary>
+    private static void bi(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HISCriptLink, IList<XPathNavigator> ExCommLink, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> LICLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> MEMLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> HIDLink, IList<XPathNavigator> CommLink) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("H4");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked("Communication:");
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteAttributeItems(runtime, CommLink);
+        WriteAttributeItems(runtime, ExCommLink);
+        output.WriteEndElement();
+        bj(runtime, context, CommLink, HIDLink, MacIPSLink, IPSLink, LinuxExluLink, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink, MacExluLink, GEMLink, MEMLink, CurrentLocation, LICLink, LocationAVXpEmb, ExCommLink, HISCriptLink);
+    }
+
+    /// <summary>
+    /// Writes the hardware-ID and license links of the location as a list.
+    /// </summary>
+    private static void bl(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HISCriptLink, IList<XPathNavigator> ExCommLink, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> LICLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> MEMLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> HIDLink, IList<XPathNavigator> CommLink) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("H4");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked("Device IDs and License:");
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteAttributeItems(runtime, HIDLink);
+        WriteAttributeItems(runtime, LICLink);
+        output.WriteEndElement();
+        bk(runtime, context, CommLink, HIDLink, MacIPSLink, IPSLink, LinuxExluLink, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink, MacExluLink, GEMLink, MEMLink, CurrentLocation, LICLink, LocationAVXpEmb, ExCommLink, HISCriptLink);
+    }
+
+    /// <summary>
+    /// Writes the memory and exploit mitigation links of the location, then hands on to bq.
+    /// </summary>
+    private static void bm(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HISCriptLink, IList<XPathNavigator> ExCommLink, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> LICLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> MEMLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> HIDLink, IList<XPathNavigator> CommLink) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("H4");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked("Memory Exploit Mitigation:");
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteAttributeItems(runtime, MEMLink);
+        WriteAttributeItems(runtime, GEMLink);
+        output.WriteEndElement();
+        bq(runtime, context, ExCommLink, LocationAVXpEmb, LICLink, CurrentLocation, MEMLink, GEMLink, MacExluLink, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink, ExluLink, LinuxExluLink, IPSLink, MacIPSLink, HIDLink, CommLink);
+    }
+
+    /// <summary>
+    /// Writes the XP Embedded anti-virus links and the current-location links of the location,
+    /// then the exception sections that cg starts.
+    /// </summary>
+    private static void cf(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> LICLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> MEMLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> HIDLink) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteAttributeItems(runtime, LocationAVXpEmb);
+        WriteAttributeItems(runtime, CurrentLocation);
+        output.WriteEndElement();
+        cg(runtime, context, LinuxExluLink, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink, MacExluLink);
+    }
+
+    /// <summary>
+    /// Lists the LiveUpdate links of the location inside the cell that db keeps open.
+    /// </summary>
+    private static void df(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteAttributeItems(runtime, LuLink);
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Gathers the Mac and Linux LiveUpdate links, the exception links and the IPS links of the
+    /// location and writes the sections that take them.
+    /// </summary>
+    private static void de(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink) {
+        XmlQueryOutput output = runtime.Output;
+        IList<XPathNavigator> MacLuLink = LinksOfType(runtime, context, "MacLiveUpdate");
+        IList<XPathNavigator> LinuxLuLink = LinksOfType(runtime, context, "LinuxLiveUpdate");
+        IList<XPathNavigator> ExluLink = LinksOfType(runtime, context, "Exceptions");
+        IList<XPathNavigator> LinuxExluLink = LinksOfType(runtime, context, "LinuxExceptions");
+        IList<XPathNavigator> MacExluLink = LinksOfType(runtime, context, "MacExceptions");
+        IList<XPathNavigator> IPSLink = LinksOfType(runtime, context, "IPS");
+        output.WriteStartElementLocalName("TABLE");
+        output.WriteStartAttributeUnchecked("class");
+        output.WriteStringUnchecked("settings");
+        output.WriteEndAttributeUnchecked();
+        output.StartElementContentUnchecked();
+        output.WriteStartElementLocalName("TR");
+        output.StartElementContentUnchecked();
+        WriteSignatureAndConfigColumns(runtime, context, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
+        co(runtime, context, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink);
+        output.WriteEndElement();
+        output.WriteEndElement();
+        WriteLiveUpdateServers(runtime, context, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
+        Execute1(runtime, context, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink);
+        cj(runtime, context, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink);
+        at(runtime, context, IPSLink, LinuxExluLink, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink, MacExluLink);
+    }
+
+    /// <summary>
+    /// Lists the tamper protection links of the location, then gathers its protection and
+    /// LiveUpdate links and writes the sections that take them.
+    /// </summary>
+    private static void ds(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> HpLink) {
+        XmlQueryOutput output = runtime.Output;
+        IList<XPathNavigator> ProtLink = LinksOfType(runtime, context, "TamperProtection");
+        IList<XPathNavigator> LuLink = LinksOfType(runtime, context, "LiveUpdate");
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteAttributeItems(runtime, ProtLink);
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("TABLE");
+        output.WriteStartAttributeUnchecked("class");
+        output.WriteStringUnchecked("settings");
+        output.WriteEndAttributeUnchecked();
+        output.StartElementContentUnchecked();
+        output.WriteStartElementLocalName("TR");
+        output.StartElementContentUnchecked();
+        dl(runtime, context, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
+        cz(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
+        output.WriteEndElement();
+        output.WriteEndElement();
+        da(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
+        WriteGupMappings(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteSettingsList(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Writes the Linux scan option links as one item with a nested list.
+    /// </summary>
+    private static void dx(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("LI");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked("Scan Options");
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteAttributeItems(runtime, LinuxAVCmdScanOpt);
+        WriteAttributeItems(runtime, LinuxAVAdmScanOpt);
+        output.WriteEndElement();
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Writes the Linux auto-protect and general links as one item with a nested list.
+    /// </summary>
+    private static void ei(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("LI");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked("Auto-Protect");
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteAttributeItems(runtime, LinuxAVAPLink);
+        WriteAttributeItems(runtime, LinuxAVGenLink);
+        output.WriteEndElement();
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Writes the definition and quarantine links of the location.
+    /// </summary>
+    private static void ex(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("H4");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked("Anti-Virus: Definitions and Quarantine:");
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteAttributeItems(runtime, AVDefLink);
+        WriteAttributeItems(runtime, AVQuaLink);
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Writes the body of "Other Settings": the general and e-mail links, then fb and fc.
+    /// </summary>
+    private static void fa(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteAttributeItems(runtime, AVGenLink);
+        WriteAttributeItems(runtime, AVEmailLink);
+        output.WriteEndElement();
+        fb(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+        fc(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+    }
+
+    /// <summary>
+    /// Writes the scan option links of the location.
+    /// </summary>
+    private static void fd(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("H4");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked("Anti-Virus: Scan Options:");
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteAttributeItems(runtime, AVCmdScanOpt);
+        WriteAttributeItems(runtime, AVAdmScanOpt);
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Writes the auto-protect links of the location, then gathers its Mac anti-virus links and
+    /// writes the sections that take them.
+    /// </summary>
+    private static void fi(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("H4");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked("Anti-Virus: Auto-Protect:");
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        WriteAttributeItems(runtime, AVAPLink);
+        output.WriteEndElement();
+        IList<XPathNavigator> MacAVCmdScanOpt = LinksOfType(runtime, context, "MacAVCommandScanOptions");
+        IList<XPathNavigator> MacAVAdmScanOpt = LinksOfType(runtime, context, "MacAVAdminDefinedScanOptions");
+        IList<XPathNavigator> MacAVDefLink = LinksOfType(runtime, context, "MacAVDefinitions");
+        IList<XPathNavigator> MacAVAPLink = LinksOfType(runtime, context, "MacAVAutoProtect");
+        output.WriteStartElementLocalName("H4");
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked("Mac Anti-Virus Settings:");
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        es(runtime, context, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+        em(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt);
+        eq(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt);
+        eu(runtime, context, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+        output.WriteEndElement();
+        er(runtime, context, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+        ah(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt);
+    }
+
+    /// <summary>
+    /// Writes the rule number, then one cell with the host, application and interface links of
+    /// the rule.
+    /// </summary>
+    private static void gp(XmlQueryRuntime runtime, XPathNavigator context, double position, IList<XPathNavigator> HostRemote, IList<XPathNavigator> HostLocal, IList<XPathNavigator> HostGroup, IList<XPathNavigator> App, IList<XPathNavigator> AppGroup, IList<XPathNavigator> LocationNetworkInterface, IList<XPathNavigator> SecurityRuleEnabled, IList<XPathNavigator> rulename, IList<XPathNavigator> SecurityRuleGroupLinks, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("TD");
+        output.WriteStartAttributeUnchecked("class");
+        output.WriteStringUnchecked("cen");
+        output.WriteEndAttributeUnchecked();
+        output.StartElementContentUnchecked();
+        output.WriteStringUnchecked(XsltConvert.ToString(position));
+        output.WriteEndElement();
+        output.WriteStartElementLocalName("TD");
+        output.WriteStartElementLocalName("UL");
+        IList<XPathNavigator>[] sets = { rulename, SecurityRuleEnabled, HostRemote, HostLocal, HostGroup, App, AppGroup, LocationNetworkInterface };
+        for (int set = 0; set < sets.Length; set++) {
+            WriteAttributeItems(runtime, sets[set]);
+        }
+        output.WriteEndElement();
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Adds the time, service and source/destination cell to the row of gq.
+    /// </summary>
+    private static void gs(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> Action, IList<XPathNavigator> ActionGroup, IList<XPathNavigator> Time, IList<XPathNavigator> TimeGroup, IList<XPathNavigator> Service, IList<XPathNavigator> SrvGrp, IList<XPathNavigator> SrvGroup, IList<XPathNavigator> HostSrc, IList<XPathNavigator> HostDest, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> SecurityRuleGroupLinks, IList<XPathNavigator> rulename, IList<XPathNavigator> SecurityRuleEnabled, IList<XPathNavigator> LocationNetworkInterface, IList<XPathNavigator> AppGroup, IList<XPathNavigator> App, IList<XPathNavigator> HostGroup, IList<XPathNavigator> HostLocal, IList<XPathNavigator> HostRemote) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("TD");
+        output.WriteStartElementLocalName("UL");
+        IList<XPathNavigator>[] sets = { Time, TimeGroup, Service, SrvGrp, SrvGroup, HostSrc, HostDest };
+        for (int set = 0; set < sets.Length; set++) {
+            WriteAttributeItems(runtime, sets[set]);
+        }
+        output.WriteEndElement();
+        output.WriteEndElement();
+    }
+
+    /// <summary>
+    /// Writes one cell with the action links of the rule.
+    /// </summary>
+    private static void gy(XmlQueryRuntime runtime, IList<XPathNavigator> HostRemote, IList<XPathNavigator> HostLocal, IList<XPathNavigator> HostGroup, IList<XPathNavigator> App, IList<XPathNavigator> AppGroup, IList<XPathNavigator> LocationNetworkInterface, IList<XPathNavigator> SecurityRuleEnabled, IList<XPathNavigator> rulename, IList<XPathNavigator> SecurityRuleGroupLinks, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> HostDest, IList<XPathNavigator> HostSrc, IList<XPathNavigator> SrvGroup, IList<XPathNavigator> SrvGrp, IList<XPathNavigator> Service, IList<XPathNavigator> TimeGroup, IList<XPathNavigator> Time, IList<XPathNavigator> ActionGroup, IList<XPathNavigator> Action) {
+        XmlQueryOutput output = runtime.Output;
+        output.WriteStartElementLocalName("TD");
+        output.WriteStartElementLocalName("UL");
+        WriteAttributeItems(runtime, Action);
+        WriteAttributeItems(runtime, ActionGroup);
+        output.WriteEndElement();
+        output.WriteEndElement();
+    }
+}
