@@ -98,8 +98,8 @@ public static partial class SEP11_Serdef_dat {
     }
     
     /// <summary>
-    /// Applies the default templates. Element names 483 and 170 go to q and r, and names 2 to 12 in
-    /// the chain match templates that write nothing.
+    /// Applies the default templates. Element names 514 and 128 go to q and r (cases 0 and 1), and
+    /// the names of cases 2 to 12 match templates that write nothing.
     /// </summary>
     private static void iq(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
         XmlQueryOutput output = runtime.Output;
