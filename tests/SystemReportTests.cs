@@ -1,0 +1,59 @@
+using System.IO;
+using System.Xml;
+using System.Xml.Xsl;
+using Xunit;
+
+public class SystemReportTests
+{
+    static string Render(string settings)
+    {
+        var transform = new XslCompiledTransform();
+        transform.Load(typeof(SEP11_Serdef_dat));
+        var html = new StringWriter();
+        using (var reader = XmlReader.Create(new StringReader(settings)))
+        using (var writer = XmlWriter.Create(html, transform.OutputSettings))
+            transform.Transform(reader, writer);
+        return html.ToString();
+    }
+
+    [Fact]
+    public void SampleDocumentRendersHeaderSummaryLocationsAndGlobalSettings()
+    {
+        string html = Render(File.ReadAllText(Path.Combine("..", "..", "..", "..", "001_System", "Serdef.sample.xml")));
+        Assert.Contains("Profile Version: 12.1.6168", html);
+        Assert.Contains("GroupInfo: My Company\\Laptops", html);
+        Assert.Contains("Profile Serial Number: 4C3A-20261219-0007", html);
+        Assert.Contains("<A HREF=\"#Office\">Office</A>", html);          // summary row (ih)
+        Assert.Contains("<LI>Location Home has no firewall policy</LI>", html); // warnings (hm)
+        Assert.Contains("<I>Location: </I>Office", html);                  // location (r)
+        Assert.Contains("<I>SmartDHCP: </I>1", html);                      // advanced settings (aa)
+        Assert.Contains("<I>Name: </I>Check Defs", html);                  // script library (hp)
+        Assert.Contains("<I>Restart: </I>Prompt", html);                   // reboot options (hw)
+    }
+
+    [Fact]
+    public void ControlModeColumnNamesServerAndClientAndKeepsOtherValues()
+    {
+        string html = Render("<Profile><Locations>"
+            + "<Location Name='A'><UserControl Mode='0'/></Location>"
+            + "<Location Name='B'><UserControl Mode='1'/></Location>"
+            + "<Location Name='C'><UserControl Mode='2'/></Location>"
+            + "</Locations></Profile>");
+        int summaryEnd = html.IndexOf("</TABLE>");
+        string summary = html.Substring(0, summaryEnd);
+        Assert.Contains("<TD class=\"small\">SERVER</TD>", summary);
+        Assert.Contains("<TD class=\"small\">CLIENT</TD>", summary);
+        Assert.Contains("<TD class=\"small\">2</TD>", summary);
+    }
+
+    [Fact]
+    public void LinksAreSortedIntoTheirSummaryColumnsByType()
+    {
+        string html = Render("<Profile><Locations><Location Name='A'><Links>"
+            + "<Link Type='SecurityPolicy' Name='FW1'/><Link Type='SecurityPolicy' Name='FW2'/><Link Type='IPS' Name='Ips'/>"
+            + "</Links></Location></Locations></Profile>");
+        string row = html.Substring(html.IndexOf("<A HREF=\"#A\">"));
+        Assert.Contains("<TD class=\"small\">FW1, FW2</TD><TD class=\"small\"></TD>", row);
+        Assert.Contains("<TD class=\"small\">Ips</TD>", row);
+    }
+}
