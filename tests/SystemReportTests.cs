@@ -29,6 +29,7 @@ public class SystemReportTests
         Assert.Contains("<I>SmartDHCP: </I>1", html);                      // advanced settings (aa)
         Assert.Contains("<I>Name: </I>Check Defs", html);                  // script library (hp)
         Assert.Contains("<I>Restart: </I>Prompt", html);                   // reboot options (hw)
+        Assert.Contains("<TD>Virus</TD><TD class=\"smaller\">CLEAN", html); // threat actions (s, from fi)
     }
 
     [Fact]

@@ -430,8 +430,8 @@ public static partial class SEP11_Serdef_dat {
     }
 
     /// <summary>
-    /// Writes the auto-protect links of the location, then gathers its Mac anti-virus links and
-    /// writes the sections that take them.
+    /// Writes the auto-protect links and the threat actions table (s) of the location, then
+    /// gathers its Mac anti-virus links and writes the sections that take them.
     /// </summary>
     private static void fi(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
         XmlQueryOutput output = runtime.Output;
@@ -443,6 +443,7 @@ public static partial class SEP11_Serdef_dat {
         output.StartElementContentUnchecked();
         WriteAttributeItems(runtime, AVAPLink);
         output.WriteEndElement();
+        s(runtime, context);
         IList<XPathNavigator> MacAVCmdScanOpt = LinksOfType(runtime, context, "MacAVCommandScanOptions");
         IList<XPathNavigator> MacAVAdmScanOpt = LinksOfType(runtime, context, "MacAVAdminDefinedScanOptions");
         IList<XPathNavigator> MacAVDefLink = LinksOfType(runtime, context, "MacAVDefinitions");
