@@ -57,4 +57,17 @@ public class SystemReportTests
         Assert.Contains("<TD class=\"small\">FW1, FW2</TD><TD class=\"small\"></TD>", row);
         Assert.Contains("<TD class=\"small\">Ips</TD>", row);
     }
+
+    [Fact]
+    public void AutoLocationListShowsDefaultsAndSilencedElementsDoNotLeakText()
+    {
+        string bare = Render("<Profile><ProfileVersion>9.9</ProfileVersion><AutoLocationSwitching>1</AutoLocationSwitching></Profile>");
+        Assert.Contains("<B>Remember Last Location: </B>1</LI>", bare);   // absent element: "1"
+        Assert.DoesNotContain("AutoLocation Switching Frequency", bare);     // no Frequency attribute: no item
+        Assert.Single(System.Text.RegularExpressions.Regex.Matches(bare, "9\\.9"));  // only the header shows it
+
+        string set = Render("<Profile><AutoLocationSwitching Frequency='30'>1</AutoLocationSwitching><RememberLastLocation></RememberLastLocation></Profile>");
+        Assert.Contains("<B>AutoLocation Switching Frequency: </B>30 seconds</LI>", set);
+        Assert.Contains("<B>Remember Last Location: </B></LI>", set);       // present but empty: nothing
+    }
 }
