@@ -20,24 +20,7 @@ public static partial class SEP11_Serdef_dat {
     /// child element of name 398.
     /// </summary>
     private static void hi(XmlQueryRuntime runtime, XPathNavigator d) {
-        ElementContentIterator clientIter = default(ElementContentIterator);
-        AttributeIterator clientAttrIter = default(AttributeIterator);
-        XmlQueryOutput output = runtime.Output;
-        clientIter.Create(d, runtime.GetAtomizedName(398), runtime.GetAtomizedName(1));
-        while (clientIter.MoveNext()) {
-            clientAttrIter.Create(clientIter.Current);
-            while (clientAttrIter.MoveNext()) {
-                output.WriteStartElementLocalName("LI");
-                output.StartElementContentUnchecked();
-                output.WriteStartElementUnchecked("I");
-                output.StartElementContentUnchecked();
-                output.WriteStringUnchecked(QualifiedName(clientAttrIter.Current));
-                output.WriteStringUnchecked(": ");
-                output.WriteEndElementUnchecked("I");
-                output.WriteStringUnchecked(clientAttrIter.Current.Value);
-                output.WriteEndElement();
-            }
-        }
+        WriteChildAttributeItems(runtime, d, 398);
     }
 
     /// <summary>
@@ -127,7 +110,7 @@ public static partial class SEP11_Serdef_dat {
 
     /// <summary>
     /// Writes one LI per attribute of each child element of context named index; the shared body
-    /// of the global lists below.
+    /// of hi and the global lists below.
     /// </summary>
     private static void WriteChildAttributeItems(XmlQueryRuntime runtime, XPathNavigator context, int index) {
         ElementContentIterator children = default(ElementContentIterator);
