@@ -49,16 +49,32 @@ public static partial class SEP11_Serdef_dat {
     }
 
     /// <summary>
+    /// Writes heading as an H4 when one is given, then a UL with the attribute items of each set.
+    /// </summary>
+    private static void WriteLinkList(XmlQueryRuntime runtime, string heading, params IList<XPathNavigator>[] sets) {
+        XmlQueryOutput output = runtime.Output;
+        if (heading != null) {
+            output.WriteStartElementLocalName("H4");
+            output.StartElementContentUnchecked();
+            output.WriteStringUnchecked(heading);
+            output.WriteEndElement();
+        }
+        output.WriteStartElementLocalName("UL");
+        output.StartElementContentUnchecked();
+        for (int set = 0; set < sets.Length; set++) {
+            WriteAttributeItems(runtime, sets[set]);
+        }
+        output.WriteEndElement();
+    }
+
+    /// <summary>
     /// Writes the advanced settings of one location: the attributes of its advanced elements, then
     /// every section that works on the location's policy links, handing each the link sets it
     /// takes.
     /// </summary>
     private static void aa(XmlQueryRuntime runtime, XPathNavigator location, IList<XPathNavigator> advancedSequence) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteAttributeItems(runtime, advancedSequence);
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, advancedSequence);
         XPathNavigator context = location;
         IList<XPathNavigator> LocationSecurityPolicy = LinksOfType(runtime, context, "SecurityPolicy");
         IList<XPathNavigator> LocationOSPPolicy = LinksOfType(runtime, context, "OSPPolicy");
@@ -207,10 +223,7 @@ public static partial class SEP11_Serdef_dat {
     /// </summary>
     private static void av(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> policySequence, IList<XPathNavigator> IPSLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> MacExluLink) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteAttributeItems(runtime, policySequence);
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, policySequence);
         IList<XPathNavigator> CurrentLocation = LinksOfType(runtime, context, "CurrentLocation");
         IList<XPathNavigator> GEMLink = LinksOfType(runtime, context, "GenericExploitMitigation");
         IList<XPathNavigator> HIDLink = LinksOfType(runtime, context, "HardwareIDs");
@@ -240,14 +253,7 @@ public static partial class SEP11_Serdef_dat {
     /// </summary>
     private static void bg(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HISCriptLink, IList<XPathNavigator> ExCommLink, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> LICLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> MEMLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> HIDLink, IList<XPathNavigator> CommLink) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElementLocalName("H4");
-        output.StartElementContentUnchecked();
-        output.WriteStringUnchecked("Host Integrity Scripts:");
-        output.WriteEndElement();
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteAttributeItems(runtime, HISCriptLink);
-        output.WriteEndElement();
+        WriteLinkList(runtime, "Host Integrity Scripts:", HISCriptLink);
         bh(runtime, context, CommLink, HIDLink, MacIPSLink, IPSLink, LinuxExluLink, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink, MacExluLink, GEMLink, MEMLink, CurrentLocation, LICLink, LocationAVXpEmb, ExCommLink, HISCriptLink);
     }
 
@@ -256,15 +262,7 @@ public static partial class SEP11_Serdef_dat {
     /// </summary>
     private static void bi(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HISCriptLink, IList<XPathNavigator> ExCommLink, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> LICLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> MEMLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> HIDLink, IList<XPathNavigator> CommLink) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElementLocalName("H4");
-        output.StartElementContentUnchecked();
-        output.WriteStringUnchecked("Communication:");
-        output.WriteEndElement();
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteAttributeItems(runtime, CommLink);
-        WriteAttributeItems(runtime, ExCommLink);
-        output.WriteEndElement();
+        WriteLinkList(runtime, "Communication:", CommLink, ExCommLink);
         bj(runtime, context, CommLink, HIDLink, MacIPSLink, IPSLink, LinuxExluLink, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink, MacExluLink, GEMLink, MEMLink, CurrentLocation, LICLink, LocationAVXpEmb, ExCommLink, HISCriptLink);
     }
 
@@ -273,15 +271,7 @@ public static partial class SEP11_Serdef_dat {
     /// </summary>
     private static void bl(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HISCriptLink, IList<XPathNavigator> ExCommLink, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> LICLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> MEMLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> HIDLink, IList<XPathNavigator> CommLink) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElementLocalName("H4");
-        output.StartElementContentUnchecked();
-        output.WriteStringUnchecked("Device IDs and License:");
-        output.WriteEndElement();
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteAttributeItems(runtime, HIDLink);
-        WriteAttributeItems(runtime, LICLink);
-        output.WriteEndElement();
+        WriteLinkList(runtime, "Device IDs and License:", HIDLink, LICLink);
         bk(runtime, context, CommLink, HIDLink, MacIPSLink, IPSLink, LinuxExluLink, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink, MacExluLink, GEMLink, MEMLink, CurrentLocation, LICLink, LocationAVXpEmb, ExCommLink, HISCriptLink);
     }
 
@@ -290,15 +280,7 @@ public static partial class SEP11_Serdef_dat {
     /// </summary>
     private static void bm(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HISCriptLink, IList<XPathNavigator> ExCommLink, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> LICLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> MEMLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> HIDLink, IList<XPathNavigator> CommLink) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElementLocalName("H4");
-        output.StartElementContentUnchecked();
-        output.WriteStringUnchecked("Memory Exploit Mitigation:");
-        output.WriteEndElement();
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteAttributeItems(runtime, MEMLink);
-        WriteAttributeItems(runtime, GEMLink);
-        output.WriteEndElement();
+        WriteLinkList(runtime, "Memory Exploit Mitigation:", MEMLink, GEMLink);
         output.WriteStartElementLocalName("TABLE");
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("settings");
@@ -314,11 +296,7 @@ public static partial class SEP11_Serdef_dat {
     /// </summary>
     private static void cf(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> LICLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> MEMLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> HIDLink) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteAttributeItems(runtime, LocationAVXpEmb);
-        WriteAttributeItems(runtime, CurrentLocation);
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, LocationAVXpEmb, CurrentLocation);
         output.WriteStartElementLocalName("TABLE");
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("settings");
@@ -333,10 +311,7 @@ public static partial class SEP11_Serdef_dat {
     /// </summary>
     private static void df(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteAttributeItems(runtime, LuLink);
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, LuLink);
     }
 
     /// <summary>
@@ -388,10 +363,7 @@ public static partial class SEP11_Serdef_dat {
         XmlQueryOutput output = runtime.Output;
         IList<XPathNavigator> ProtLink = LinksOfType(runtime, context, "TamperProtection");
         IList<XPathNavigator> LuLink = LinksOfType(runtime, context, "LiveUpdate");
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteAttributeItems(runtime, ProtLink);
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, ProtLink);
         output.WriteStartElementLocalName("TABLE");
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("settings");
@@ -422,11 +394,7 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStartElementLocalName("LI");
         output.StartElementContentUnchecked();
         output.WriteStringUnchecked("Scan Options");
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteAttributeItems(runtime, LinuxAVCmdScanOpt);
-        WriteAttributeItems(runtime, LinuxAVAdmScanOpt);
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt);
         output.WriteEndElement();
     }
 
@@ -438,11 +406,7 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStartElementLocalName("LI");
         output.StartElementContentUnchecked();
         output.WriteStringUnchecked("Auto-Protect");
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteAttributeItems(runtime, LinuxAVAPLink);
-        WriteAttributeItems(runtime, LinuxAVGenLink);
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, LinuxAVAPLink, LinuxAVGenLink);
         output.WriteEndElement();
     }
 
@@ -451,15 +415,7 @@ public static partial class SEP11_Serdef_dat {
     /// </summary>
     private static void ex(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElementLocalName("H4");
-        output.StartElementContentUnchecked();
-        output.WriteStringUnchecked("Anti-Virus: Definitions and Quarantine:");
-        output.WriteEndElement();
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteAttributeItems(runtime, AVDefLink);
-        WriteAttributeItems(runtime, AVQuaLink);
-        output.WriteEndElement();
+        WriteLinkList(runtime, "Anti-Virus: Definitions and Quarantine:", AVDefLink, AVQuaLink);
     }
 
     /// <summary>
@@ -467,11 +423,7 @@ public static partial class SEP11_Serdef_dat {
     /// </summary>
     private static void fa(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteAttributeItems(runtime, AVGenLink);
-        WriteAttributeItems(runtime, AVEmailLink);
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, AVGenLink, AVEmailLink);
         fb(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
         fc(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
     }
@@ -481,15 +433,7 @@ public static partial class SEP11_Serdef_dat {
     /// </summary>
     private static void fd(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElementLocalName("H4");
-        output.StartElementContentUnchecked();
-        output.WriteStringUnchecked("Anti-Virus: Scan Options:");
-        output.WriteEndElement();
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteAttributeItems(runtime, AVCmdScanOpt);
-        WriteAttributeItems(runtime, AVAdmScanOpt);
-        output.WriteEndElement();
+        WriteLinkList(runtime, "Anti-Virus: Scan Options:", AVCmdScanOpt, AVAdmScanOpt);
     }
 
     /// <summary>
@@ -498,14 +442,7 @@ public static partial class SEP11_Serdef_dat {
     /// </summary>
     private static void fi(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
         XmlQueryOutput output = runtime.Output;
-        output.WriteStartElementLocalName("H4");
-        output.StartElementContentUnchecked();
-        output.WriteStringUnchecked("Anti-Virus: Auto-Protect:");
-        output.WriteEndElement();
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteAttributeItems(runtime, AVAPLink);
-        output.WriteEndElement();
+        WriteLinkList(runtime, "Anti-Virus: Auto-Protect:", AVAPLink);
         s(runtime, context);
         IList<XPathNavigator> MacAVCmdScanOpt = LinksOfType(runtime, context, "MacAVCommandScanOptions");
         IList<XPathNavigator> MacAVAdmScanOpt = LinksOfType(runtime, context, "MacAVAdminDefinedScanOptions");
@@ -540,12 +477,7 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked(XsltConvert.ToString(position));
         output.WriteEndElement();
         output.WriteStartElementLocalName("TD");
-        output.WriteStartElementLocalName("UL");
-        IList<XPathNavigator>[] sets = { rulename, SecurityRuleEnabled, HostRemote, HostLocal, HostGroup, App, AppGroup, LocationNetworkInterface };
-        for (int set = 0; set < sets.Length; set++) {
-            WriteAttributeItems(runtime, sets[set]);
-        }
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, rulename, SecurityRuleEnabled, HostRemote, HostLocal, HostGroup, App, AppGroup, LocationNetworkInterface);
         output.WriteEndElement();
     }
 
@@ -555,12 +487,7 @@ public static partial class SEP11_Serdef_dat {
     private static void gs(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> Action, IList<XPathNavigator> ActionGroup, IList<XPathNavigator> Time, IList<XPathNavigator> TimeGroup, IList<XPathNavigator> Service, IList<XPathNavigator> SrvGrp, IList<XPathNavigator> SrvGroup, IList<XPathNavigator> HostSrc, IList<XPathNavigator> HostDest, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> SecurityRuleGroupLinks, IList<XPathNavigator> rulename, IList<XPathNavigator> SecurityRuleEnabled, IList<XPathNavigator> LocationNetworkInterface, IList<XPathNavigator> AppGroup, IList<XPathNavigator> App, IList<XPathNavigator> HostGroup, IList<XPathNavigator> HostLocal, IList<XPathNavigator> HostRemote) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("TD");
-        output.WriteStartElementLocalName("UL");
-        IList<XPathNavigator>[] sets = { Time, TimeGroup, Service, SrvGrp, SrvGroup, HostSrc, HostDest };
-        for (int set = 0; set < sets.Length; set++) {
-            WriteAttributeItems(runtime, sets[set]);
-        }
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, Time, TimeGroup, Service, SrvGrp, SrvGroup, HostSrc, HostDest);
         output.WriteEndElement();
     }
 
@@ -570,10 +497,7 @@ public static partial class SEP11_Serdef_dat {
     private static void gy(XmlQueryRuntime runtime, IList<XPathNavigator> HostRemote, IList<XPathNavigator> HostLocal, IList<XPathNavigator> HostGroup, IList<XPathNavigator> App, IList<XPathNavigator> AppGroup, IList<XPathNavigator> LocationNetworkInterface, IList<XPathNavigator> SecurityRuleEnabled, IList<XPathNavigator> rulename, IList<XPathNavigator> SecurityRuleGroupLinks, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> HostDest, IList<XPathNavigator> HostSrc, IList<XPathNavigator> SrvGroup, IList<XPathNavigator> SrvGrp, IList<XPathNavigator> Service, IList<XPathNavigator> TimeGroup, IList<XPathNavigator> Time, IList<XPathNavigator> ActionGroup, IList<XPathNavigator> Action) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("TD");
-        output.WriteStartElementLocalName("UL");
-        WriteAttributeItems(runtime, Action);
-        WriteAttributeItems(runtime, ActionGroup);
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, Action, ActionGroup);
         output.WriteEndElement();
     }
 }

@@ -9,9 +9,7 @@ public static partial class SEP11_Serdef_dat {
     private static void hb(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationSecurityPolicy) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("TD");
-        output.WriteStartElementLocalName("UL");
-        WriteAttributeItems(runtime, LocationSecurityPolicy);
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, LocationSecurityPolicy);
         output.WriteEndElement();
     }
 
