@@ -4,8 +4,8 @@ using System.Text;
 
 public static partial class SEP11_Serdef_dat {
     /// <summary>
-    /// The names that runtime.GetAtomizedName(n) returns, by index. Index 1 is the namespace of
-    /// every element and attribute that the report reads: none. Indexes not listed are not read.
+    /// The names that runtime.GetAtomizedName(n) returns, by index. Index 1, the namespace that every
+    /// lookup passes, is the empty one. Indexes not listed are not read.
     /// </summary>
     private static readonly Dictionary<int, string> atomizedNames = new Dictionary<int, string> {
         { 0, "ProfileVersion" },
