@@ -18,7 +18,7 @@ public static partial class SEP11_Serdef_dat {
     /// child element of name 398.
     /// </summary>
     private static void hi(XmlQueryRuntime runtime, XPathNavigator d) {
-        WriteChildAttributeItems(runtime, d, 398);
+        WriteAttributeItems(runtime, ChildElements(runtime, d, 398));
     }
 
     /// <summary>
@@ -107,17 +107,17 @@ public static partial class SEP11_Serdef_dat {
     }
 
     /// <summary>
-    /// Writes one LI per attribute of each child element of context named index; the shared body
-    /// of hi and the global lists below.
+    /// The child elements of context named index, in document order; the lists of hi and of the
+    /// global settings below.
     /// </summary>
-    private static void WriteChildAttributeItems(XmlQueryRuntime runtime, XPathNavigator context, int index) {
+    private static XmlQueryNodeSequence ChildElements(XmlQueryRuntime runtime, XPathNavigator context, int index) {
         ElementContentIterator children = default(ElementContentIterator);
         XmlQueryNodeSequence found = XmlQueryNodeSequence.CreateOrReuse(null);
         children.Create(context, runtime.GetAtomizedName(index), runtime.GetAtomizedName(1));
         while (children.MoveNext()) {
             found.AddClone(children.Current);
         }
-        WriteAttributeItems(runtime, found);
+        return found;
     }
 
     /// <summary>
@@ -125,11 +125,7 @@ public static partial class SEP11_Serdef_dat {
     /// hq.
     /// </summary>
     private static void hp(XmlQueryRuntime runtime, XPathNavigator context) {
-        XmlQueryOutput output = runtime.Output;
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteChildAttributeItems(runtime, context, 428);
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, ChildElements(runtime, context, 428));
         hq(runtime, context);
     }
 
@@ -137,11 +133,7 @@ public static partial class SEP11_Serdef_dat {
     /// Writes the content-update schedule, the attributes of each element 434, as a list.
     /// </summary>
     private static void hr(XmlQueryRuntime runtime, XPathNavigator context) {
-        XmlQueryOutput output = runtime.Output;
-        output.WriteStartElementLocalName("UL");
-        output.StartElementContentUnchecked();
-        WriteChildAttributeItems(runtime, context, 434);
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, ChildElements(runtime, context, 434));
     }
 
     /// <summary>
@@ -151,14 +143,10 @@ public static partial class SEP11_Serdef_dat {
     private static void hw(XmlQueryRuntime runtime, XPathNavigator context) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("TD");
-        output.WriteStartElementLocalName("UL");
-        WriteChildAttributeItems(runtime, context, 454);
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, ChildElements(runtime, context, 454));
         output.WriteEndElement();
         output.WriteStartElementLocalName("TD");
-        output.WriteStartElementLocalName("UL");
-        WriteChildAttributeItems(runtime, context, 455);
-        output.WriteEndElement();
+        WriteLinkList(runtime, null, ChildElements(runtime, context, 455));
         output.WriteEndElement();
     }
 

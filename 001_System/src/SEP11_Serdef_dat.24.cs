@@ -1,5 +1,6 @@
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Text;
 
 public static partial class SEP11_Serdef_dat {
@@ -275,20 +276,14 @@ public static partial class SEP11_Serdef_dat {
         writer.Write(false);                    // automatic XML declaration
         writer.Write(false);                    // read-only
         writer.Write(0);                        // whitespace rules
-        int nameCount = 0;
-        foreach (int index in atomizedNames.Keys) {
-            nameCount = System.Math.Max(nameCount, index + 1);
-        }
+        int nameCount = atomizedNames.Keys.Max() + 1;
         writer.Write(nameCount);
         for (int index = 0; index < nameCount; index++) {
             string name;
             writer.Write(atomizedNames.TryGetValue(index, out name) ? name : "");
         }
         writer.Write(0);                        // prefix mappings
-        int filterCount = 0;
-        foreach (int index in nameFilters.Keys) {
-            filterCount = System.Math.Max(filterCount, index + 1);
-        }
+        int filterCount = nameFilters.Keys.Max() + 1;
         writer.Write(filterCount);
         for (int index = 0; index < filterCount; index++) {
             int nameIndex;
