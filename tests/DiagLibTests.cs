@@ -88,6 +88,14 @@ public class DiagLibTests {
 			Assert.Equal("abc", vls.ReadAnsiStringAt(afterName));
 			Assert.Null(vls.ReadAnsiStringAt(0));
 			Assert.Throws<NullReferenceException>(() => vls.ReadAt<int>(0));
+			vls.WriteAt(40, 0xFFFFFFF0u);
+			vls.WriteAt<ushort>(44, 65000);
+			vls.WriteAt(46, 'Z');
+			vls.WriteAt(48, 0xFFFFFFFFFFFFFFF0ul);
+			Assert.Equal(0xFFFFFFF0u, vls.ReadAt<uint>(40));
+			Assert.Equal((ushort)65000, vls.ReadAt<ushort>(44));
+			Assert.Equal('Z', vls.ReadAt<char>(46));
+			Assert.Equal(0xFFFFFFFFFFFFFFF0ul, vls.ReadAt<ulong>(48));
 			vls.ExpandTo(32);
 			Assert.Equal(64, vls.TotalSize);
 			Assert.Throws<IndexOutOfRangeException>(() => vls.ReadAt<long>(60));

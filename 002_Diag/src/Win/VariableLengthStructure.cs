@@ -279,13 +279,16 @@ namespace Diag.Win {
 				s = (S)(object)Marshal.ReadByte(_data, _current_offset);
 			}
 			else if (t == typeof(Char) || t == typeof(Int16) || t == typeof(UInt16)) {
-				s = (S)(object)Marshal.ReadInt16(_data, _current_offset);
+				Int16 v = Marshal.ReadInt16(_data, _current_offset);
+				s = (S)(t == typeof(Char) ? (Char)v : t == typeof(UInt16) ? (UInt16)v : (object)v);
 			}
 			else if (t == typeof(int) || t == typeof(UInt32)) {
-				s = (S)(object)Marshal.ReadInt32(_data, _current_offset);
+				Int32 v = Marshal.ReadInt32(_data, _current_offset);
+				s = (S)(t == typeof(UInt32) ? (UInt32)v : (object)v);
 			}
 			else if (t == typeof(Int64) || t == typeof(UInt64)) {
-				s = (S)(object)Marshal.ReadInt64(_data, _current_offset);
+				Int64 v = Marshal.ReadInt64(_data, _current_offset);
+				s = (S)(t == typeof(UInt64) ? (UInt64)v : (object)v);
 			}
 			else {
 				s = (S)Marshal.PtrToStructure(_data.PtrAt(_current_offset), typeof(S));
@@ -312,13 +315,13 @@ namespace Diag.Win {
 				Marshal.WriteByte(_data, _current_offset, (Byte)(object)value);
 			}
 			else if (t == typeof(Char) || t == typeof(Int16) || t == typeof(UInt16)) {
-				Marshal.WriteInt16(_data, _current_offset, (Int16)(object)value);
+				Marshal.WriteInt16(_data, _current_offset, (Int16)Convert.ToInt32(value));
 			}
 			else if (t == typeof(Int32) || t == typeof(UInt32)) {
-				Marshal.WriteInt32(_data, _current_offset, (Int32)(object)value);
+				Marshal.WriteInt32(_data, _current_offset, (Int32)Convert.ToInt64(value));
 			}
 			else if (t == typeof(Int64) || t == typeof(UInt64)) {
-				Marshal.WriteInt64(_data, _current_offset, (Int64)(object)value);
+				Marshal.WriteInt64(_data, _current_offset, t == typeof(UInt64) ? (Int64)(UInt64)(object)value : (Int64)(object)value);
 			}
 			else {
 				Marshal.StructureToPtr(value, _data.PtrAt(_current_offset), true);
