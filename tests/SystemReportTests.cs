@@ -39,12 +39,15 @@ public class SystemReportTests
             + "<Location Name='A'><UserControl Mode='0'/></Location>"
             + "<Location Name='B'><UserControl Mode='1'/></Location>"
             + "<Location Name='C'><UserControl Mode='2'/></Location>"
+            + "<Location Name='D'><UserControl/></Location>"
             + "</Locations></Profile>");
         int summaryEnd = html.IndexOf("</TABLE>");
         string summary = html.Substring(0, summaryEnd);
         Assert.Contains("<TD class=\"small\">SERVER</TD>", summary);
         Assert.Contains("<TD class=\"small\">CLIENT</TD>", summary);
         Assert.Contains("<TD class=\"small\">2</TD>", summary);
+        Assert.Contains("<TD class=\"small\">POWER USER</TD>", summary);
+        Assert.Contains("<I>Control Mode: </I>POWER USER", html.Substring(summaryEnd));
     }
 
     [Fact]

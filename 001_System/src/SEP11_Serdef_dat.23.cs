@@ -59,15 +59,17 @@ public static partial class SEP11_Serdef_dat {
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
                     if (linkTypes[column] == null) {
-                        // The control mode, as hg reads it: attribute 181 of the first child 35.
+                        // The control mode, as hg reads it: attribute 181 of the first child 35, POWER USER where none has it.
+                        string mode = "POWER USER";
                         controlIter.Create(locations.Current, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
                         while (controlIter.MoveNext()) {
                             controlNav = SyncToNavigator(controlNav, controlIter.Current);
                             if (controlNav.MoveToAttribute(runtime.GetAtomizedName(181), runtime.GetAtomizedName(1))) {
-                                output.WriteStringUnchecked(controlNav.Value == "0" ? "SERVER" : controlNav.Value == "1" ? "CLIENT" : controlNav.Value);
+                                mode = controlNav.Value == "0" ? "SERVER" : controlNav.Value == "1" ? "CLIENT" : controlNav.Value;
                                 break;
                             }
                         }
+                        output.WriteStringUnchecked(mode);
                     }
                     else {
                         IList<XPathNavigator> links = LinksOfType(runtime, locations.Current, linkTypes[column]);
