@@ -68,6 +68,17 @@ public static partial class SEP11_Serdef_dat {
     }
 
     /// <summary>
+    /// Opens a TABLE of the given class and starts its content; the caller ends the element.
+    /// </summary>
+    private static void WriteStartTable(XmlQueryOutput output, string cssClass) {
+        output.WriteStartElementLocalName("TABLE");
+        output.WriteStartAttributeUnchecked("class");
+        output.WriteStringUnchecked(cssClass);
+        output.WriteEndAttributeUnchecked();
+        output.StartElementContentUnchecked();
+    }
+
+    /// <summary>
     /// Writes the advanced settings of one location: the attributes of its advanced elements, then
     /// every section that works on the location's policy links, handing each the link sets it
     /// takes.
@@ -114,11 +125,7 @@ public static partial class SEP11_Serdef_dat {
         output.StartElementContentUnchecked();
         output.WriteStringUnchecked("Firewall Policy:");
         output.WriteEndElement();
-        output.WriteStartElementLocalName("TABLE");
-        output.WriteStartAttributeUnchecked("class");
-        output.WriteStringUnchecked("fwtable");
-        output.WriteEndAttributeUnchecked();
-        output.StartElementContentUnchecked();
+        WriteStartTable(output, "fwtable");
         ha(runtime, context, LocationSecurityPolicy);
         output.WriteStartElementLocalName("TR");
         output.StartElementContentUnchecked();
@@ -134,11 +141,7 @@ public static partial class SEP11_Serdef_dat {
         output.StartElementContentUnchecked();
         output.WriteStringUnchecked("Firewall Rules:");
         output.WriteEndElement();
-        output.WriteStartElementLocalName("TABLE");
-        output.WriteStartAttributeUnchecked("class");
-        output.WriteStringUnchecked("fwtable");
-        output.WriteEndAttributeUnchecked();
-        output.StartElementContentUnchecked();
+        WriteStartTable(output, "fwtable");
         gq(runtime, context, Action, ActionGroup, Time, TimeGroup, Service, SrvGrp, SrvGroup, HostSrc, HostDest, LocationSecurityPolicy, ArbLink, SecurityRuleGroupLinks, rulename, SecurityRuleEnabled, LocationNetworkInterface, AppGroup, App, HostGroup, HostLocal, HostRemote);
         output.WriteStartElementLocalName("TR");
         output.StartElementContentUnchecked();
@@ -155,11 +158,7 @@ public static partial class SEP11_Serdef_dat {
         output.WriteEndElement();
         ew(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
         ez(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
-        output.WriteStartElementLocalName("TABLE");
-        output.WriteStartAttributeUnchecked("class");
-        output.WriteStringUnchecked("settings");
-        output.WriteEndAttributeUnchecked();
-        output.StartElementContentUnchecked();
+        WriteStartTable(output, "settings");
         output.WriteStartElementLocalName("TR");
         output.StartElementContentUnchecked();
         fe(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
@@ -190,11 +189,7 @@ public static partial class SEP11_Serdef_dat {
         eh(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt);
         output.WriteEndElement();
         dy(runtime, context, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
-        output.WriteStartElementLocalName("TABLE");
-        output.WriteStartAttributeUnchecked("class");
-        output.WriteStringUnchecked("avtable");
-        output.WriteEndAttributeUnchecked();
-        output.StartElementContentUnchecked();
+        WriteStartTable(output, "avtable");
         output.WriteStartElementLocalName("TR");
         output.StartElementContentUnchecked();
         ej(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt);
@@ -205,11 +200,7 @@ public static partial class SEP11_Serdef_dat {
         el(runtime, context, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
         output.WriteEndElement();
         IList<XPathNavigator> HpLink = LinksOfType(runtime, context, "HeuristicProtection");
-        output.WriteStartElementLocalName("TABLE");
-        output.WriteStartAttributeUnchecked("class");
-        output.WriteStringUnchecked("settings");
-        output.WriteEndAttributeUnchecked();
-        output.StartElementContentUnchecked();
+        WriteStartTable(output, "settings");
         output.WriteStartElementLocalName("TR");
         output.StartElementContentUnchecked();
         dp(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt);
@@ -235,11 +226,7 @@ public static partial class SEP11_Serdef_dat {
         IList<XPathNavigator> CommLink = LinksOfType(runtime, context, "Communication");
         IList<XPathNavigator> HISCriptLink = LinksOfType(runtime, context, "HIScript");
         ce(runtime, context, HIDLink, MacIPSLink, IPSLink, LinuxExluLink, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink, MacExluLink, GEMLink, MEMLink, CurrentLocation, LICLink, LocationAVXpEmb);
-        output.WriteStartElementLocalName("TABLE");
-        output.WriteStartAttributeUnchecked("class");
-        output.WriteStringUnchecked("settings");
-        output.WriteEndAttributeUnchecked();
-        output.StartElementContentUnchecked();
+        WriteStartTable(output, "settings");
         output.WriteStartElementLocalName("TR");
         output.StartElementContentUnchecked();
         bu(runtime, context, HIDLink, MacIPSLink, IPSLink, LinuxExluLink, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink, MacExluLink, GEMLink, MEMLink, CurrentLocation, LICLink, LocationAVXpEmb, ExCommLink);
@@ -281,11 +268,7 @@ public static partial class SEP11_Serdef_dat {
     private static void bm(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HISCriptLink, IList<XPathNavigator> ExCommLink, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> LICLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> MEMLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> HIDLink, IList<XPathNavigator> CommLink) {
         XmlQueryOutput output = runtime.Output;
         WriteLinkList(runtime, "Memory Exploit Mitigation:", MEMLink, GEMLink);
-        output.WriteStartElementLocalName("TABLE");
-        output.WriteStartAttributeUnchecked("class");
-        output.WriteStringUnchecked("settings");
-        output.WriteEndAttributeUnchecked();
-        output.StartElementContentUnchecked();
+        WriteStartTable(output, "settings");
         bq(runtime, context, ExCommLink, LocationAVXpEmb, LICLink, CurrentLocation, MEMLink, GEMLink, MacExluLink, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink, ExluLink, LinuxExluLink, IPSLink, MacIPSLink, HIDLink, CommLink);
         output.WriteEndElement();
     }
@@ -297,11 +280,7 @@ public static partial class SEP11_Serdef_dat {
     private static void cf(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> LICLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> MEMLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> HIDLink) {
         XmlQueryOutput output = runtime.Output;
         WriteLinkList(runtime, null, LocationAVXpEmb, CurrentLocation);
-        output.WriteStartElementLocalName("TABLE");
-        output.WriteStartAttributeUnchecked("class");
-        output.WriteStringUnchecked("settings");
-        output.WriteEndAttributeUnchecked();
-        output.StartElementContentUnchecked();
+        WriteStartTable(output, "settings");
         cg(runtime, context, LinuxExluLink, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink, MacExluLink);
         output.WriteEndElement();
     }
@@ -326,11 +305,7 @@ public static partial class SEP11_Serdef_dat {
         IList<XPathNavigator> LinuxExluLink = LinksOfType(runtime, context, "LinuxExceptions");
         IList<XPathNavigator> MacExluLink = LinksOfType(runtime, context, "MacExceptions");
         IList<XPathNavigator> IPSLink = LinksOfType(runtime, context, "IPS");
-        output.WriteStartElementLocalName("TABLE");
-        output.WriteStartAttributeUnchecked("class");
-        output.WriteStringUnchecked("settings");
-        output.WriteEndAttributeUnchecked();
-        output.StartElementContentUnchecked();
+        WriteStartTable(output, "settings");
         output.WriteStartElementLocalName("TR");
         output.StartElementContentUnchecked();
         WriteSignatureAndConfigColumns(runtime, context, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
@@ -345,11 +320,7 @@ public static partial class SEP11_Serdef_dat {
         output.StartElementContentUnchecked();
         Execute1(runtime, context, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink);
         output.WriteEndElement();
-        output.WriteStartElementLocalName("TABLE");
-        output.WriteStartAttributeUnchecked("class");
-        output.WriteStringUnchecked("settings");
-        output.WriteEndAttributeUnchecked();
-        output.StartElementContentUnchecked();
+        WriteStartTable(output, "settings");
         cj(runtime, context, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink);
         output.WriteEndElement();
         at(runtime, context, IPSLink, LinuxExluLink, ExluLink, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink, MacExluLink);
@@ -364,11 +335,7 @@ public static partial class SEP11_Serdef_dat {
         IList<XPathNavigator> ProtLink = LinksOfType(runtime, context, "TamperProtection");
         IList<XPathNavigator> LuLink = LinksOfType(runtime, context, "LiveUpdate");
         WriteLinkList(runtime, null, ProtLink);
-        output.WriteStartElementLocalName("TABLE");
-        output.WriteStartAttributeUnchecked("class");
-        output.WriteStringUnchecked("settings");
-        output.WriteEndAttributeUnchecked();
-        output.StartElementContentUnchecked();
+        WriteStartTable(output, "settings");
         output.WriteStartElementLocalName("TR");
         output.StartElementContentUnchecked();
         dl(runtime, context, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
