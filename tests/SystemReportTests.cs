@@ -62,6 +62,19 @@ public class SystemReportTests
     }
 
     [Fact]
+    public void LocationListsReadTheirOwnChildElements()
+    {
+        string html = Render("<Profile><Locations>"
+            + "<Location Name='A'><Criteria><DNSServer/></Criteria><UserNotification Value='1'/><WindowsIntegration/><ICMPPingLoop Interval='2500'/></Location>"
+            + "<Location Name='B'><WindowsIntegration Value='1'/></Location>"
+            + "</Locations></Profile>");
+        var integration = System.Text.RegularExpressions.Regex.Matches(html, "Windows Integration\\s*<UL>(.*?)</UL>", System.Text.RegularExpressions.RegexOptions.Singleline);
+        Assert.Contains("Enabled: ", integration[0].Groups[1].Value);            // A: no flag on its own element
+        Assert.DoesNotContain("Enabled: ", integration[1].Groups[1].Value);      // B: its own flag
+        Assert.Contains("ICMP Ping Loop: 2.5 seconds <I>(2 sec)</I>", html);    // switching rules (hx)
+    }
+
+    [Fact]
     public void AutoLocationListShowsDefaultsAndSilencedElementsDoNotLeakText()
     {
         string bare = Render("<Profile><ProfileVersion>9.9</ProfileVersion><AutoLocationSwitching>1</AutoLocationSwitching></Profile>");

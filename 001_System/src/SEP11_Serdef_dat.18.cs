@@ -244,10 +244,8 @@ public static partial class SEP11_Serdef_dat {
 				output.WriteEndElement();
 			}
 		}
-		// This block tests the same child name, 384, as the User Notification block, not the 385
-		// children listed just above. So whether the Windows Integration list gets "Enabled: 0"
-		// depends on the notification element.
-		if (FirstChildAttributeValue(runtime, context, 384, 10) == null)
+		// As for User Notification, on the 385 children listed just above.
+		if (FirstChildAttributeValue(runtime, context, 385, 10) == null)
 		{
 			output.WriteStartElementLocalName("LI");
 			output.StartElementContentUnchecked();

@@ -268,7 +268,7 @@ private static void hx(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xm
             output.StartElementContentUnchecked();
             output.WriteEndElementUnchecked("BR");
             output.WriteStringUnchecked("\n\t\t\t\t\t\t\tICMP Ping Loop: ");
-            loopIterator.Create(entryIterator.Current, runtime.GetAtomizedName(459), runtime.GetAtomizedName(1));
+            loopIterator.Create(entryIterator.Current, runtime.GetAtomizedName(457), runtime.GetAtomizedName(1));
             if (loopIterator.MoveNext()) {
                 loopIterator.Create(entryIterator.Current, runtime.GetAtomizedName(457), runtime.GetAtomizedName(1));
                 string icmpTime = "";

@@ -209,7 +209,6 @@ public static partial class SEP11_Serdef_dat {
         { 456, "DNSQueryLoop" },
         { 457, "ICMPPingLoop" },
         { 458, "Interval" },
-        { 459, "PingTarget" },
         { 464, "Zone" },
         { 465, "Exists" },
         { 466, "Warning" },
