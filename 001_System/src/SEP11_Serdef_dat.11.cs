@@ -131,7 +131,7 @@ public static partial class SEP11_Serdef_dat
         AttributeIterator attributeIterator = default;
         XPathNavigator xPathNavigator = default;
         XPathNavigator xPathNavigator2 = default;
-        XmlQueryNodeSequence o = default;
+        XmlQueryItemSequence o = default;
         XmlQueryOutput output = runtime.Output;
         nodeKindContentIterator.Create(initialContext, XPathNodeType.Element);
         while (nodeKindContentIterator.MoveNext())
@@ -194,11 +194,11 @@ public static partial class SEP11_Serdef_dat
                     output.WriteStringUnchecked(attributeIterator.Current.Value);
                     if (string.Equals((attributeIterator.Current.Prefix.Length != 0) ? (attributeIterator.Current.Prefix + ":" + attributeIterator.Current.LocalName) : attributeIterator.Current.LocalName, "MaxPauseMinutes"))
                     {
-                        output.WriteStringUnchecked(" seconds ");
+                        output.WriteStringUnchecked(" minutes ");
                         output.WriteStartElementLocalName("I");
                         output.StartElementContentUnchecked();
                         output.WriteStringUnchecked("(");
-                        o = XmlQueryNodeSequence.CreateOrReuse(o, attributeIterator.Current);
+                        o = XmlQueryItemSequence.CreateOrReuse(o, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(attributeIterator.Current.Value) == -1 ? -1 : XsltConvert.ToDouble(attributeIterator.Current.Value) * 60, 1, runtime));
                         v(runtime, o, (attributeIterator.Current.Prefix.Length != 0) ? (attributeIterator.Current.Prefix + ":" + attributeIterator.Current.LocalName) : attributeIterator.Current.LocalName);
                         output.WriteStringUnchecked(")");
                         output.WriteEndElement();

@@ -19,7 +19,7 @@ public static partial class SEP11_Serdef_dat {
         AttributeIterator iter5;
         XPathNavigator v2 = null;
         XPathNavigator v3 = null;
-        XmlQueryNodeSequence s1 = null;
+        XmlQueryItemSequence s1 = null;
         
         XmlQueryOutput output = runtime.Output;
         iter0.Create(input, XPathNodeType.Element);
@@ -122,13 +122,14 @@ public static partial class SEP11_Serdef_dat {
                     // Only MaxPauseMinutes gets the unit text and the formatted value in brackets,
                     // so adding a unit to another setting means adding its name here.
                     if ((((local10.Length == 0)? local11 : (local10 + ":" + local11)) == "MaxPauseMinutes")) {
-                        output.WriteStringUnchecked(" seconds ");
+                        output.WriteStringUnchecked(" minutes ");
                         output.WriteStartElementLocalName("I");
                         output.StartElementContentUnchecked();
                         output.WriteStringUnchecked("(");
-                        // The one-item sequence is reused across iterations, so each call to v
-                        // sees only the current attribute.
-                        s1 = XmlQueryNodeSequence.CreateOrReuse(s1, iter5.Current);
+                        // The minutes are handed to v as seconds; -1 stays -1, which v writes as
+                        // "disabled". The one-item sequence is reused across iterations, so each
+                        // call to v sees only the current attribute.
+                        s1 = XmlQueryItemSequence.CreateOrReuse(s1, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(iter5.Current.Value) == -1 ? -1 : XsltConvert.ToDouble(iter5.Current.Value) * 60, 1, runtime));
                         SEP11_Serdef_dat.v(runtime, s1, ((local10.Length == 0)? local11 : (local10 + ":" + local11)));
                         output.WriteStringUnchecked(")");
                         output.WriteEndElement();

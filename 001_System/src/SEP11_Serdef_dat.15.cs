@@ -17,7 +17,7 @@ public static partial class SEP11_Serdef_dat {
         ElementContentIterator firstListItems = default(ElementContentIterator), secondListItems = default(ElementContentIterator);
         AttributeIterator attributes = default(AttributeIterator);
         XPathNavigator parentNavigator = null, applyModeNavigator = null;
-        XmlQueryNodeSequence attributeSequence = null;
+        XmlQueryItemSequence attributeSequence = null;
         XmlQueryOutput output = runtime.Output;
         elements.Create(input, XPathNodeType.Element);
         while (elements.MoveNext()) {
@@ -97,16 +97,16 @@ public static partial class SEP11_Serdef_dat {
                     output.WriteEndElementUnchecked("I");
                     output.WriteStringUnchecked(": ");
                     output.WriteStringUnchecked(attributes.Current.Value);
-                    // The italic suffix is built from the raw attribute node, passed as a one-item
-                    // sequence that is reused across iterations.
+                    // The italic suffix is built from the minutes in seconds (-1, "disabled", as
+                    // is), passed as a one-item sequence that is reused across iterations.
                     if (string.Equals(attributeName, "MaxPauseMinutes")) {
-                        output.WriteStringUnchecked(" seconds ");
+                        output.WriteStringUnchecked(" minutes ");
                         output.WriteStartElementLocalName("I");
                         output.StartElementContentUnchecked();
                         output.WriteStringUnchecked("(");
                         // CreateOrReuse replaces the single item in attributeSequence, so no
                         // earlier attribute is carried over into it.
-                        attributeSequence = XmlQueryNodeSequence.CreateOrReuse(attributeSequence, attributes.Current);
+                        attributeSequence = XmlQueryItemSequence.CreateOrReuse(attributeSequence, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(attributes.Current.Value) == -1 ? -1 : XsltConvert.ToDouble(attributes.Current.Value) * 60, 1, runtime));
                         v(runtime, attributeSequence, attributeName);
                         output.WriteStringUnchecked(")");
                         output.WriteEndElement();
@@ -211,7 +211,7 @@ public static partial class SEP11_Serdef_dat {
         ElementContentIterator firstListItems = default(ElementContentIterator), secondListItems = default(ElementContentIterator);
         AttributeIterator attributes = default(AttributeIterator);
         XPathNavigator parentNavigator = null, applyModeNavigator = null;
-        XmlQueryNodeSequence attributeSequence = null;
+        XmlQueryItemSequence attributeSequence = null;
         XmlQueryOutput output = runtime.Output;
         elements.Create(input, XPathNodeType.Element);
         while (elements.MoveNext()) {
@@ -280,11 +280,11 @@ public static partial class SEP11_Serdef_dat {
                     output.WriteStringUnchecked(": ");
                     output.WriteStringUnchecked(attributes.Current.Value);
                     if (string.Equals(attributeName, "MaxPauseMinutes")) {
-                        output.WriteStringUnchecked(" seconds ");
+                        output.WriteStringUnchecked(" minutes ");
                         output.WriteStartElementLocalName("I");
                         output.StartElementContentUnchecked();
                         output.WriteStringUnchecked("(");
-                        attributeSequence = XmlQueryNodeSequence.CreateOrReuse(attributeSequence, attributes.Current);
+                        attributeSequence = XmlQueryItemSequence.CreateOrReuse(attributeSequence, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(attributes.Current.Value) == -1 ? -1 : XsltConvert.ToDouble(attributes.Current.Value) * 60, 1, runtime));
                         v(runtime, attributeSequence, attributeName);
                         output.WriteStringUnchecked(")");
                         output.WriteEndElement();
