@@ -86,6 +86,13 @@ namespace Diag.Win.Eula {
 					using (FileStream dlStream = File.OpenRead(file)) {
 						byte[] hashBytes = sha256.ComputeHash(dlStream);
 						string fileHash = BitConverter.ToString(hashBytes).Replace("-", "").ToLowerInvariant();
+						if (!string.Equals(fileHash, dlVersion.Sha256, StringComparison.OrdinalIgnoreCase)) {
+							LogFile.Current.Write("Downloaded file has sha256 " + fileHash + ", expected " + dlVersion.Sha256);
+							UpdateVersionStatus("Unable to download the update");
+							EnableAcceptEula();
+							SdSfxProperties.Current.Update.State = Update.StateType.NotUpdating;
+							return;
+						}
 
 						int pid = System.Diagnostics.Process.GetCurrentProcess().Id;
 						string sdsfx_path = Assembly.GetExecutingAssembly().Location;
