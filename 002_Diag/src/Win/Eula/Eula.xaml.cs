@@ -71,9 +71,9 @@ namespace Diag.Win.Eula {
 
 			string file = Path.Combine(dir, "TorvaTor.exe");
 			try {
-				// TorvaTor executable for PDT is referenced from the below webserver path.
+				// TorvaTor executable for PDT is referenced from the update server, beside the version file.
 				LogFile.Current.Write("Downloading updated file to: " + file);
-				var fileLoc = new Uri("https://downloads.example/tool/TorvaTor.exe");
+				var fileLoc = Download.FileUri("TorvaTor.exe");
 				byte[] fileBytes = await SdSfxProperties.Current.HttpClient.GetByteArrayAsync(fileLoc);
 				File.WriteAllBytes(file, fileBytes);
 
