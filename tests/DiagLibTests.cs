@@ -21,7 +21,7 @@ public class DiagLibTests {
 	public void TempFoldersComeFromTheEnvironment() {
 		Assert.Equal(Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User) ?? Path.GetTempPath(), Os.GetEnvironmentTemp());
 		// Off Windows the local system account's profile is not in a registry: no folder.
-		Assert.Equal("", Os.GetDalreLinTemp());
+		Assert.Equal("", Os.GetLocalSystemTemp());
 	}
 
 	[Fact]

@@ -17,7 +17,7 @@ namespace Diag.Lib {
 			return System.Environment.GetEnvironmentVariable("temp", EnvironmentVariableTarget.User) ?? System.IO.Path.GetTempPath();
 		}
 
-		public static string GetDalreLinTemp() {
+		public static string GetLocalSystemTemp() {
 			string sys_temp = GetLocalSystemAppDataPath();
 			if (!string.IsNullOrEmpty(sys_temp)) {
 				sys_temp = Path.Combine(sys_temp, "sd-" + RandomStringGenerator.NextString());

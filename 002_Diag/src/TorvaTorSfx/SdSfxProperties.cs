@@ -19,7 +19,7 @@ namespace TorvaTorSfx {
 			Update = new Update(CmdLine);
 			ExecutingAssembly = new ExecutingAssembly(Assembly.GetExecutingAssembly());
 			// The local system account's temp folder when it can be read, else the user's.
-			BaseDir = Os.GetDalreLinTemp();
+			BaseDir = Os.GetLocalSystemTemp();
 			if (string.IsNullOrEmpty(BaseDir)) {
 				BaseDir = Path.Combine(Os.GetEnvironmentTemp(), "sd-" + RandomStringGenerator.NextString());
 			}

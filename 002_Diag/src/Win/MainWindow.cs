@@ -25,7 +25,7 @@ namespace Diag.Win {
 		}
 
 		/// <summary>Called from the update check's task, so the shutdown goes to the UI thread.</summary>
-		public void SdUpdatOnlyExit() {
+		public void SdUpdateOnlyExit() {
 			Dispatcher.BeginInvoke((Action)(() => {
 				LogFile.Current.Write("Exiting with exitcode: " + SfxExit.Code.ExitAsUpdated);
 				Application.Current.Shutdown((int)SfxExit.Code.ExitAsUpdated);

@@ -15,7 +15,7 @@ using TorvaTorSfx;
 namespace Diag.Win.Eula {
 	public partial class Eula : UserControl {
 		private string _version;
-		private bool _IsDownloadCanceled;
+		private bool _isDownloadCanceled;
 		public MainWindow MainWindow { get; set; }
 
 		public Eula() {
@@ -69,15 +69,15 @@ namespace Diag.Win.Eula {
 
 			UpdateVersionStatus("Downloading new version");
 
-			string file = Path.Combine(dir, "TorvaTor.exe");
+			string file = Path.Combine(dir, SfxProperties.TorvaTorExe);
 			try {
 				// TorvaTor executable for PDT is referenced from the update server, beside the version file.
 				LogFile.Current.Write("Downloading updated file to: " + file);
-				var fileLoc = Download.FileUri("TorvaTor.exe");
+				var fileLoc = Download.FileUri(SfxProperties.TorvaTorExe);
 				byte[] fileBytes = await SdSfxProperties.Current.HttpClient.GetByteArrayAsync(fileLoc);
 				File.WriteAllBytes(file, fileBytes);
 
-				if (_IsDownloadCanceled) {
+				if (_isDownloadCanceled) {
 					LogFile.Current.Write("Download was canceled");
 					return;
 				}
@@ -94,7 +94,7 @@ namespace Diag.Win.Eula {
 							return;
 						}
 
-						int pid = System.Diagnostics.Process.GetCurrentProcess().Id;
+						int pid = Process.GetCurrentProcess().Id;
 						string sdsfx_path = Assembly.GetExecutingAssembly().Location;
 						sdsfx_path = Diag.Lib.System32Dir.UpdateToSysnative(sdsfx_path);	// Make sure to call the 'correct' exe
 						string args = CmdLine.AddQuotesIfSpaces(sdsfx_path);
@@ -159,7 +159,7 @@ namespace Diag.Win.Eula {
 				case Update.StateType.None:
 				case Update.StateType.NotUpdating: {
 						_ = Task.Run(() => {
-							Download.StatusType status = Download.VersionFile("TorvaTor.json", _version, SdSfxProperties.Current.Update, out var dlVersion);
+							Download.StatusType status = Download.VersionFile(SfxProperties.TorvaTorJson, _version, SdSfxProperties.Current.Update, out var dlVersion);
 							switch (status) {
 								case Download.StatusType.UpdateAvailable:
 									DownLoadUpdate(dlVersion);
@@ -169,7 +169,7 @@ namespace Diag.Win.Eula {
 									UpdateVersionStatus("This is the latest version");
 									if (cmdUpdateOnly?.IsPresent == true) {
 										LogFile.Current.Write("Exiting as current version and sd-update-only present");
-										MainWindow.SdUpdatOnlyExit();
+										MainWindow.SdUpdateOnlyExit();
 									}
 									else {
 										EnableAcceptEula();
@@ -180,7 +180,7 @@ namespace Diag.Win.Eula {
 									UpdateVersionStatus("Unable to determine current version");
 									if (cmdUpdateOnly?.IsPresent == true) {
 										LogFile.Current.Write("Exiting as unable to get the version and sd-update-only present");
-										MainWindow.SdUpdatOnlyExit();
+										MainWindow.SdUpdateOnlyExit();
 									}
 									else {
 										EnableAcceptEula();
@@ -200,7 +200,7 @@ namespace Diag.Win.Eula {
 		}
 
 		private void CancelUpdateButtonClicked(object sender, RoutedEventArgs e) {
-			_IsDownloadCanceled = true;
+			_isDownloadCanceled = true;
 			statusTextBlock.Text = "Updating was canceled.";
 			EnableAcceptEula();
 		}
