@@ -5,11 +5,13 @@ using static Diag.Sfx.Download;
 using static Diag.Sfx.Update;
 using TorvaTorSfx;
 using System;
+using System.IO;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Documents;
+using System.Windows.Threading;
 
 namespace Diag.Win
 {
@@ -19,7 +21,6 @@ namespace Diag.Win
     /// </summary>
     class Silent
     {
-        private bool _isDone = false;
         internal void Run( StateType stateType, App app )
         {
             // Thread-pool work keeps the dispatcher free. An exception becomes ErrorUnknown
@@ -83,8 +84,8 @@ namespace Diag.Win
             selfOk = DllVerify.VerifySelf();
             if( selfOk )
             {
-                sfxExeOk = DllVerify.VerifyIsSyvenorSigned( global::System.IO.Path.Combine( extractWin.SfxDir, SfxProperties.TorvaTorExe ) );
-                sfxCatOk = DllVerify.VerifyIsSyvenorSigned( global::System.IO.Path.Combine( extractWin.SfxDir, SfxProperties.TorvaTorCat ) );
+                sfxExeOk = DllVerify.VerifyIsSyvenorSigned( Path.Combine( extractWin.SfxDir, SfxProperties.TorvaTorExe ) );
+                sfxCatOk = DllVerify.VerifyIsSyvenorSigned( Path.Combine( extractWin.SfxDir, SfxProperties.TorvaTorCat ) );
             }
 
             // If any check fails, the tool is never launched, even when extraction reported
@@ -112,8 +113,8 @@ namespace Diag.Win
             app.Dispatcher.BeginInvoke( new Action( () =>
             {
                 LogFile.Current.Write( $"Exiting with exitcode: {exitCode}" );
-                global::System.Windows.Application.Current.Shutdown( ( int )exitCode );
-            }), global::System.Windows.Threading.DispatcherPriority.Background );
+                Application.Current.Shutdown( ( int )exitCode );
+            }), DispatcherPriority.Background );
         }
     }
 }

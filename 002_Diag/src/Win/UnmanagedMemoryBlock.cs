@@ -107,7 +107,7 @@ namespace Diag.Win
             }
             else
             {
-                return new IntPtr( ( ( IntPtr )memory ).ToInt64() + offset );
+                return new IntPtr( memory.ToInt64() + offset );
             }
         }
 
@@ -180,11 +180,11 @@ namespace Diag.Win
             {
                 // Length includes the terminator: 5 characters give 5 * 2 + 2 = 12 bytes, or 5 + 1
                 // = 6 in the ANSI form.
-                SetPtr( Marshal.SecureStringToGlobalAllocUnicode( str ), ( ( str.Length * 2 ) + 2 ) ); ;
+                SetPtr( Marshal.SecureStringToGlobalAllocUnicode( str ), ( ( str.Length * 2 ) + 2 ) );
             }
             else
             {
-                SetPtr( Marshal.SecureStringToGlobalAllocAnsi( str ),  ( ( str.Length ) + 1 ) ); ;
+                SetPtr( Marshal.SecureStringToGlobalAllocAnsi( str ),  ( ( str.Length ) + 1 ) );
             }
         }
 
