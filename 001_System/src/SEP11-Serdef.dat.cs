@@ -14,14 +14,14 @@ public static partial class SEP11_Serdef_dat {
     /// no children write nothing. The parameter lists are passed on to et in a different order, so
     /// arguments must stay matched by name, not position.
     /// </summary>
-    private static void es(XmlQueryRuntime ass, XPathNavigator by, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+    private static void es(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
         NodeKindContentIterator iter = new NodeKindContentIterator();
         ElementContentIterator iter_i_k_m = new ElementContentIterator();
         ElementContentIterator iter_i_k_n = new ElementContentIterator();
         ElementContentIterator iter_i_k_o = new ElementContentIterator();
         ElementContentIterator iter_i_k_p = new ElementContentIterator();
-        XmlQueryOutput output = ass.Output;
-        iter.Create(by, XPathNodeType.Element);
+        XmlQueryOutput output = runtime.Output;
+        iter.Create(context, XPathNodeType.Element);
         while (iter.MoveNext()) {
             output.WriteStartElementLocalName("LI");
             output.StartElementContentUnchecked();
@@ -43,21 +43,21 @@ public static partial class SEP11_Serdef_dat {
                 // appear grouped by kind, not in document order. Each item is followed by ", ", so
                 // the last one keeps a trailing separator. An empty list prints nothing after the
                 // label.
-                iter_i_k_m.Create(iter.Current, ass.GetAtomizedName(3), ass.GetAtomizedName(1));
+                iter_i_k_m.Create(iter.Current, runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
                 while (iter_i_k_m.MoveNext()) {
                     output.WriteStringUnchecked(iter_i_k_m.Current.Value);
                     output.WriteStringUnchecked(", ");
                 }
-                iter_i_k_n.Create(iter.Current, ass.GetAtomizedName(259), ass.GetAtomizedName(1));
+                iter_i_k_n.Create(iter.Current, runtime.GetAtomizedName(259), runtime.GetAtomizedName(1));
                 while (iter_i_k_n.MoveNext()) {
                     output.WriteStringUnchecked(iter_i_k_n.Current.Value);
                     output.WriteStringUnchecked(", ");
                 }
                 // Only children of the first name are read inside these wrapper elements. Other
                 // content under a wrapper is ignored.
-                iter_i_k_o.Create(iter.Current, ass.GetAtomizedName(274), ass.GetAtomizedName(1));
+                iter_i_k_o.Create(iter.Current, runtime.GetAtomizedName(274), runtime.GetAtomizedName(1));
                 while (iter_i_k_o.MoveNext()) {
-                    iter_i_k_p.Create(iter_i_k_o.Current, ass.GetAtomizedName(3), ass.GetAtomizedName(1));
+                    iter_i_k_p.Create(iter_i_k_o.Current, runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
                     while (iter_i_k_p.MoveNext()) {
                         output.WriteStringUnchecked(iter_i_k_p.Current.Value);
                         output.WriteStringUnchecked(", ");
@@ -69,7 +69,7 @@ public static partial class SEP11_Serdef_dat {
             // The LI is closed before et runs, so the attribute UL becomes a sibling of the LI
             // rather than nested inside it.
             output.WriteEndElement();
-            et(ass, iter.Current, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt);
+            et(runtime, iter.Current, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt);
         }
     }
 
@@ -77,13 +77,13 @@ public static partial class SEP11_Serdef_dat {
     /// Writes a UL for the attributes of one element. It always opens and closes the UL, even when
     /// every attribute is skipped or there are none.
     /// </summary>
-    private static void et(XmlQueryRuntime ass, XPathNavigator by, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt) {
+    private static void et(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt) {
         AttributeIterator iter = new AttributeIterator();
         XPathNavigator vLocation_i_k_n = null;
         XPathNavigator vLocation_i_k_n_i = null;
-        XmlQueryOutput output = ass.Output;
+        XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("UL");
-        iter.Create(by);
+        iter.Create(context);
         while (iter.MoveNext()) {
             // The "locked" note is written before the skip checks below. It is the only output for
             // this attribute, because the later check drops it before an LI is made.
@@ -101,7 +101,7 @@ public static partial class SEP11_Serdef_dat {
                 vLocation_i_k_n = SyncToNavigator(vLocation_i_k_n, iter.Current);
                 if (vLocation_i_k_n.MoveToParent()) {
                     vLocation_i_k_n_i = SyncToNavigator(vLocation_i_k_n_i, vLocation_i_k_n);
-                    if (vLocation_i_k_n_i.MoveToAttribute(ass.GetAtomizedName(160), ass.GetAtomizedName(1))) {
+                    if (vLocation_i_k_n_i.MoveToAttribute(runtime.GetAtomizedName(160), runtime.GetAtomizedName(1))) {
                         output.WriteStringUnchecked(vLocation_i_k_n_i.Value);
                     } else {
                         output.WriteStringUnchecked("");
@@ -152,7 +152,7 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteStartElementLocalName("I");
                 output.StartElementContentUnchecked();
                 output.WriteStringUnchecked(" (");
-                w(ass, iter.Current);
+                w(runtime, iter.Current);
                 output.WriteStringUnchecked(")");
                 output.WriteEndElement();
             }
@@ -161,7 +161,7 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteStartElementLocalName("I");
                 output.StartElementContentUnchecked();
                 output.WriteStringUnchecked(" (");
-                x(ass, iter.Current);
+                x(runtime, iter.Current);
                 output.WriteStringUnchecked(")");
                 output.WriteEndElement();
             }
@@ -189,7 +189,7 @@ public static partial class SEP11_Serdef_dat {
             }
             // u runs for every listed attribute after the built-in notes, with its qualified name
             // passed as a string.
-            u(ass, iter.Current, iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName);
+            u(runtime, iter.Current, iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName);
             output.WriteEndElement();
         }
         output.WriteEndElement();
@@ -201,7 +201,7 @@ public static partial class SEP11_Serdef_dat {
     /// et. It gives the "locked" note, skip rules and u call, but none of the Created, MinOfDay,
     /// DayOfWeek or ScanTuning notes. Changes to the shared rules must be made in both places.
     /// </summary>
-    private static void eu(XmlQueryRuntime ass, XPathNavigator by, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+    private static void eu(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
         NodeKindContentIterator iter = new NodeKindContentIterator();
         ElementContentIterator iter_i_k_m = new ElementContentIterator();
         ElementContentIterator iter_i_k_n = new ElementContentIterator();
@@ -210,8 +210,8 @@ public static partial class SEP11_Serdef_dat {
         AttributeIterator iter_i_k_q = new AttributeIterator();
         XPathNavigator vLocation_i_k_r = null;
         XPathNavigator vLocation_i_k_r_i = null;
-        XmlQueryOutput output = ass.Output;
-        iter.Create(by, XPathNodeType.Element);
+        XmlQueryOutput output = runtime.Output;
+        iter.Create(context, XPathNodeType.Element);
         while (iter.MoveNext()) {
             output.WriteStartElementLocalName("LI");
             output.StartElementContentUnchecked();
@@ -222,19 +222,19 @@ public static partial class SEP11_Serdef_dat {
             output.WriteEndElementUnchecked("I");
             if ((iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("ExtensionsList") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("SelectedExtensionsList") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("Folders") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("Recipients") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("FileListingDetails") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("Items")) {
 
-                iter_i_k_m.Create(iter.Current, ass.GetAtomizedName(3), ass.GetAtomizedName(1));
+                iter_i_k_m.Create(iter.Current, runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
                 while (iter_i_k_m.MoveNext()) {
                     output.WriteStringUnchecked(iter_i_k_m.Current.Value);
                     output.WriteStringUnchecked(", ");
                 }
-                iter_i_k_n.Create(iter.Current, ass.GetAtomizedName(259), ass.GetAtomizedName(1));
+                iter_i_k_n.Create(iter.Current, runtime.GetAtomizedName(259), runtime.GetAtomizedName(1));
                 while (iter_i_k_n.MoveNext()) {
                     output.WriteStringUnchecked(iter_i_k_n.Current.Value);
                     output.WriteStringUnchecked(", ");
                 }
-                iter_i_k_o.Create(iter.Current, ass.GetAtomizedName(274), ass.GetAtomizedName(1));
+                iter_i_k_o.Create(iter.Current, runtime.GetAtomizedName(274), runtime.GetAtomizedName(1));
                 while (iter_i_k_o.MoveNext()) {
-                    iter_i_k_p.Create(iter_i_k_o.Current, ass.GetAtomizedName(3), ass.GetAtomizedName(1));
+                    iter_i_k_p.Create(iter_i_k_o.Current, runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
                     while (iter_i_k_p.MoveNext()) {
                         output.WriteStringUnchecked(iter_i_k_p.Current.Value);
                         output.WriteStringUnchecked(", ");
@@ -258,7 +258,7 @@ public static partial class SEP11_Serdef_dat {
                     vLocation_i_k_r = SyncToNavigator(vLocation_i_k_r, iter_i_k_q.Current);
                     if (vLocation_i_k_r.MoveToParent()) {
                         vLocation_i_k_r_i = SyncToNavigator(vLocation_i_k_r_i, vLocation_i_k_r);
-                        if (vLocation_i_k_r_i.MoveToAttribute(ass.GetAtomizedName(160), ass.GetAtomizedName(1))) {
+                        if (vLocation_i_k_r_i.MoveToAttribute(runtime.GetAtomizedName(160), runtime.GetAtomizedName(1))) {
                             output.WriteStringUnchecked(vLocation_i_k_r_i.Value);
                         } else {
                             output.WriteStringUnchecked("");
@@ -291,7 +291,7 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteEndElementUnchecked("I");
                 output.WriteStringUnchecked(": ");
                 output.WriteStringUnchecked(iter_i_k_q.Current.Value);
-                u(ass, iter_i_k_q.Current, iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName);
+                u(runtime, iter_i_k_q.Current, iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName);
                 output.WriteEndElement();
             }
             output.WriteEndElement();
@@ -303,8 +303,8 @@ public static partial class SEP11_Serdef_dat {
     /// This only forwards to ex. The parameter order here differs from the callers of es and eu, so
     /// arguments must be matched by name.
     /// </summary>
-    private static void ew(XmlQueryRuntime ass, XPathNavigator by, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
-        ex(ass, by, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+    private static void ew(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+        ex(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
     }
 
 
@@ -312,8 +312,8 @@ public static partial class SEP11_Serdef_dat {
     /// Writes the "Other Settings" heading tagged with the node's location, then hands the body to
     /// fa.
     /// </summary>
-    private static void ez(XmlQueryRuntime ass, XPathNavigator by, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
-        XmlQueryOutput output = ass.Output;
+    private static void ez(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+        XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("H4");
         output.StartElementContentUnchecked();
         output.WriteStringUnchecked("Anti-Virus: Other Settings: ");
@@ -326,15 +326,15 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStartElementUnchecked("span");
         output.StartElementContentUnchecked();
         XPathNavigator vLocation_i_k_p = null;
-        vLocation_i_k_p = SyncToNavigator(vLocation_i_k_p, by);
+        vLocation_i_k_p = SyncToNavigator(vLocation_i_k_p, context);
         // If the location attribute is missing, the heading still renders as "(location: )" with
         // an empty span.
-        output.WriteStringUnchecked(vLocation_i_k_p.MoveToAttribute(ass.GetAtomizedName(14), ass.GetAtomizedName(1)) ? vLocation_i_k_p.Value : "");
+        output.WriteStringUnchecked(vLocation_i_k_p.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) ? vLocation_i_k_p.Value : "");
         output.WriteEndElementUnchecked("span");
         output.WriteStringUnchecked(")");
         output.WriteEndElementUnchecked("span");
         output.WriteEndElement();
-        fa(ass, by, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+        fa(runtime, context, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
     }
 
 
@@ -342,17 +342,17 @@ public static partial class SEP11_Serdef_dat {
     /// This only forwards to fd, reordering the lists to fd's parameter order. The local output
     /// variable is not used here.
     /// </summary>
-    private static void fb(XmlQueryRuntime ass, XPathNavigator by, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
-        XmlQueryOutput output = ass.Output;
-        fd(ass, by, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+    private static void fb(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+        XmlQueryOutput output = runtime.Output;
+        fd(runtime, context, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
     }
 
 
     /// <summary>
     /// This only forwards to fi in the same reordered way.
     /// </summary>
-    private static void fc(XmlQueryRuntime ass, XPathNavigator by, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
-        XmlQueryOutput output = ass.Output;
-        fi(ass, by, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+    private static void fc(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+        XmlQueryOutput output = runtime.Output;
+        fi(runtime, context, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
     }
 }

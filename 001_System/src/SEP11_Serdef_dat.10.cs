@@ -6,11 +6,11 @@ using System.Xml.XPath;
 
 public static partial class SEP11_Serdef_dat {
     /// <summary>
-    /// Writes one UL for the node d. It lists d's own attributes as LI items, then one LI per child
+    /// Writes one UL for the context node. It lists its own attributes as LI items, then one LI per child
     /// element with its value, followed by a nested UL of that child's attributes. The many link
     /// lists are passed through unused here, which keeps the signature matching the other helpers.
     /// </summary>
-    private static void dn(XmlQueryRuntime context, XPathNavigator d, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink) {
+    private static void dn(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink) {
       AttributeIterator iterator0 = default(AttributeIterator);
       NodeKindContentIterator iterator1 = default(NodeKindContentIterator);
       ElementContentIterator iterator2 = default(ElementContentIterator);
@@ -18,9 +18,9 @@ public static partial class SEP11_Serdef_dat {
       AttributeIterator iterator4 = default(AttributeIterator);
       XPathNavigator parentNavigator = null;
       XPathNavigator modeNavigator = null;
-      XmlQueryOutput output = context.Output;
+      XmlQueryOutput output = runtime.Output;
       output.WriteStartElementLocalName("UL");
-      iterator0.Create(d);
+      iterator0.Create(context);
       while (iterator0.MoveNext()) {
         string prefix0 = iterator0.Current.Prefix;
         string localName0 = iterator0.Current.LocalName;
@@ -50,14 +50,14 @@ public static partial class SEP11_Serdef_dat {
               string localName4 = iterator0.Current.LocalName;
               // u is called after the value text and before the LI closes, so anything it writes
               // lands inside this same list item.
-              u(context, iterator0.Current, (prefix4.Length != 0) ? (prefix4 + ":" + localName4) : localName4);
+              u(runtime, iterator0.Current, (prefix4.Length != 0) ? (prefix4 + ":" + localName4) : localName4);
               output.WriteEndElement();
             }
           }
         }
       }
-      // Only element children are visited; text and comment children of d are skipped.
-      iterator1.Create(d, XPathNodeType.Element);
+      // Only element children are visited; text and comment children of context are skipped.
+      iterator1.Create(context, XPathNodeType.Element);
       while (iterator1.MoveNext()) {
         output.WriteStartElementLocalName("LI");
         output.StartElementContentUnchecked();
@@ -97,12 +97,12 @@ public static partial class SEP11_Serdef_dat {
         if (isListElement) {
           // Each matching child value is followed by ", ", so the list always ends with a trailing
           // separator. A list element with no matching children shows nothing after the label.
-          iterator2.Create(iterator1.Current, context.GetAtomizedName(3), context.GetAtomizedName(1));
+          iterator2.Create(iterator1.Current, runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
           while (iterator2.MoveNext()) {
             output.WriteStringUnchecked(iterator2.Current.Value);
             output.WriteStringUnchecked(", ");
           }
-          iterator3.Create(iterator1.Current, context.GetAtomizedName(259), context.GetAtomizedName(1));
+          iterator3.Create(iterator1.Current, runtime.GetAtomizedName(259), runtime.GetAtomizedName(1));
           while (iterator3.MoveNext()) {
             output.WriteStringUnchecked(iterator3.Current.Value);
             output.WriteStringUnchecked(", ");
@@ -134,7 +134,7 @@ public static partial class SEP11_Serdef_dat {
             string applyMode = "";
             if (parentNavigator.MoveToParent()) {
               modeNavigator = SyncToNavigator(modeNavigator, parentNavigator);
-              if (modeNavigator.MoveToAttribute(context.GetAtomizedName(160), context.GetAtomizedName(1))) {
+              if (modeNavigator.MoveToAttribute(runtime.GetAtomizedName(160), runtime.GetAtomizedName(1))) {
                 applyMode = modeNavigator.Value;
               }
             }
@@ -170,7 +170,7 @@ public static partial class SEP11_Serdef_dat {
                   output.WriteStringUnchecked(iterator4.Current.Value);
                   string prefix17 = iterator4.Current.Prefix;
                   string localName17 = iterator4.Current.LocalName;
-                  u(context, iterator4.Current, (prefix17.Length != 0) ? (prefix17 + ":" + localName17) : localName17);
+                  u(runtime, iterator4.Current, (prefix17.Length != 0) ? (prefix17 + ":" + localName17) : localName17);
                   output.WriteEndElement();
                 }
               }
@@ -182,11 +182,11 @@ public static partial class SEP11_Serdef_dat {
       output.WriteEndElement();
     }
     /// <summary>
-    /// Writes a TD holding a UL with one LI per selected child of d. Each child's qualified name
+    /// Writes a TD holding a UL with one LI per selected child of context. Each child's qualified name
     /// may carry a Trojans/Worms or Keyloggers tag, followed by nested lists of its attributes and
     /// child elements. It then writes an HR and hands off to dq for the rest of the cell.
     /// </summary>
-    private static void dp(XmlQueryRuntime context, XPathNavigator d, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt) {
+    private static void dp(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt) {
       ElementContentIterator iterator0 = default(ElementContentIterator);
       XPathNavigator trojanNavigator = null;
       XPathNavigator keyloggerNavigator = null;
@@ -195,10 +195,10 @@ public static partial class SEP11_Serdef_dat {
       ElementContentIterator iterator3 = default(ElementContentIterator);
       ElementContentIterator iterator4 = default(ElementContentIterator);
       AttributeIterator iterator5 = default(AttributeIterator);
-      XmlQueryOutput output = context.Output;
+      XmlQueryOutput output = runtime.Output;
       output.WriteStartElementLocalName("TD");
       output.WriteStartElementLocalName("UL");
-      iterator0.Create(d, context.GetAtomizedName(260), context.GetAtomizedName(1));
+      iterator0.Create(context, runtime.GetAtomizedName(260), runtime.GetAtomizedName(1));
       while (iterator0.MoveNext()) {
         output.WriteStartElementLocalName("LI");
         output.StartElementContentUnchecked();
@@ -210,13 +210,13 @@ public static partial class SEP11_Serdef_dat {
         trojanNavigator = SyncToNavigator(trojanNavigator, iterator0.Current);
         // Both tags read the same attribute. A value of "0" adds " (Trojans/Worms)" and "1" adds "
         // (Keyloggers)". Any other value, or a missing attribute, adds no tag.
-        if (trojanNavigator.MoveToAttribute(context.GetAtomizedName(261), context.GetAtomizedName(1)) && String.Equals(trojanNavigator.Value, "0")) {
+        if (trojanNavigator.MoveToAttribute(runtime.GetAtomizedName(261), runtime.GetAtomizedName(1)) && String.Equals(trojanNavigator.Value, "0")) {
           output.WriteStringUnchecked(" (Trojans/Worms)");
         }
         // A separate navigator is synced from the current node because the one used above was
         // moved onto an attribute.
         keyloggerNavigator = SyncToNavigator(keyloggerNavigator, iterator0.Current);
-        if (keyloggerNavigator.MoveToAttribute(context.GetAtomizedName(261), context.GetAtomizedName(1)) && String.Equals(keyloggerNavigator.Value, "1")) {
+        if (keyloggerNavigator.MoveToAttribute(runtime.GetAtomizedName(261), runtime.GetAtomizedName(1)) && String.Equals(keyloggerNavigator.Value, "1")) {
           output.WriteStringUnchecked(" (Keyloggers)");
         }
         output.WriteEndElementUnchecked("I");
@@ -244,7 +244,7 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteStringUnchecked(iterator1.Current.Value);
                 string prefix5 = iterator1.Current.Prefix;
                 string localName5 = iterator1.Current.LocalName;
-                u(context, iterator1.Current, (prefix5.Length != 0) ? (prefix5 + ":" + localName5) : localName5);
+                u(runtime, iterator1.Current, (prefix5.Length != 0) ? (prefix5 + ":" + localName5) : localName5);
                 output.WriteEndElement();
               }
             }
@@ -285,12 +285,12 @@ public static partial class SEP11_Serdef_dat {
             }
           }
           if (isListElement) {
-            iterator3.Create(iterator2.Current, context.GetAtomizedName(3), context.GetAtomizedName(1));
+            iterator3.Create(iterator2.Current, runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
             while (iterator3.MoveNext()) {
               output.WriteStringUnchecked(iterator3.Current.Value);
               output.WriteStringUnchecked(", ");
             }
-            iterator4.Create(iterator2.Current, context.GetAtomizedName(259), context.GetAtomizedName(1));
+            iterator4.Create(iterator2.Current, runtime.GetAtomizedName(259), runtime.GetAtomizedName(1));
             while (iterator4.MoveNext()) {
               output.WriteStringUnchecked(iterator4.Current.Value);
               output.WriteStringUnchecked(", ");
@@ -324,7 +324,7 @@ public static partial class SEP11_Serdef_dat {
                   output.WriteStringUnchecked(iterator5.Current.Value);
                   string prefix16 = iterator5.Current.Prefix;
                   string localName16 = iterator5.Current.LocalName;
-                  u(context, iterator5.Current, (prefix16.Length != 0) ? (prefix16 + ":" + localName16) : localName16);
+                  u(runtime, iterator5.Current, (prefix16.Length != 0) ? (prefix16 + ":" + localName16) : localName16);
                   output.WriteEndElement();
                 }
               }
@@ -341,7 +341,7 @@ public static partial class SEP11_Serdef_dat {
       output.WriteEndElement();
       // The link lists are passed in reversed order to match dq's parameter order. dq reverses
       // them again when it calls dr, so dr receives them in the original order.
-      dq(context, d, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
+      dq(runtime, context, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
       // These two ends close the outer UL and then the TD opened at the top. Anything dq writes
       // must leave the element stack balanced, or the wrong elements get closed here.
       output.WriteEndElement();
@@ -351,14 +351,14 @@ public static partial class SEP11_Serdef_dat {
     /// This only forwards to dr with the link lists put back into the order dr expects. It writes
     /// nothing itself.
     /// </summary>
-    private static void dq(XmlQueryRuntime context, XPathNavigator d, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> HpLink) {
-      XmlQueryOutput output = context.Output;
-      dr(context, d, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt);
+    private static void dq(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> HpLink) {
+      XmlQueryOutput output = runtime.Output;
+      dr(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt);
     }
-    private static void dr(XmlQueryRuntime context, XPathNavigator d, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt) {
-      XmlQueryOutput output = context.Output;
+    private static void dr(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt) {
+      XmlQueryOutput output = runtime.Output;
       AttributeIterator iterator0 = default(AttributeIterator);
-      iterator0.Create(d);
+      iterator0.Create(context);
       while (iterator0.MoveNext()) {
         string prefix0 = iterator0.Current.Prefix;
         string localName0 = iterator0.Current.LocalName;
@@ -383,16 +383,16 @@ public static partial class SEP11_Serdef_dat {
               output.WriteStringUnchecked(iterator0.Current.Value);
               string prefix4 = iterator0.Current.Prefix;
               string localName4 = iterator0.Current.LocalName;
-              u(context, iterator0.Current, (prefix4.Length != 0) ? (prefix4 + ":" + localName4) : localName4);
+              u(runtime, iterator0.Current, (prefix4.Length != 0) ? (prefix4 + ":" + localName4) : localName4);
               output.WriteEndElement();
             }
           }
         }
       }
       // The HR is written after the attribute rows and before whatever ds adds, so it always
-      // appears, even when d has no listed attributes.
+      // appears, even when context has no listed attributes.
       output.WriteStartElementLocalName("HR");
       output.WriteEndElement();
-      ds(context, d, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
+      ds(runtime, context, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
     }
 }

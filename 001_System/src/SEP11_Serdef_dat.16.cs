@@ -12,7 +12,7 @@ public static partial class SEP11_Serdef_dat {
     /// that child's attributes and lock marker. The long list of navigator parameters is passed
     /// through unchanged.
     /// </summary>
-    private static void WriteSettingsList(XmlQueryRuntime runtime, XPathNavigator native, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+    private static void WriteSettingsList(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
         AttributeIterator kouterIter = default(AttributeIterator);
         NodeKindContentIterator kinnerIter = default(NodeKindContentIterator);
         ElementContentIterator kvarIterator = default(ElementContentIterator);
@@ -22,7 +22,7 @@ public static partial class SEP11_Serdef_dat {
         XPathNavigator knavigator3 = null;
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("UL");
-        kouterIter.Create(native);
+        kouterIter.Create(context);
         while (kouterIter.MoveNext()) {
             // Attributes are filtered by qualified name (prefix:local). "Name" is hidden because
             // it is the element's label. Any name that begins with "Lock" or "ApplyMode" is hidden
@@ -47,7 +47,7 @@ public static partial class SEP11_Serdef_dat {
         }
         // Only element children are listed. Text and comment children appear only through the
         // string value written below.
-        kinnerIter.Create(native, XPathNodeType.Element);
+        kinnerIter.Create(context, XPathNodeType.Element);
         while (kinnerIter.MoveNext()) {
             output.WriteStartElementLocalName("LI");
             output.StartElementContentUnchecked();
@@ -142,13 +142,13 @@ public static partial class SEP11_Serdef_dat {
     /// element name, an optional direct text value, and a UL with its described attributes followed
     /// by its grouped sub-settings. The caller must supply the enclosing list element.
     /// </summary>
-    private static void WriteAutoProtectSettings(XmlQueryRuntime runtime, XPathNavigator native, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+    private static void WriteAutoProtectSettings(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
         NodeKindContentIterator kvar2Iter = default(NodeKindContentIterator);
         NodeKindContentIterator kvar3Iter = default(NodeKindContentIterator);
         NodeKindContentIterator kvar4Iter = default(NodeKindContentIterator);
         AttributeIterator kvar5Iter = default(AttributeIterator);
         XmlQueryOutput output = runtime.Output;
-        kvar2Iter.Create(native, XPathNodeType.Element);
+        kvar2Iter.Create(context, XPathNodeType.Element);
         while (kvar2Iter.MoveNext()) {
             // APActions children are skipped entirely, including their attributes and descendants.
             if (!(string.Equals(((kvar2Iter.Current.Prefix.Length != 0) ? kvar2Iter.Current.Prefix + ":" + kvar2Iter.Current.LocalName : kvar2Iter.Current.LocalName), "APActions"))) {
@@ -243,8 +243,8 @@ public static partial class SEP11_Serdef_dat {
     /// Takes the navigator lists in reverse order and passes them on in the order
     /// WriteGroupSettings expects. Keep both signatures aligned when adding a list.
     /// </summary>
-    private static void ForwardToGroupSettings(XmlQueryRuntime runtime, XPathNavigator native, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
-        WriteGroupSettings(runtime, native, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+    private static void ForwardToGroupSettings(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+        WriteGroupSettings(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
     }
 
     /// <summary>
@@ -253,7 +253,7 @@ public static partial class SEP11_Serdef_dat {
     /// joined list comes last, and then the element is handed to fx. Unlike the other writers,
     /// "Name" attributes are not filtered here and appear as items.
     /// </summary>
-    private static void WriteGroupSettings(XmlQueryRuntime runtime, XPathNavigator native, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+    private static void WriteGroupSettings(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
         NodeKindContentIterator kvar0Iter = default(NodeKindContentIterator);
         NodeKindContentIterator kvarIter = default(NodeKindContentIterator);
         AttributeIterator kouterIter = default(AttributeIterator);
@@ -262,7 +262,7 @@ public static partial class SEP11_Serdef_dat {
         ElementContentIterator kvar2Iter = default(ElementContentIterator);
         ElementContentIterator kvar3Iter = default(ElementContentIterator);
         XmlQueryOutput output = runtime.Output;
-        kvar0Iter.Create(native, XPathNodeType.Element);
+        kvar0Iter.Create(context, XPathNodeType.Element);
         while (kvar0Iter.MoveNext()) {
             output.WriteStartElementLocalName("LI");
             output.StartElementContentUnchecked();
@@ -376,7 +376,7 @@ public static partial class SEP11_Serdef_dat {
     /// Takes the lists in reverse order and reorders them for fx, matching the convention used by
     /// ForwardToGroupSettings.
     /// </summary>
-    private static void ForwardToNestedSettings(XmlQueryRuntime runtime, XPathNavigator native, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
-        fx(runtime, native, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+    private static void ForwardToNestedSettings(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+        fx(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
     }
 }

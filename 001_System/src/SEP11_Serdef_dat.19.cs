@@ -13,7 +13,7 @@ public static partial class SEP11_Serdef_dat
     /// section through hf. Only children whose attribute 14 equals "Peer to Peer Authentication"
     /// are expanded; if none match, nothing is written here but hf still runs.
     /// </summary>
-    private static void he(XmlQueryRuntime runtime, XPathNavigator d, IList<XPathNavigator> LocationSecurityPolicy)
+    private static void he(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationSecurityPolicy)
     {
       ElementContentIterator vars0_iter = default(ElementContentIterator);
       ElementContentIterator vars1_iter = default(ElementContentIterator);
@@ -28,7 +28,7 @@ public static partial class SEP11_Serdef_dat
       NodeKindContentIterator vars10_iter = default(NodeKindContentIterator);
       AttributeIterator vars11_iter = default(AttributeIterator);
       XmlQueryOutput output = runtime.Output;
-      vars0_iter.Create(d, runtime.GetAtomizedName(381), runtime.GetAtomizedName(1));
+      vars0_iter.Create(context, runtime.GetAtomizedName(381), runtime.GetAtomizedName(1));
       while (vars0_iter.MoveNext())
       {
         vars1_iter.Create(vars0_iter.Current, runtime.GetAtomizedName(382), runtime.GetAtomizedName(1));
@@ -180,7 +180,7 @@ public static partial class SEP11_Serdef_dat
       }
       // hf is reached even when no peer-authentication node exists, so the active-response section
       // always appears.
-      hf(runtime, d, LocationSecurityPolicy);
+      hf(runtime, context, LocationSecurityPolicy);
     }
 
     /// <summary>
@@ -188,7 +188,7 @@ public static partial class SEP11_Serdef_dat
     /// seal log id. Each takes the first match in document order and writes an empty value when
     /// nothing matches, so the labels always appear.
     /// </summary>
-    private static void hf(XmlQueryRuntime runtime, XPathNavigator d, IList<XPathNavigator> LocationSecurityPolicy)
+    private static void hf(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationSecurityPolicy)
     {
       ElementContentIterator vars0_iter = default(ElementContentIterator);
       ElementContentIterator vars1_iter = default(ElementContentIterator);
@@ -211,7 +211,7 @@ public static partial class SEP11_Serdef_dat
       output.WriteEndElementUnchecked("I");
       value = "";
       found = false;
-      vars0_iter.Create(d, runtime.GetAtomizedName(381), runtime.GetAtomizedName(1));
+      vars0_iter.Create(context, runtime.GetAtomizedName(381), runtime.GetAtomizedName(1));
       // The found flag stops every nesting level as soon as the first matching node is seen, so
       // later duplicates are ignored.
       while (!found && vars0_iter.MoveNext())
@@ -244,7 +244,7 @@ public static partial class SEP11_Serdef_dat
       output.WriteEndElementUnchecked("I");
       value = "";
       found = false;
-      vars0_iter.Create(d, runtime.GetAtomizedName(381), runtime.GetAtomizedName(1));
+      vars0_iter.Create(context, runtime.GetAtomizedName(381), runtime.GetAtomizedName(1));
       while (!found && vars0_iter.MoveNext())
       {
         vars1_iter.Create(vars0_iter.Current, runtime.GetAtomizedName(382), runtime.GetAtomizedName(1));
@@ -267,7 +267,7 @@ public static partial class SEP11_Serdef_dat
       // value as non-empty instead would wrongly treat an attribute that is present but empty as
       // missing.
       found = false;
-      vars0_iter.Create(d, runtime.GetAtomizedName(381), runtime.GetAtomizedName(1));
+      vars0_iter.Create(context, runtime.GetAtomizedName(381), runtime.GetAtomizedName(1));
       while (!found && vars0_iter.MoveNext())
       {
         vars1_iter.Create(vars0_iter.Current, runtime.GetAtomizedName(382), runtime.GetAtomizedName(1));
@@ -292,7 +292,7 @@ public static partial class SEP11_Serdef_dat
         // Unlike the lookup above, this gathers every matching time attribute in document order,
         // not just the first. With two policy nodes, v receives both values.
         vars6_seq = XmlQueryNodeSequence.CreateOrReuse(vars6_seq);
-        vars0_iter.Create(d, runtime.GetAtomizedName(381), runtime.GetAtomizedName(1));
+        vars0_iter.Create(context, runtime.GetAtomizedName(381), runtime.GetAtomizedName(1));
         while (vars0_iter.MoveNext())
         {
           vars1_iter.Create(vars0_iter.Current, runtime.GetAtomizedName(382), runtime.GetAtomizedName(1));
@@ -324,7 +324,7 @@ public static partial class SEP11_Serdef_dat
       output.WriteEndElementUnchecked("I");
       value = "";
       found = false;
-      vars0_iter.Create(d, runtime.GetAtomizedName(381), runtime.GetAtomizedName(1));
+      vars0_iter.Create(context, runtime.GetAtomizedName(381), runtime.GetAtomizedName(1));
       while (!found && vars0_iter.MoveNext())
       {
         vars1_iter.Create(vars0_iter.Current, runtime.GetAtomizedName(382), runtime.GetAtomizedName(1));
@@ -356,7 +356,7 @@ public static partial class SEP11_Serdef_dat
       output.WriteEndElementUnchecked("I");
       value = "";
       found = false;
-      vars0_iter.Create(d, runtime.GetAtomizedName(381), runtime.GetAtomizedName(1));
+      vars0_iter.Create(context, runtime.GetAtomizedName(381), runtime.GetAtomizedName(1));
       while (!found && vars0_iter.MoveNext())
       {
         vars1_iter.Create(vars0_iter.Current, runtime.GetAtomizedName(382), runtime.GetAtomizedName(1));
@@ -384,9 +384,9 @@ public static partial class SEP11_Serdef_dat
 
     /// <summary>
     /// Writes two TD cells: client settings plus hi's output, then advanced settings, and finally
-    /// calls hh. All lookups in this method use direct children of d.
+    /// calls hh. All lookups in this method use direct children of context.
     /// </summary>
-    private static void hg(XmlQueryRuntime runtime, XPathNavigator d)
+    private static void hg(XmlQueryRuntime runtime, XPathNavigator context)
     {
       ElementContentIterator vars34_iter = default(ElementContentIterator);
       XPathNavigator var35_i = null;
@@ -412,7 +412,7 @@ public static partial class SEP11_Serdef_dat
       // 181 gives "POWER USER", and any other value is written as it stands. Each check scans from
       // the start and tests only the first child that has the attribute, so exactly one label is
       // written.
-      vars34_iter.Create(d, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
+      vars34_iter.Create(context, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
       while (!found && vars34_iter.MoveNext())
       {
         var35_i = SyncToNavigator(var35_i, vars34_iter.Current);
@@ -423,7 +423,7 @@ public static partial class SEP11_Serdef_dat
         output.WriteStringUnchecked("SERVER");
       }
       found = false;
-      vars34_iter.Create(d, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
+      vars34_iter.Create(context, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
       while (!found && vars34_iter.MoveNext())
       {
         var35_i = SyncToNavigator(var35_i, vars34_iter.Current);
@@ -434,7 +434,7 @@ public static partial class SEP11_Serdef_dat
         output.WriteStringUnchecked("CLIENT");
       }
       found = false;
-      vars34_iter.Create(d, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
+      vars34_iter.Create(context, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
       while (!found && vars34_iter.MoveNext())
       {
         var35_i = SyncToNavigator(var35_i, vars34_iter.Current);
@@ -447,7 +447,7 @@ public static partial class SEP11_Serdef_dat
         output.WriteStringUnchecked("POWER USER");
       }
       found = false;
-      vars34_iter.Create(d, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
+      vars34_iter.Create(context, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
       while (!found && vars34_iter.MoveNext())
       {
         var35_i = SyncToNavigator(var35_i, vars34_iter.Current);
@@ -458,7 +458,7 @@ public static partial class SEP11_Serdef_dat
       if (found)
       {
         found = false;
-        vars34_iter.Create(d, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
+        vars34_iter.Create(context, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
         while (!found && vars34_iter.MoveNext())
         {
           var35_i = SyncToNavigator(var35_i, vars34_iter.Current);
@@ -468,7 +468,7 @@ public static partial class SEP11_Serdef_dat
       if (found)
       {
         found = false;
-        vars34_iter.Create(d, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
+        vars34_iter.Create(context, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
         while (!found && vars34_iter.MoveNext())
         {
           var35_i = SyncToNavigator(var35_i, vars34_iter.Current);
@@ -478,7 +478,7 @@ public static partial class SEP11_Serdef_dat
       if (found)
       {
         value = "";
-        vars34_iter.Create(d, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
+        vars34_iter.Create(context, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
         while (vars34_iter.MoveNext())
         {
           var35_i = SyncToNavigator(var35_i, vars34_iter.Current);
@@ -498,7 +498,7 @@ public static partial class SEP11_Serdef_dat
       output.WriteStringUnchecked("SilentModeEx: ");
       output.WriteEndElementUnchecked("I");
       value = "";
-      vars34_iter.Create(d, runtime.GetAtomizedName(393), runtime.GetAtomizedName(1));
+      vars34_iter.Create(context, runtime.GetAtomizedName(393), runtime.GetAtomizedName(1));
       while (vars34_iter.MoveNext())
       {
         var35_i = SyncToNavigator(var35_i, vars34_iter.Current);
@@ -516,12 +516,12 @@ public static partial class SEP11_Serdef_dat
       output.StartElementContentUnchecked();
       output.WriteStringUnchecked("SharingSetting: ");
       output.WriteEndElementUnchecked("I");
-      vars50_iter.Create(d, runtime.GetAtomizedName(394), runtime.GetAtomizedName(1));
+      vars50_iter.Create(context, runtime.GetAtomizedName(394), runtime.GetAtomizedName(1));
       // This is the text content of the first matching child, or empty when there is none. There
       // is no attribute lookup here.
       output.WriteStringUnchecked(vars50_iter.MoveNext() ? vars50_iter.Current.Value : "");
       output.WriteEndElementUnchecked("LI");
-      vars51_iter.Create(d, runtime.GetAtomizedName(395), runtime.GetAtomizedName(1));
+      vars51_iter.Create(context, runtime.GetAtomizedName(395), runtime.GetAtomizedName(1));
       // The FirewallEnabled line is written only when such a child exists. If the child exists but
       // lacks attribute 10, the line is written with an empty value.
       if (vars51_iter.MoveNext())
@@ -533,7 +533,7 @@ public static partial class SEP11_Serdef_dat
         output.WriteStringUnchecked("FirewallEnabled: ");
         output.WriteEndElementUnchecked("I");
         value = "";
-        vars34_iter.Create(d, runtime.GetAtomizedName(395), runtime.GetAtomizedName(1));
+        vars34_iter.Create(context, runtime.GetAtomizedName(395), runtime.GetAtomizedName(1));
         while (vars34_iter.MoveNext())
         {
           var35_i = SyncToNavigator(var35_i, vars34_iter.Current);
@@ -547,14 +547,14 @@ public static partial class SEP11_Serdef_dat
         output.WriteEndElementUnchecked("LI");
       }
       // hi writes into the still-open UL of the first cell, before that UL and its TD are closed.
-      hi(runtime, d);
+      hi(runtime, context);
       output.WriteEndElement();
       output.WriteEndElement();
       output.WriteStartElementLocalName("TD");
       output.WriteStartElementLocalName("UL");
       // Every attribute of every matching child becomes its own LI, in document order. Duplicate
       // names across children are all listed.
-      vars54_iter.Create(d, runtime.GetAtomizedName(396), runtime.GetAtomizedName(1));
+      vars54_iter.Create(context, runtime.GetAtomizedName(396), runtime.GetAtomizedName(1));
       while (vars54_iter.MoveNext())
       {
         vars55_iter.Create(vars54_iter.Current);
@@ -587,7 +587,7 @@ public static partial class SEP11_Serdef_dat
       // If attribute 10 is missing from all of these children, or the child itself is absent, a
       // default line "Enabled: 0" is added. That way the report never leaves this setting out.
       found = false;
-      vars34_iter.Create(d, runtime.GetAtomizedName(396), runtime.GetAtomizedName(1));
+      vars34_iter.Create(context, runtime.GetAtomizedName(396), runtime.GetAtomizedName(1));
       while (!found && vars34_iter.MoveNext())
       {
         var35_i = SyncToNavigator(var35_i, vars34_iter.Current);
@@ -607,6 +607,6 @@ public static partial class SEP11_Serdef_dat
       output.WriteEndElement();
       output.WriteEndElement();
       // hh runs after both cells are closed, so its output follows the second TD.
-      hh(runtime, d);
+      hh(runtime, context);
     }
 }

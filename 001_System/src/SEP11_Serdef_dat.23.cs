@@ -17,8 +17,8 @@ public static partial class SEP11_Serdef_dat {
     /// Adds the client settings to the open list of the Misc cell: one LI per attribute of each
     /// child element of name 398.
     /// </summary>
-    private static void hi(XmlQueryRuntime runtime, XPathNavigator d) {
-        WriteAttributeItems(runtime, ChildElements(runtime, d, 398));
+    private static void hi(XmlQueryRuntime runtime, XPathNavigator context) {
+        WriteAttributeItems(runtime, ChildElements(runtime, context, 398));
     }
 
     /// <summary>

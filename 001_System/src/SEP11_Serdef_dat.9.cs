@@ -10,20 +10,20 @@ public static partial class SEP11_Serdef_dat
 	/// This forwards to db with the navigator lists in reverse order. Every list has the same type,
 	/// so a swapped argument still compiles and silently feeds the wrong list to the callee.
 	/// </summary>
-	private static void cz(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator unknown, IList<System.Xml.XPath.XPathNavigator> HpLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LuLink)
+	private static void cz(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<System.Xml.XPath.XPathNavigator> HpLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LuLink)
 	{
 		System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-		SEP11_Serdef_dat.db(runtime, unknown, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
+		SEP11_Serdef_dat.db(runtime, context, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
 	}
 
 	/// <summary>
 	/// This forwards to dh with the list order reversed, like cz. Argument order must match dh's
 	/// parameters by name, because the compiler cannot catch a swap.
 	/// </summary>
-	private static void da(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator unknown, IList<System.Xml.XPath.XPathNavigator> HpLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LuLink)
+	private static void da(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<System.Xml.XPath.XPathNavigator> HpLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LuLink)
 	{
 		System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-		SEP11_Serdef_dat.dh(runtime, unknown, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
+		SEP11_Serdef_dat.dh(runtime, context, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
 	}
 
 	/// <summary>
@@ -31,7 +31,7 @@ public static partial class SEP11_Serdef_dat
 	/// path. It then lets df add to the same cell before closing it, and dc writes further cells
 	/// after it.
 	/// </summary>
-	private static void db(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator unknown, IList<System.Xml.XPath.XPathNavigator> LuLink, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> HpLink)
+	private static void db(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<System.Xml.XPath.XPathNavigator> LuLink, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> HpLink)
 	{
 		System.Xml.Xsl.Runtime.ElementContentIterator iterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
 		System.Xml.Xsl.Runtime.ElementContentIterator iterator2 = default(System.Xml.Xsl.Runtime.ElementContentIterator);
@@ -47,7 +47,7 @@ public static partial class SEP11_Serdef_dat
 		System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 		// The TD stays open until after df runs, so anything df writes lands inside this cell.
 		output.WriteStartElementLocalName("TD");
-		iterator.Create(unknown, runtime.GetAtomizedName(87), runtime.GetAtomizedName(1));
+		iterator.Create(context, runtime.GetAtomizedName(87), runtime.GetAtomizedName(1));
 		while (iterator.MoveNext())
 		{
 			iterator2.Create(iterator.Current, runtime.GetAtomizedName(250), runtime.GetAtomizedName(1));
@@ -167,10 +167,10 @@ public static partial class SEP11_Serdef_dat
 			}
 		}
 		// df runs while the TD is still open. Its output becomes part of this cell.
-		SEP11_Serdef_dat.df(runtime, unknown, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
+		SEP11_Serdef_dat.df(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
 		output.WriteEndElement();
 		// dc writes its own TD elements, so it must run after this cell is closed.
-		SEP11_Serdef_dat.dc(runtime, unknown, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
+		SEP11_Serdef_dat.dc(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
 	}
 
 	/// <summary>
@@ -178,7 +178,7 @@ public static partial class SEP11_Serdef_dat
 	/// StartTime and converting RetryWindow and FrequencyInterval to seconds. The second lists
 	/// attributes and then element children of another matched set.
 	/// </summary>
-	private static void dc(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator unknown, IList<System.Xml.XPath.XPathNavigator> HpLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LuLink)
+	private static void dc(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<System.Xml.XPath.XPathNavigator> HpLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LuLink)
 	{
 		System.Xml.Xsl.Runtime.ElementContentIterator iterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
 		System.Xml.Xsl.Runtime.AttributeIterator iterator7 = default(System.Xml.Xsl.Runtime.AttributeIterator);
@@ -192,7 +192,7 @@ public static partial class SEP11_Serdef_dat
 		System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
 		output.WriteStartElementLocalName("TD");
 		output.WriteStartElementLocalName("UL");
-		iterator.Create(unknown, runtime.GetAtomizedName(244), runtime.GetAtomizedName(1));
+		iterator.Create(context, runtime.GetAtomizedName(244), runtime.GetAtomizedName(1));
 		while (iterator.MoveNext())
 		{
 			// Each attribute becomes one LI, shown as an italic name followed by its raw value.
@@ -263,14 +263,14 @@ public static partial class SEP11_Serdef_dat
 		}
 		// dd is called while this cell's UL is still open, so its output joins the list. The two
 		// closes that follow end the UL and then the TD.
-		SEP11_Serdef_dat.dd(runtime, unknown, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
+		SEP11_Serdef_dat.dd(runtime, context, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
 		output.WriteEndElement();
 		output.WriteEndElement();
 		// The second cell holds a single UL. It is filled by two passes over the same matched
 		// elements, attributes first and element children second.
 		output.WriteStartElementLocalName("TD");
 		output.WriteStartElementLocalName("UL");
-		iterator2.Create(unknown, runtime.GetAtomizedName(245), runtime.GetAtomizedName(1));
+		iterator2.Create(context, runtime.GetAtomizedName(245), runtime.GetAtomizedName(1));
 		while (iterator2.MoveNext())
 		{
 			iterator3.Create(iterator2.Current);
@@ -289,7 +289,7 @@ public static partial class SEP11_Serdef_dat
 		}
 		// The same matched set is walked again, so attribute items always come before child items.
 		// Merging the passes would interleave them per element.
-		iterator4.Create(unknown, runtime.GetAtomizedName(245), runtime.GetAtomizedName(1));
+		iterator4.Create(context, runtime.GetAtomizedName(245), runtime.GetAtomizedName(1));
 		while (iterator4.MoveNext())
 		{
 			// Each element child becomes one LI labelled with its name. Its attributes follow
@@ -331,9 +331,9 @@ public static partial class SEP11_Serdef_dat
 	/// This forwards to de with the list order reversed back. The same argument order rule as in cz
 	/// applies.
 	/// </summary>
-	private static void dd(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator unknown, IList<System.Xml.XPath.XPathNavigator> LuLink, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> HpLink)
+	private static void dd(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<System.Xml.XPath.XPathNavigator> LuLink, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> HpLink)
 	{
 		System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-		SEP11_Serdef_dat.de(runtime, unknown, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
+		SEP11_Serdef_dat.de(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
 	}
 }

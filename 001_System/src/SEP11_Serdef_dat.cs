@@ -443,13 +443,13 @@ public static partial class SEP11_Serdef_dat {
         }
         output.WriteEndElement();
     }
-    private static void t (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, string @string, string startstr, string endstr, string stripchars) {
+    private static void t (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, string text, string startstr, string endstr, string stripchars) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-        if ((((System.Xml.Xsl.Runtime.XsltFunctions.Contains(@string, startstr)) && (@string.Length != 0)) && (startstr.Length != 0))) {
-            t(runtime, System.Xml.Xsl.Runtime.XsltFunctions.SubstringAfter(@string, startstr), startstr, endstr, stripchars);
+        if ((((System.Xml.Xsl.Runtime.XsltFunctions.Contains(text, startstr)) && (text.Length != 0)) && (startstr.Length != 0))) {
+            t(runtime, System.Xml.Xsl.Runtime.XsltFunctions.SubstringAfter(text, startstr), startstr, endstr, stripchars);
             output.WriteStartElementLocalName("LI");
             output.StartElementContentUnchecked();
-            output.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltFunctions.Translate(System.Xml.Xsl.Runtime.XsltFunctions.NormalizeSpace(System.Xml.Xsl.Runtime.XsltFunctions.SubstringBefore(System.Xml.Xsl.Runtime.XsltFunctions.SubstringAfter(@string, startstr), endstr)), stripchars, ""));
+            output.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltFunctions.Translate(System.Xml.Xsl.Runtime.XsltFunctions.NormalizeSpace(System.Xml.Xsl.Runtime.XsltFunctions.SubstringBefore(System.Xml.Xsl.Runtime.XsltFunctions.SubstringAfter(text, startstr), endstr)), stripchars, ""));
             output.WriteEndElement();
         }
     }

@@ -8,7 +8,7 @@
         /// prevention heading for this location is written and rendering continues in au. Output
         /// order matters, since everything goes to the single runtime.Output stream.
         /// </summary>
-        private static void at(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator navigator3, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> IPSLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxExluLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ExluLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ProtLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ArbLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVEmailLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVQuaLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> HpLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxLuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacExluLink) {
+        private static void at(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> IPSLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxExluLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ExluLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ProtLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ArbLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVEmailLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVQuaLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> HpLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxLuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacExluLink) {
             XmlQueryNodeSequence policySeq = default(XmlQueryNodeSequence);
             DescendantIterator descendantIter = default(DescendantIterator);
             System.Xml.XPath.XPathNavigator rootNav = default(System.Xml.XPath.XPathNavigator);
@@ -38,9 +38,9 @@
             // document order with no duplicates, whatever order the descendant walk found them in.
             policySeq = XmlQueryNodeSequence.CreateOrReuse(policySeq);
             XmlQueryNodeSequence matchTarget = policySeq;
-            rootNav = SyncToNavigator(rootNav, navigator3);
+            rootNav = SyncToNavigator(rootNav, context);
             rootNav.MoveToRoot();
-            // Starts from the document root, not from navigator3, so a policy can be found
+            // Starts from the document root, not from context, so a policy can be found
             // anywhere in the document, not only under the current location.
             descendantIter.Create(rootNav, runtime.GetNameFilter(36), false);
             while (descendantIter.MoveNext()) {
@@ -308,9 +308,9 @@
             output.WriteStartElementUnchecked("span");
             output.StartElementContentUnchecked();
             XmlQueryOutput locationOutput = output;
-            // Takes the location name from navigator3's own attribute, with the same name index as
+            // Takes the location name from context's own attribute, with the same name index as
             // the policy link attribute. It is empty when that attribute is missing.
-            locationNav = SyncToNavigator(locationNav, navigator3);
+            locationNav = SyncToNavigator(locationNav, context);
             locationOutput.WriteStringUnchecked((locationNav.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) ? locationNav.Value : ""));
             output.WriteEndElementUnchecked("span");
             output.WriteStringUnchecked(")");
@@ -319,6 +319,6 @@
             // Continues rendering in au with the same parameters, passed in a different order. au
             // must declare its parameters in this order, or the lists will bind to the wrong
             // names.
-            au(runtime, navigator3, MacExluLink, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink, ExluLink, LinuxExluLink, IPSLink);
+            au(runtime, context, MacExluLink, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink, ExluLink, LinuxExluLink, IPSLink);
         }
     }

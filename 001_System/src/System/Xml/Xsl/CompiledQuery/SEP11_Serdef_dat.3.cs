@@ -4,7 +4,6 @@
     using System.Xml.Xsl.Runtime;
     using System.Xml.XPath;
     using System.Xml.Schema;
-    using System.Xml.Xsl.Runtime;
     
     
     public static partial class SEP11_Serdef_dat {
