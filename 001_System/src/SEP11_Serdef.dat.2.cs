@@ -94,16 +94,14 @@ public static partial class SEP11_Serdef_dat {
                                     ? (certificatePrefix + (":" + certificateLocalName)) 
                                     : certificateLocalName), "GlobalExceptionCertificate")) {
                         output.WriteString("Certificate:\n\t\t\t\t\t\t\t\t");
-                        System.Xml.Xsl.Runtime.XmlQueryOutput certificateOutput = output;
                         certificateNav = SyncToNavigator(certificateNav, childIterator.Current);
-                        certificateOutput.WriteStringUnchecked((((certificateNav.MoveToAttribute(runtime.GetAtomizedName(238), runtime.GetAtomizedName(1)) == false)
+                        output.WriteStringUnchecked((((certificateNav.MoveToAttribute(runtime.GetAtomizedName(238), runtime.GetAtomizedName(1)) == false)
                                     ? ""
                                     : certificateNav.Value)));
                     }
                     cl(runtime, childIterator.Current, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink, ExluLink);
                     output.WriteEndElement();
                     output.WriteStartElementLocalName("TD");
-                    System.Xml.Xsl.Runtime.XmlQueryRuntime firstActionRuntime = runtime;
                     firstActionSeq = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(firstActionSeq);
                     System.Xml.Xsl.Runtime.XmlQueryNodeSequence firstActionTail = firstActionSeq;
                     firstActionNav = SyncToNavigator(firstActionNav, childIterator.Current);
@@ -111,8 +109,7 @@ public static partial class SEP11_Serdef_dat {
                         firstActionTail.AddClone(firstActionNav);
                         firstActionTail = firstActionSeq;
                     }
-                    y(firstActionRuntime, firstActionSeq, "GEA_");
-                    System.Xml.Xsl.Runtime.XmlQueryRuntime secondActionRuntime = runtime;
+                    y(runtime, firstActionSeq, "GEA_");
                     secondActionSeq = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondActionSeq);
                     System.Xml.Xsl.Runtime.XmlQueryNodeSequence secondActionTail = secondActionSeq;
                     secondActionNav = SyncToNavigator(secondActionNav, childIterator.Current);
@@ -120,7 +117,7 @@ public static partial class SEP11_Serdef_dat {
                         secondActionTail.AddClone(secondActionNav);
                         secondActionTail = secondActionSeq;
                     }
-                    y(secondActionRuntime, secondActionSeq, "GEA_");
+                    y(runtime, secondActionSeq, "GEA_");
                     thirdActionCheckNav = SyncToNavigator(thirdActionCheckNav, childIterator.Current);
                     if (thirdActionCheckNav.MoveToAttribute(runtime.GetAtomizedName(22), runtime.GetAtomizedName(1))) {
                         thirdActionNav = SyncToNavigator(thirdActionNav, childIterator.Current);
@@ -128,7 +125,6 @@ public static partial class SEP11_Serdef_dat {
                             secondActionCompareNav = SyncToNavigator(secondActionCompareNav, childIterator.Current);
                             if ((secondActionCompareNav.MoveToAttribute(runtime.GetAtomizedName(19), runtime.GetAtomizedName(1)) && (string.Equals(thirdActionNav.Value, secondActionCompareNav.Value) == false))) {
                                 output.WriteString(" + ");
-                                System.Xml.Xsl.Runtime.XmlQueryRuntime thirdActionRuntime = runtime;
                                 thirdActionSeq = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdActionSeq);
                                 System.Xml.Xsl.Runtime.XmlQueryNodeSequence thirdActionTail = thirdActionSeq;
                                 thirdActionCloneNav = SyncToNavigator(thirdActionCloneNav, childIterator.Current);
@@ -136,7 +132,7 @@ public static partial class SEP11_Serdef_dat {
                                     thirdActionTail.AddClone(thirdActionCloneNav);
                                     thirdActionTail = thirdActionSeq;
                                 }
-                                y(thirdActionRuntime, thirdActionSeq, "GEA_");
+                                y(runtime, thirdActionSeq, "GEA_");
                             }
                         }
                     }
@@ -145,9 +141,8 @@ public static partial class SEP11_Serdef_dat {
                     output.WriteEndElement();
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    System.Xml.Xsl.Runtime.XmlQueryOutput nameOutput = output;
                     nameNav = SyncToNavigator(nameNav, childIterator.Current);
-                    nameOutput.WriteStringUnchecked((((nameNav.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) == false)
+                    output.WriteStringUnchecked((((nameNav.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) == false)
                                 ? ""
                                 : nameNav.Value)));
                     output.WriteStartElementUnchecked("BR");
@@ -156,9 +151,8 @@ public static partial class SEP11_Serdef_dat {
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    System.Xml.Xsl.Runtime.XmlQueryOutput thirdColumnOutput = output;
                     thirdColumnNav = SyncToNavigator(thirdColumnNav, childIterator.Current);
-                    thirdColumnOutput.WriteStringUnchecked((((thirdColumnNav.MoveToAttribute(runtime.GetAtomizedName(239), runtime.GetAtomizedName(1)) == false)
+                    output.WriteStringUnchecked((((thirdColumnNav.MoveToAttribute(runtime.GetAtomizedName(239), runtime.GetAtomizedName(1)) == false)
                                 ? ""
                                 : thirdColumnNav.Value)));
                     output.WriteStartElementUnchecked("BR");
@@ -167,9 +161,8 @@ public static partial class SEP11_Serdef_dat {
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    System.Xml.Xsl.Runtime.XmlQueryOutput fourthColumnOutput = output;
                     fourthColumnNav = SyncToNavigator(fourthColumnNav, childIterator.Current);
-                    fourthColumnOutput.WriteStringUnchecked((((fourthColumnNav.MoveToAttribute(runtime.GetAtomizedName(240), runtime.GetAtomizedName(1)) == false)
+                    output.WriteStringUnchecked((((fourthColumnNav.MoveToAttribute(runtime.GetAtomizedName(240), runtime.GetAtomizedName(1)) == false)
                                 ? ""
                                 : fourthColumnNav.Value)));
                     output.WriteStartElementUnchecked("BR");
@@ -187,17 +180,15 @@ public static partial class SEP11_Serdef_dat {
                             nameCompareNav = SyncToNavigator(nameCompareNav, childIterator.Current);
                             if ((nameCompareNav.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) && (string.Equals(detailNav.Value, nameCompareNav.Value) == false))) {
                                 output.StartElementContentUnchecked();
-                                System.Xml.Xsl.Runtime.XmlQueryOutput detailOutput = output;
                                 detailValueNav = SyncToNavigator(detailValueNav, childIterator.Current);
-                                detailOutput.WriteStringUnchecked((((detailValueNav.MoveToAttribute(runtime.GetAtomizedName(101), runtime.GetAtomizedName(1)) == false)
+                                output.WriteStringUnchecked((((detailValueNav.MoveToAttribute(runtime.GetAtomizedName(101), runtime.GetAtomizedName(1)) == false)
                                             ? ""
                                             : detailValueNav.Value)));
                             }
                         }
                     }
-                    System.Xml.Xsl.Runtime.XmlQueryOutput extraOutput = output;
                     extraNav = SyncToNavigator(extraNav, childIterator.Current);
-                    extraOutput.WriteString((((extraNav.MoveToAttribute(runtime.GetAtomizedName(241), runtime.GetAtomizedName(1)) == false)
+                    output.WriteString((((extraNav.MoveToAttribute(runtime.GetAtomizedName(241), runtime.GetAtomizedName(1)) == false)
                                 ? ""
                                 : extraNav.Value)));
                     output.WriteStartElementUnchecked("BR");
@@ -227,7 +218,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("smaller");
         output.WriteEndAttributeUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryRuntime typeRuntime = runtime;
         System.Xml.Xsl.Runtime.XmlQueryItemSequence typeSeq = default;
         System.Xml.Xsl.Runtime.XmlQueryItemSequence typeSeqCache = typeSeq;
         string prefix = context.Prefix;
@@ -235,7 +225,7 @@ public static partial class SEP11_Serdef_dat {
         typeSeq = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(typeSeqCache, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(((prefix.Length != 0) 
                                 ? (prefix + (":" + localName)) 
                                 : localName), 0, runtime))));
-        y(typeRuntime, typeSeq, "GlobalException");
+        y(runtime, typeSeq, "GlobalException");
         output.WriteStartElementLocalName("BR");
         output.WriteEndElement();
         output.WriteEndElement();
@@ -243,7 +233,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("smaller");
         output.WriteEndAttributeUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryRuntime secondColumnRuntime = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence secondColumnSeq = default;
         secondColumnSeq = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(secondColumnSeq);
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence secondColumnTail = secondColumnSeq;
@@ -253,7 +242,7 @@ public static partial class SEP11_Serdef_dat {
             secondColumnTail.AddClone(secondColumnNav);
             secondColumnTail = secondColumnSeq;
         }
-        y(secondColumnRuntime, secondColumnSeq, "GEPT_");
+        y(runtime, secondColumnSeq, "GEPT_");
         output.WriteStartElementLocalName("BR");
         output.WriteEndElement();
         output.WriteEndElement();
@@ -261,7 +250,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("smaller");
         output.WriteEndAttributeUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryRuntime thirdColumnRuntime = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence thirdColumnSeq = default;
         thirdColumnSeq = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(thirdColumnSeq);
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence thirdColumnTail = thirdColumnSeq;
@@ -271,7 +259,7 @@ public static partial class SEP11_Serdef_dat {
             thirdColumnTail.AddClone(thirdColumnNav);
             thirdColumnTail = thirdColumnSeq;
         }
-        y(thirdColumnRuntime, thirdColumnSeq, "GESC_");
+        y(runtime, thirdColumnSeq, "GESC_");
         output.WriteStartElementLocalName("BR");
         output.WriteEndElement();
         output.WriteEndElement();
@@ -280,10 +268,9 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("smaller");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryOutput fourthColumnOutput = output;
         System.Xml.XPath.XPathNavigator fourthColumnNav = default;
         fourthColumnNav = SyncToNavigator(fourthColumnNav, context);
-        fourthColumnOutput.WriteStringUnchecked((((fourthColumnNav.MoveToAttribute(runtime.GetAtomizedName(236), runtime.GetAtomizedName(1)) == false)
+        output.WriteStringUnchecked((((fourthColumnNav.MoveToAttribute(runtime.GetAtomizedName(236), runtime.GetAtomizedName(1)) == false)
                     ? ""
                     : fourthColumnNav.Value)));
         output.WriteStartElementUnchecked("BR");
@@ -295,10 +282,9 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("smaller");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryOutput fifthColumnOutput = output;
         System.Xml.XPath.XPathNavigator fifthColumnNav = default;
         fifthColumnNav = SyncToNavigator(fifthColumnNav, context);
-        fifthColumnOutput.WriteStringUnchecked((((fifthColumnNav.MoveToAttribute(runtime.GetAtomizedName(237), runtime.GetAtomizedName(1)) == false)
+        output.WriteStringUnchecked((((fifthColumnNav.MoveToAttribute(runtime.GetAtomizedName(237), runtime.GetAtomizedName(1)) == false)
                     ? ""
                     : fifthColumnNav.Value)));
         output.WriteStartElementUnchecked("BR");
@@ -310,10 +296,9 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("smaller");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryOutput sixthColumnOutput = output;
         System.Xml.XPath.XPathNavigator sixthColumnNav = default;
         sixthColumnNav = SyncToNavigator(sixthColumnNav, context);
-        sixthColumnOutput.WriteStringUnchecked((((sixthColumnNav.MoveToAttribute(runtime.GetAtomizedName(242), runtime.GetAtomizedName(1)) == false)
+        output.WriteStringUnchecked((((sixthColumnNav.MoveToAttribute(runtime.GetAtomizedName(242), runtime.GetAtomizedName(1)) == false)
                     ? ""
                     : sixthColumnNav.Value)));
         output.WriteStartElementUnchecked("BR");
@@ -325,10 +310,9 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("smaller");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryOutput seventhColumnOutput = output;
         System.Xml.XPath.XPathNavigator seventhColumnNav = default;
         seventhColumnNav = SyncToNavigator(seventhColumnNav, context);
-        seventhColumnOutput.WriteStringUnchecked((((seventhColumnNav.MoveToAttribute(runtime.GetAtomizedName(238), runtime.GetAtomizedName(1)) == false)
+        output.WriteStringUnchecked((((seventhColumnNav.MoveToAttribute(runtime.GetAtomizedName(238), runtime.GetAtomizedName(1)) == false)
                     ? ""
                     : seventhColumnNav.Value)));
         output.WriteStartElementUnchecked("BR");
@@ -344,9 +328,8 @@ public static partial class SEP11_Serdef_dat {
             if (extraNav.MoveToAttribute(runtime.GetAtomizedName(243), runtime.GetAtomizedName(1))) {
                 seventhCompareNav = SyncToNavigator(seventhCompareNav, context);
                 if ((seventhCompareNav.MoveToAttribute(runtime.GetAtomizedName(238), runtime.GetAtomizedName(1)) && (string.Equals(extraNav.Value, seventhCompareNav.Value) == false))) {
-                    System.Xml.Xsl.Runtime.XmlQueryOutput extraOutput = output;
                     extraValueNav = SyncToNavigator(extraValueNav, context);
-                    extraOutput.WriteStringUnchecked((((extraValueNav.MoveToAttribute(runtime.GetAtomizedName(243), runtime.GetAtomizedName(1)) == false)
+                    output.WriteStringUnchecked((((extraValueNav.MoveToAttribute(runtime.GetAtomizedName(243), runtime.GetAtomizedName(1)) == false)
                                 ? ""
                                 : extraValueNav.Value)));
                 }
@@ -357,7 +340,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStartAttributeUnchecked("class");
         output.WriteStringUnchecked("smaller");
         output.WriteEndAttributeUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryRuntime lastColumnRuntime = runtime;
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence lastColumnSeq = default;
         lastColumnSeq = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(lastColumnSeq);
         System.Xml.Xsl.Runtime.XmlQueryNodeSequence lastColumnTail = lastColumnSeq;
@@ -367,7 +349,7 @@ public static partial class SEP11_Serdef_dat {
             lastColumnTail.AddClone(lastColumnNav);
             lastColumnTail = lastColumnSeq;
         }
-        y(lastColumnRuntime, lastColumnSeq, "GEO_");
+        y(runtime, lastColumnSeq, "GEO_");
         output.WriteStartElementLocalName("BR");
         output.WriteEndElement();
         output.WriteEndElement();

@@ -59,20 +59,18 @@ public static partial class SEP11_Serdef_dat {
                                     output.StartElementContentUnchecked();
                                     output.WriteStartElementUnchecked("I");
                                     output.StartElementContentUnchecked();
-                                    System.Xml.Xsl.Runtime.XmlQueryOutput elementNameOutput = output;
                                     string elementPrefix = childIterator.Current.Prefix;
                                     string elementLocalName = childIterator.Current.LocalName;
-                                    elementNameOutput.WriteStringUnchecked(((elementPrefix.Length != 0) ? string.Concat(elementPrefix, ":", elementLocalName) : elementLocalName));
+                                    output.WriteStringUnchecked(((elementPrefix.Length != 0) ? string.Concat(elementPrefix, ":", elementLocalName) : elementLocalName));
                                     output.WriteStringUnchecked(": ");
                                     output.WriteEndElementUnchecked("I");
                                     attributeIterator.Create(childIterator.Current);
                                     while (attributeIterator.MoveNext()) {
                                         output.WriteStartElementUnchecked("I");
                                         output.StartElementContentUnchecked();
-                                        System.Xml.Xsl.Runtime.XmlQueryOutput attributeNameOutput = output;
                                         string attributePrefix = attributeIterator.Current.Prefix;
                                         string attributeLocalName = attributeIterator.Current.LocalName;
-                                        attributeNameOutput.WriteStringUnchecked(((attributePrefix.Length != 0) ? string.Concat(attributePrefix, ":", attributeLocalName) : attributeLocalName));
+                                        output.WriteStringUnchecked(((attributePrefix.Length != 0) ? string.Concat(attributePrefix, ":", attributeLocalName) : attributeLocalName));
                                         output.WriteStringUnchecked(": ");
                                         output.WriteEndElementUnchecked("I");
                                         output.WriteStringUnchecked(attributeIterator.Current.Value);
@@ -151,25 +149,23 @@ public static partial class SEP11_Serdef_dat {
                     output.StartElementContentUnchecked();
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    System.Xml.Xsl.Runtime.XmlQueryOutput nameOutput = output;
                     // Each cell syncs its own navigator to the current server element, because
                     // MoveToAttribute moves the navigator off the element. A reused, already-moved
                     // navigator would look up the next attribute from the wrong node. A missing
                     // attribute renders as an empty string, not an error.
                     nameNavigator = SyncToNavigator(nameNavigator, serverChildIterator.Current);
-                    nameOutput.WriteStringUnchecked((!nameNavigator.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) ? "" : nameNavigator.Value));
+                    output.WriteStringUnchecked((!nameNavigator.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) ? "" : nameNavigator.Value));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    System.Xml.Xsl.Runtime.XmlQueryOutput descriptionOutput = output;
                     // The Description cell holds the description attribute followed directly by
                     // the server element's own string value, with no separator between them. Both
                     // are written even if either one is empty.
                     descriptionNavigator = SyncToNavigator(descriptionNavigator, serverChildIterator.Current);
-                    descriptionOutput.WriteStringUnchecked((!descriptionNavigator.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(1)) ? "" : descriptionNavigator.Value));
+                    output.WriteStringUnchecked((!descriptionNavigator.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(1)) ? "" : descriptionNavigator.Value));
                     output.WriteStringUnchecked(serverChildIterator.Current.Value);
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
@@ -177,43 +173,38 @@ public static partial class SEP11_Serdef_dat {
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    System.Xml.Xsl.Runtime.XmlQueryOutput protocolOutput = output;
                     protocolNavigator = SyncToNavigator(protocolNavigator, serverChildIterator.Current);
-                    protocolOutput.WriteStringUnchecked((!protocolNavigator.MoveToAttribute(runtime.GetAtomizedName(200), runtime.GetAtomizedName(1)) ? "" : protocolNavigator.Value));
+                    output.WriteStringUnchecked((!protocolNavigator.MoveToAttribute(runtime.GetAtomizedName(200), runtime.GetAtomizedName(1)) ? "" : protocolNavigator.Value));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    System.Xml.Xsl.Runtime.XmlQueryOutput urlOutput = output;
                     urlNavigator = SyncToNavigator(urlNavigator, serverChildIterator.Current);
-                    urlOutput.WriteStringUnchecked((!urlNavigator.MoveToAttribute(runtime.GetAtomizedName(247), runtime.GetAtomizedName(1)) ? "" : urlNavigator.Value));
+                    output.WriteStringUnchecked((!urlNavigator.MoveToAttribute(runtime.GetAtomizedName(247), runtime.GetAtomizedName(1)) ? "" : urlNavigator.Value));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    System.Xml.Xsl.Runtime.XmlQueryOutput encryptOutput = output;
                     encryptNavigator = SyncToNavigator(encryptNavigator, serverChildIterator.Current);
-                    encryptOutput.WriteStringUnchecked((!encryptNavigator.MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? "" : encryptNavigator.Value));
+                    output.WriteStringUnchecked((!encryptNavigator.MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? "" : encryptNavigator.Value));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    System.Xml.Xsl.Runtime.XmlQueryOutput userOutput = output;
                     userNavigator = SyncToNavigator(userNavigator, serverChildIterator.Current);
-                    userOutput.WriteStringUnchecked((!userNavigator.MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? "" : userNavigator.Value));
+                    output.WriteStringUnchecked((!userNavigator.MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? "" : userNavigator.Value));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    System.Xml.Xsl.Runtime.XmlQueryOutput passwordOutput = output;
                     // The mask is 20 asterisks. XsltFunctions.Substring uses 1-based XPath
                     // positions, so start 1 with length n yields the first n asterisks. This shows
                     // the password's length but not its text.
@@ -223,7 +214,7 @@ public static partial class SEP11_Serdef_dat {
                     // Worked lengths: an 8-character password gives 8 asterisks. A 25-character
                     // password is capped at 20 because the mask has only 20 characters. A missing
                     // or empty password attribute gives length 0 and an empty cell.
-                    passwordOutput.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltFunctions.Substring(mask, start, System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!passwordNavigator.MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? "" : passwordNavigator.Value).Length)));
+                    output.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltFunctions.Substring(mask, start, System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!passwordNavigator.MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? "" : passwordNavigator.Value).Length)));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -325,20 +316,18 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteEndElementUnchecked("TD");
                 output.WriteStartElementUnchecked("TD");
                 output.StartElementContentUnchecked();
-                System.Xml.Xsl.Runtime.XmlQueryOutput modeOutput = output;
                 // As in the server table, each attribute gets its own navigator synced to the
                 // proxy element. A missing attribute renders as an empty string.
                 modeNavigator = SyncToNavigator(modeNavigator, proxyIterator.Current);
-                modeOutput.WriteStringUnchecked((!modeNavigator.MoveToAttribute(runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)) ? "" : modeNavigator.Value));
+                output.WriteStringUnchecked((!modeNavigator.MoveToAttribute(runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)) ? "" : modeNavigator.Value));
                 output.WriteStartElementUnchecked("BR");
                 output.StartElementContentUnchecked();
                 output.WriteEndElementUnchecked("BR");
                 output.WriteEndElementUnchecked("TD");
                 output.WriteStartElementUnchecked("TD");
                 output.StartElementContentUnchecked();
-                System.Xml.Xsl.Runtime.XmlQueryOutput hostOutput = output;
                 hostNavigator = SyncToNavigator(hostNavigator, proxyIterator.Current);
-                hostOutput.WriteStringUnchecked((!hostNavigator.MoveToAttribute(runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)) ? "" : hostNavigator.Value));
+                output.WriteStringUnchecked((!hostNavigator.MoveToAttribute(runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)) ? "" : hostNavigator.Value));
                 output.WriteStartElementUnchecked("BR");
                 output.StartElementContentUnchecked();
                 output.WriteEndElementUnchecked("BR");
@@ -348,9 +337,8 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteStringUnchecked("cen");
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
-                System.Xml.Xsl.Runtime.XmlQueryOutput portOutput = output;
                 portNavigator = SyncToNavigator(portNavigator, proxyIterator.Current);
-                portOutput.WriteStringUnchecked((!portNavigator.MoveToAttribute(runtime.GetAtomizedName(209), runtime.GetAtomizedName(1)) ? "" : portNavigator.Value));
+                output.WriteStringUnchecked((!portNavigator.MoveToAttribute(runtime.GetAtomizedName(209), runtime.GetAtomizedName(1)) ? "" : portNavigator.Value));
                 output.WriteStartElementUnchecked("BR");
                 output.StartElementContentUnchecked();
                 output.WriteEndElementUnchecked("BR");
@@ -360,9 +348,8 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteStringUnchecked("cen");
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
-                System.Xml.Xsl.Runtime.XmlQueryOutput httpsPortOutput = output;
                 httpsPortNavigator = SyncToNavigator(httpsPortNavigator, proxyIterator.Current);
-                httpsPortOutput.WriteStringUnchecked((!httpsPortNavigator.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(1)) ? "" : httpsPortNavigator.Value));
+                output.WriteStringUnchecked((!httpsPortNavigator.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(1)) ? "" : httpsPortNavigator.Value));
                 output.WriteStartElementUnchecked("BR");
                 output.StartElementContentUnchecked();
                 output.WriteEndElementUnchecked("BR");
@@ -372,9 +359,8 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteStringUnchecked("cen");
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
-                System.Xml.Xsl.Runtime.XmlQueryOutput authenticationOutput = output;
                 authenticationNavigator = SyncToNavigator(authenticationNavigator, proxyIterator.Current);
-                authenticationOutput.WriteStringUnchecked((!authenticationNavigator.MoveToAttribute(runtime.GetAtomizedName(210), runtime.GetAtomizedName(1)) ? "" : authenticationNavigator.Value));
+                output.WriteStringUnchecked((!authenticationNavigator.MoveToAttribute(runtime.GetAtomizedName(210), runtime.GetAtomizedName(1)) ? "" : authenticationNavigator.Value));
                 // The detail in parentheses is added only when attribute 211 exists. For example,
                 // a value "Basic" with detail "NTLM" would render "Basic (NTLM)". Without the
                 // detail it renders just "Basic", with no empty parentheses. An empty but present
@@ -382,9 +368,8 @@ public static partial class SEP11_Serdef_dat {
                 authenticationDetailCheckNavigator = SyncToNavigator(authenticationDetailCheckNavigator, proxyIterator.Current);
                 if (authenticationDetailCheckNavigator.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1))) {
                     output.WriteStringUnchecked(" (");
-                    System.Xml.Xsl.Runtime.XmlQueryOutput authenticationDetailOutput = output;
                     authenticationDetailNavigator = SyncToNavigator(authenticationDetailNavigator, proxyIterator.Current);
-                    authenticationDetailOutput.WriteStringUnchecked((!authenticationDetailNavigator.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1)) ? "" : authenticationDetailNavigator.Value));
+                    output.WriteStringUnchecked((!authenticationDetailNavigator.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1)) ? "" : authenticationDetailNavigator.Value));
                     output.WriteStringUnchecked(")");
                 }
                 output.WriteStartElementUnchecked("BR");
@@ -399,25 +384,21 @@ public static partial class SEP11_Serdef_dat {
                 // The User / Password cell shows the user attribute followed by attribute 213 with
                 // no separator, then a BR. The second line holds the masked password followed by
                 // attribute 215.
-                System.Xml.Xsl.Runtime.XmlQueryOutput userOutput = output;
                 userNavigator = SyncToNavigator(userNavigator, proxyIterator.Current);
-                userOutput.WriteStringUnchecked((!userNavigator.MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? "" : userNavigator.Value));
-                System.Xml.Xsl.Runtime.XmlQueryOutput userSuffixOutput = output;
+                output.WriteStringUnchecked((!userNavigator.MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? "" : userNavigator.Value));
                 userSuffixNavigator = SyncToNavigator(userSuffixNavigator, proxyIterator.Current);
-                userSuffixOutput.WriteStringUnchecked((!userSuffixNavigator.MoveToAttribute(runtime.GetAtomizedName(213), runtime.GetAtomizedName(1)) ? "" : userSuffixNavigator.Value));
+                output.WriteStringUnchecked((!userSuffixNavigator.MoveToAttribute(runtime.GetAtomizedName(213), runtime.GetAtomizedName(1)) ? "" : userSuffixNavigator.Value));
                 output.WriteStartElementUnchecked("BR");
                 output.StartElementContentUnchecked();
                 output.WriteEndElementUnchecked("BR");
-                System.Xml.Xsl.Runtime.XmlQueryOutput passwordOutput = output;
                 // Uses the same 20-asterisk mask rule as the server table: n characters give n
                 // asterisks, capped at 20, and a missing password gives an empty string.
                 string mask = "********************";
                 double start = 1d;
                 passwordNavigator = SyncToNavigator(passwordNavigator, proxyIterator.Current);
-                passwordOutput.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltFunctions.Substring(mask, start, System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!passwordNavigator.MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? "" : passwordNavigator.Value).Length)));
-                System.Xml.Xsl.Runtime.XmlQueryOutput passwordSuffixOutput = output;
+                output.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltFunctions.Substring(mask, start, System.Xml.Xsl.Runtime.XsltConvert.ToDouble((!passwordNavigator.MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? "" : passwordNavigator.Value).Length)));
                 passwordSuffixNavigator = SyncToNavigator(passwordSuffixNavigator, proxyIterator.Current);
-                passwordSuffixOutput.WriteStringUnchecked((!passwordSuffixNavigator.MoveToAttribute(runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)) ? "" : passwordSuffixNavigator.Value));
+                output.WriteStringUnchecked((!passwordSuffixNavigator.MoveToAttribute(runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)) ? "" : passwordSuffixNavigator.Value));
                 // Unlike the other cells, this one ends without a trailing BR, because the BR
                 // written above already separates its two lines.
                 output.WriteEndElementUnchecked("TD");
@@ -426,9 +407,8 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteStringUnchecked("small");
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
-                System.Xml.Xsl.Runtime.XmlQueryOutput encryptOutput = output;
                 encryptNavigator = SyncToNavigator(encryptNavigator, proxyIterator.Current);
-                encryptOutput.WriteStringUnchecked((!encryptNavigator.MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? "" : encryptNavigator.Value));
+                output.WriteStringUnchecked((!encryptNavigator.MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? "" : encryptNavigator.Value));
                 output.WriteStartElementUnchecked("BR");
                 output.StartElementContentUnchecked();
                 output.WriteEndElementUnchecked("BR");
@@ -438,9 +418,8 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteStringUnchecked("small cen");
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
-                System.Xml.Xsl.Runtime.XmlQueryOutput lockOutput = output;
                 lockNavigator = SyncToNavigator(lockNavigator, proxyIterator.Current);
-                lockOutput.WriteStringUnchecked((!lockNavigator.MoveToAttribute(runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)) ? "" : lockNavigator.Value));
+                output.WriteStringUnchecked((!lockNavigator.MoveToAttribute(runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)) ? "" : lockNavigator.Value));
                 output.WriteStartElementUnchecked("BR");
                 output.StartElementContentUnchecked();
                 output.WriteEndElementUnchecked("BR");

@@ -34,7 +34,6 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteEndAttributeUnchecked();
                 output.StartElementContentUnchecked();
                 output.WriteStringUnchecked(" (ApplyMode: ");
-                XmlQueryOutput applyModeOutput = output;
                 attribute = SyncToNavigator(attribute, iter.Current);
                 string applyMode = "";
                 // ApplyMode is read from the element that owns the "locked" attribute, through a
@@ -46,7 +45,7 @@ public static partial class SEP11_Serdef_dat {
                         applyMode = parentAttribute.Value;
                     }
                 }
-                applyModeOutput.WriteStringUnchecked(applyMode);
+                output.WriteStringUnchecked(applyMode);
                 output.WriteStringUnchecked(", ");
                 output.WriteStringUnchecked("Lock: ");
                 output.WriteStringUnchecked(iter.Current.Value);
@@ -69,9 +68,8 @@ public static partial class SEP11_Serdef_dat {
                             output.StartElementContentUnchecked();
                             output.WriteStartElementUnchecked("I");
                             output.StartElementContentUnchecked();
-                            XmlQueryOutput nameOutput = output;
                             string prefix4 = iter.Current.Prefix, localName4 = iter.Current.LocalName;
-                            nameOutput.WriteStringUnchecked((prefix4.Length != 0) ? (prefix4 + ":" + localName4) : (localName4));
+                            output.WriteStringUnchecked((prefix4.Length != 0) ? (prefix4 + ":" + localName4) : (localName4));
                             output.WriteEndElementUnchecked("I");
                             output.WriteStringUnchecked(": ");
                             output.WriteStringUnchecked(iter.Current.Value);
@@ -85,12 +83,11 @@ public static partial class SEP11_Serdef_dat {
                                 output.WriteStartElementLocalName("I");
                                 output.StartElementContentUnchecked();
                                 output.WriteStringUnchecked("(");
-                                XmlQueryRuntime cacheRuntime = runtime;
                                 // The sequence object is reused across loop passes by
                                 // CreateOrReuse, so each conversion overwrites the previous one
                                 // rather than building up a list.
                                 cacheSeconds = XmlQueryItemSequence.CreateOrReuse(cacheSeconds, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(iter.Current.Value) / 1000, 1, runtime));
-                                v(cacheRuntime, cacheSeconds, "");
+                                v(runtime, cacheSeconds, "");
                                 output.WriteStringUnchecked(")");
                                 output.WriteEndElement();
                             }
@@ -100,9 +97,8 @@ public static partial class SEP11_Serdef_dat {
                                 output.WriteStartElementLocalName("I");
                                 output.StartElementContentUnchecked();
                                 output.WriteStringUnchecked("(");
-                                XmlQueryRuntime pollingRuntime = runtime;
                                 pollingSeconds = XmlQueryItemSequence.CreateOrReuse(pollingSeconds, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(iter.Current.Value) / 1000, 1, runtime));
-                                v(pollingRuntime, pollingSeconds, "");
+                                v(runtime, pollingSeconds, "");
                                 output.WriteStringUnchecked(")");
                                 output.WriteEndElement();
                             }
@@ -114,18 +110,16 @@ public static partial class SEP11_Serdef_dat {
                                 output.WriteStartElementLocalName("I");
                                 output.StartElementContentUnchecked();
                                 output.WriteStringUnchecked("(");
-                                XmlQueryRuntime enablerRuntime = runtime;
                                 enablerSeconds = XmlQueryItemSequence.CreateOrReuse(enablerSeconds, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(iter.Current.Value) * 60, 1, runtime));
-                                v(enablerRuntime, enablerSeconds, "");
+                                v(runtime, enablerSeconds, "");
                                 output.WriteStringUnchecked(")");
                                 output.WriteEndElement();
                             }
-                            XmlQueryRuntime describeRuntime = runtime;
                             XPathNavigator current = iter.Current;
                             string prefix8 = iter.Current.Prefix, localName8 = iter.Current.LocalName;
                             // Every listed attribute, converted or not, is then passed by
                             // qualified name to u for any extra description before the LI closes.
-                            u(describeRuntime, current, (prefix8.Length != 0) ? (prefix8 + ":" + localName8) : (localName8));
+                            u(runtime, current, (prefix8.Length != 0) ? (prefix8 + ":" + localName8) : (localName8));
                             output.WriteEndElement();
                         }
                     }
@@ -167,7 +161,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("cen");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        XmlQueryOutput firstOutput = output;
         string firstValue = "";
         // Only the first node carrying the attribute counts. Later nodes with other values are
         // ignored.
@@ -178,14 +171,13 @@ public static partial class SEP11_Serdef_dat {
                 break;
             }
         }
-        firstOutput.WriteStringUnchecked(firstValue);
+        output.WriteStringUnchecked(firstValue);
         output.WriteStartElementUnchecked("BR");
         output.StartElementContentUnchecked();
         output.WriteEndElementUnchecked("BR");
         output.WriteEndElement();
         output.WriteStartElementLocalName("TD");
         output.StartElementContentUnchecked();
-        XmlQueryOutput secondOutput = output;
         string secondValue = "";
         for (int i = 0; i < DevAction.Count; i++) {
             secondAttribute = SyncToNavigator(secondAttribute, DevAction[i]);
@@ -194,7 +186,7 @@ public static partial class SEP11_Serdef_dat {
                 break;
             }
         }
-        secondOutput.WriteStringUnchecked(secondValue);
+        output.WriteStringUnchecked(secondValue);
         output.WriteStartElementUnchecked("BR");
         output.StartElementContentUnchecked();
         output.WriteEndElementUnchecked("BR");
@@ -217,9 +209,8 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("cen");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        XmlQueryOutput valueOutput = output;
         attribute = SyncToNavigator(attribute, input);
-        valueOutput.WriteStringUnchecked((!attribute.MoveToAttribute(runtime.GetAtomizedName(320), runtime.GetAtomizedName(1))) ? "" : attribute.Value);
+        output.WriteStringUnchecked((!attribute.MoveToAttribute(runtime.GetAtomizedName(320), runtime.GetAtomizedName(1))) ? "" : attribute.Value);
         output.WriteStartElementUnchecked("BR");
         output.StartElementContentUnchecked();
         output.WriteEndElementUnchecked("BR");
@@ -272,17 +263,15 @@ public static partial class SEP11_Serdef_dat {
         output.StartElementContentUnchecked();
         output.WriteStartElementUnchecked("TD");
         output.StartElementContentUnchecked();
-        XmlQueryOutput titleOutput = output;
         titleNavigator = SyncToNavigator(titleNavigator, input);
-        titleOutput.WriteStringUnchecked((!titleNavigator.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1))) ? "" : titleNavigator.Value);
+        output.WriteStringUnchecked((!titleNavigator.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1))) ? "" : titleNavigator.Value);
         output.WriteStartElementUnchecked("BR");
         output.StartElementContentUnchecked();
         output.WriteEndElementUnchecked("BR");
         output.WriteStartElementUnchecked("I");
         output.StartElementContentUnchecked();
-        XmlQueryOutput subtitleOutput = output;
         subtitleNavigator = SyncToNavigator(subtitleNavigator, input);
-        subtitleOutput.WriteStringUnchecked((!subtitleNavigator.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(1))) ? "" : subtitleNavigator.Value);
+        output.WriteStringUnchecked((!subtitleNavigator.MoveToAttribute(runtime.GetAtomizedName(15), runtime.GetAtomizedName(1))) ? "" : subtitleNavigator.Value);
         output.WriteEndElementUnchecked("I");
         output.WriteEndElementUnchecked("TD");
 
@@ -344,7 +333,6 @@ public static partial class SEP11_Serdef_dat {
                     // the attribute is shown without styling. It is empty when no node has it.
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput actionOutput = output;
                     string actionValue = "";
                     for (int i = 0; i < Action.Count; i++) {
                         firstActionNavigator = SyncToNavigator(firstActionNavigator, Action[i]);
@@ -353,7 +341,7 @@ public static partial class SEP11_Serdef_dat {
                             break;
                         }
                     }
-                    actionOutput.WriteStringUnchecked(actionValue);
+                    output.WriteStringUnchecked(actionValue);
                     output.WriteEndElementUnchecked("TD");
                 }
             }
@@ -370,24 +358,21 @@ public static partial class SEP11_Serdef_dat {
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("1");
         }
-        XmlQueryOutput enabledOutput = output;
         enabledValueNavigator = SyncToNavigator(enabledValueNavigator, input);
-        enabledOutput.WriteString((!enabledValueNavigator.MoveToAttribute(runtime.GetAtomizedName(10), runtime.GetAtomizedName(1))) ? "" : enabledValueNavigator.Value);
+        output.WriteString((!enabledValueNavigator.MoveToAttribute(runtime.GetAtomizedName(10), runtime.GetAtomizedName(1))) ? "" : enabledValueNavigator.Value);
         separatorNavigator = SyncToNavigator(separatorNavigator, input);
         // A "/" separator appears only when both the rule attribute and SecurityRuleEnabled are
         // present, giving for example "1/0". When just one is present, that value appears alone.
         if (separatorNavigator.MoveToAttribute(runtime.GetAtomizedName(10), runtime.GetAtomizedName(1)) && SecurityRuleEnabled.Count != 0) {
             output.WriteStringUnchecked("/");
         }
-        XmlQueryOutput ruleEnabledOutput = output;
         // Only the first SecurityRuleEnabled node is shown. An empty list adds nothing.
-        ruleEnabledOutput.WriteStringUnchecked(((0)<(SecurityRuleEnabled.Count)) ? SecurityRuleEnabled[0].Value : "");
+        output.WriteStringUnchecked(((0)<(SecurityRuleEnabled.Count)) ? SecurityRuleEnabled[0].Value : "");
         output.WriteEndElementUnchecked("TD");
         output.WriteStartElementUnchecked("TD");
         output.StartElementContentUnchecked();
-        XmlQueryOutput detailOutput = output;
         detailNavigator = SyncToNavigator(detailNavigator, input);
-        detailOutput.WriteStringUnchecked((!detailNavigator.MoveToAttribute(runtime.GetAtomizedName(147), runtime.GetAtomizedName(1))) ? "" : detailNavigator.Value);
+        output.WriteStringUnchecked((!detailNavigator.MoveToAttribute(runtime.GetAtomizedName(147), runtime.GetAtomizedName(1))) ? "" : detailNavigator.Value);
         output.WriteEndElementUnchecked("TD");
         rootNavigator = SyncToNavigator(rootNavigator, input);
         rootNavigator.MoveToRoot();
@@ -398,7 +383,6 @@ public static partial class SEP11_Serdef_dat {
         if (iter.MoveNext()) {
             output.WriteStartElementUnchecked("TD");
             output.StartElementContentUnchecked();
-            XmlQueryOutput versionOutput = output;
             ruleRootNavigator = SyncToNavigator(ruleRootNavigator, input);
             ruleRootNavigator.MoveToRoot();
             ruleIter.Create(ruleRootNavigator, runtime.GetNameFilter(3), false);
@@ -426,7 +410,7 @@ public static partial class SEP11_Serdef_dat {
                 // Otherwise the rule shows "Any".
                 version = versionNavigator.MoveToAttribute(runtime.GetAtomizedName(365), runtime.GetAtomizedName(1)) ? "<12.1 RU5" : "Any";
             }
-            versionOutput.WriteStringUnchecked(version);
+            output.WriteStringUnchecked(version);
             output.WriteEndElementUnchecked("TD");
         }
         gr(runtime, input, HostRemote, HostLocal, HostGroup, App, AppGroup, LocationNetworkInterface, 

@@ -41,9 +41,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("num");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        // This is the same writer as output, so text written through it lands inside the TD that
-        // is currently open.
-        System.Xml.Xsl.Runtime.XmlQueryOutput cell1Output = output;
         string cell1Value = "";
         // Takes the first child element, in document order, that has this attribute. Child
         // elements without it are skipped. If none has it, cell1Value stays "" and the cell is
@@ -61,7 +58,7 @@ public static partial class SEP11_Serdef_dat {
         }
         // The value is written as text, so characters in the attribute are escaped by the output
         // rather than read as markup.
-        cell1Output.WriteStringUnchecked(cell1Value);
+        output.WriteStringUnchecked(cell1Value);
         // A BR ends every data cell, whether or not a value was found.
         output.WriteStartElementUnchecked("BR");
         output.StartElementContentUnchecked();
@@ -72,7 +69,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("num");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryOutput cell2Output = output;
         string cell2Value = "";
         // This is the same child-element scan as the first cell but for a different attribute. Its
         // empty result behaves the same way: an empty cell followed by a BR.
@@ -87,7 +83,7 @@ public static partial class SEP11_Serdef_dat {
                 break;
             }
         }
-        cell2Output.WriteStringUnchecked(cell2Value);
+        output.WriteStringUnchecked(cell2Value);
         output.WriteStartElementUnchecked("BR");
         output.StartElementContentUnchecked();
         output.WriteEndElementUnchecked("BR");
@@ -97,7 +93,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("cen");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryOutput cell3Output = output;
         string cell3Value = "";
         // The first "cen" cell. Its value is written bare, and the time suffix below is added only
         // when the attribute exists.
@@ -112,7 +107,7 @@ public static partial class SEP11_Serdef_dat {
                 break;
             }
         }
-        cell3Output.WriteStringUnchecked(cell3Value);
+        output.WriteStringUnchecked(cell3Value);
         // This second scan only asks whether the attribute exists. An attribute with an empty
         // value still counts as found, so the " seconds" suffix and the bracketed part appear even
         // when the value cell shows nothing.
@@ -135,7 +130,6 @@ public static partial class SEP11_Serdef_dat {
             output.WriteStartElementLocalName("I");
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("(");
-            System.Xml.Xsl.Runtime.XmlQueryRuntime cell3Runtime = runtime;
             // CreateOrReuse is given the sequence held in this local. On this path the local
             // starts as default, so each call of the method begins with an empty sequence and does
             // not carry nodes from a prior row.
@@ -157,7 +151,7 @@ public static partial class SEP11_Serdef_dat {
                     cell3Target = cell3Sequence;
                 }
             }
-            v(cell3Runtime, cell3Sequence, "");
+            v(runtime, cell3Sequence, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
         }
@@ -170,7 +164,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("cen");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryOutput cell4Output = output;
         string cell4Value = "";
         // The second time cell follows the same three steps: write the first value found, test
         // whether the attribute exists, then collect every match for the bracketed text.
@@ -185,7 +178,7 @@ public static partial class SEP11_Serdef_dat {
                 break;
             }
         }
-        cell4Output.WriteStringUnchecked(cell4Value);
+        output.WriteStringUnchecked(cell4Value);
         bool cell4Found = false;
         cell4TestIterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
         while (true) {
@@ -205,7 +198,6 @@ public static partial class SEP11_Serdef_dat {
             output.WriteStartElementLocalName("I");
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("(");
-            System.Xml.Xsl.Runtime.XmlQueryRuntime cell4Runtime = runtime;
             cell4Sequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cell4Sequence);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence cell4Target = cell4Sequence;
             cell4SequenceIterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
@@ -219,7 +211,7 @@ public static partial class SEP11_Serdef_dat {
                     cell4Target = cell4Sequence;
                 }
             }
-            v(cell4Runtime, cell4Sequence, "");
+            v(runtime, cell4Sequence, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
         }
@@ -272,7 +264,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("num");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryOutput cell1Output = output;
         string cell1Value = "";
         cell1Iterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
         while (true) {
@@ -285,7 +276,7 @@ public static partial class SEP11_Serdef_dat {
                 break;
             }
         }
-        cell1Output.WriteStringUnchecked(cell1Value);
+        output.WriteStringUnchecked(cell1Value);
         output.WriteStartElementUnchecked("BR");
         output.StartElementContentUnchecked();
         output.WriteEndElementUnchecked("BR");
@@ -295,7 +286,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("num");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryOutput cell2Output = output;
         string cell2Value = "";
         cell2Iterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
         while (true) {
@@ -308,7 +298,7 @@ public static partial class SEP11_Serdef_dat {
                 break;
             }
         }
-        cell2Output.WriteStringUnchecked(cell2Value);
+        output.WriteStringUnchecked(cell2Value);
         output.WriteStartElementUnchecked("BR");
         output.StartElementContentUnchecked();
         output.WriteEndElementUnchecked("BR");
@@ -318,7 +308,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("cen");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryOutput cell3Output = output;
         string cell3Value = "";
         cell3Iterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
         while (true) {
@@ -331,7 +320,7 @@ public static partial class SEP11_Serdef_dat {
                 break;
             }
         }
-        cell3Output.WriteStringUnchecked(cell3Value);
+        output.WriteStringUnchecked(cell3Value);
         // The same presence rule applies here: an empty attribute value still produces " seconds"
         // and the brackets.
         bool cell3Found = false;
@@ -351,7 +340,6 @@ public static partial class SEP11_Serdef_dat {
             output.WriteStartElementLocalName("I");
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("(");
-            System.Xml.Xsl.Runtime.XmlQueryRuntime cell3Runtime = runtime;
             cell3Sequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cell3Sequence);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence cell3Target = cell3Sequence;
             cell3SequenceIterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
@@ -366,7 +354,7 @@ public static partial class SEP11_Serdef_dat {
                     cell3Target = cell3Sequence;
                 }
             }
-            v(cell3Runtime, cell3Sequence, "");
+            v(runtime, cell3Sequence, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
         }
@@ -379,7 +367,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("cen");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryOutput cell4Output = output;
         string cell4Value = "";
         cell4Iterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
         while (true) {
@@ -392,7 +379,7 @@ public static partial class SEP11_Serdef_dat {
                 break;
             }
         }
-        cell4Output.WriteStringUnchecked(cell4Value);
+        output.WriteStringUnchecked(cell4Value);
         bool cell4Found = false;
         cell4TestIterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
         while (true) {
@@ -410,7 +397,6 @@ public static partial class SEP11_Serdef_dat {
             output.WriteStartElementLocalName("I");
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("(");
-            System.Xml.Xsl.Runtime.XmlQueryRuntime cell4Runtime = runtime;
             cell4Sequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cell4Sequence);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence cell4Target = cell4Sequence;
             cell4SequenceIterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
@@ -424,7 +410,7 @@ public static partial class SEP11_Serdef_dat {
                     cell4Target = cell4Sequence;
                 }
             }
-            v(cell4Runtime, cell4Sequence, "");
+            v(runtime, cell4Sequence, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
         }
@@ -472,7 +458,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("num");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryOutput cell1Output = output;
         string cell1Value = "";
         cell1Iterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
         while (true) {
@@ -485,7 +470,7 @@ public static partial class SEP11_Serdef_dat {
                 break;
             }
         }
-        cell1Output.WriteStringUnchecked(cell1Value);
+        output.WriteStringUnchecked(cell1Value);
         output.WriteStartElementUnchecked("BR");
         output.StartElementContentUnchecked();
         output.WriteEndElementUnchecked("BR");
@@ -495,7 +480,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("num");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryOutput cell2Output = output;
         string cell2Value = "";
         cell2Iterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
         while (true) {
@@ -508,7 +492,7 @@ public static partial class SEP11_Serdef_dat {
                 break;
             }
         }
-        cell2Output.WriteStringUnchecked(cell2Value);
+        output.WriteStringUnchecked(cell2Value);
         output.WriteStartElementUnchecked("BR");
         output.StartElementContentUnchecked();
         output.WriteEndElementUnchecked("BR");
@@ -518,7 +502,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("cen");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryOutput cell3Output = output;
         string cell3Value = "";
         cell3Iterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
         while (true) {
@@ -531,7 +514,7 @@ public static partial class SEP11_Serdef_dat {
                 break;
             }
         }
-        cell3Output.WriteStringUnchecked(cell3Value);
+        output.WriteStringUnchecked(cell3Value);
         // If no child element has the attribute, this cell ends up with only an empty value and a
         // BR.
         bool cell3Found = false;
@@ -551,7 +534,6 @@ public static partial class SEP11_Serdef_dat {
             output.WriteStartElementLocalName("I");
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("(");
-            System.Xml.Xsl.Runtime.XmlQueryRuntime cell3Runtime = runtime;
             cell3Sequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cell3Sequence);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence cell3Target = cell3Sequence;
             cell3SequenceIterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
@@ -567,7 +549,7 @@ public static partial class SEP11_Serdef_dat {
                     cell3Target = cell3Sequence;
                 }
             }
-            v(cell3Runtime, cell3Sequence, "");
+            v(runtime, cell3Sequence, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
         }
@@ -580,7 +562,6 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("cen");
         output.WriteEndAttributeUnchecked();
         output.StartElementContentUnchecked();
-        System.Xml.Xsl.Runtime.XmlQueryOutput cell4Output = output;
         string cell4Value = "";
         cell4Iterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
         while (true) {
@@ -593,7 +574,7 @@ public static partial class SEP11_Serdef_dat {
                 break;
             }
         }
-        cell4Output.WriteStringUnchecked(cell4Value);
+        output.WriteStringUnchecked(cell4Value);
         bool cell4Found = false;
         cell4TestIterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
         while (true) {
@@ -613,7 +594,6 @@ public static partial class SEP11_Serdef_dat {
             output.WriteStartElementLocalName("I");
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("(");
-            System.Xml.Xsl.Runtime.XmlQueryRuntime cell4Runtime = runtime;
             cell4Sequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(cell4Sequence);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence cell4Target = cell4Sequence;
             cell4SequenceIterator.Create(contextNode, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
@@ -627,7 +607,7 @@ public static partial class SEP11_Serdef_dat {
                     cell4Target = cell4Sequence;
                 }
             }
-            v(cell4Runtime, cell4Sequence, "");
+            v(runtime, cell4Sequence, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
         }

@@ -100,23 +100,20 @@ public static partial class SEP11_Serdef_dat
 							// writes an empty string rather than failing.
 							if (string.Equals(nodeName, "RegistryValue"))
 							{
-								System.Xml.Xsl.Runtime.XmlQueryOutput output3 = output;
 								// Each attribute read syncs a separate navigator to the current
 								// node first. That way MoveToAttribute never leaves the iterator's
 								// own position moved.
 								xPathNavigator = SyncToNavigator(xPathNavigator, iterator6.Current);
-								output3.WriteStringUnchecked((xPathNavigator.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1))) ? xPathNavigator.Value : "");
+								output.WriteStringUnchecked((xPathNavigator.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1))) ? xPathNavigator.Value : "");
 								output.WriteStartElementUnchecked("I");
 								output.StartElementContentUnchecked();
 								output.WriteStringUnchecked(" (");
-								System.Xml.Xsl.Runtime.XmlQueryOutput output4 = output;
 								xPathNavigator2 = SyncToNavigator(xPathNavigator2, iterator6.Current);
-								output4.WriteStringUnchecked((xPathNavigator2.MoveToAttribute(runtime.GetAtomizedName(56), runtime.GetAtomizedName(1))) ? xPathNavigator2.Value : "");
+								output.WriteStringUnchecked((xPathNavigator2.MoveToAttribute(runtime.GetAtomizedName(56), runtime.GetAtomizedName(1))) ? xPathNavigator2.Value : "");
 								output.WriteStringUnchecked(") ");
 								output.WriteEndElementUnchecked("I");
-								System.Xml.Xsl.Runtime.XmlQueryOutput output5 = output;
 								xPathNavigator3 = SyncToNavigator(xPathNavigator3, iterator6.Current);
-								output5.WriteStringUnchecked((xPathNavigator3.MoveToAttribute(runtime.GetAtomizedName(251), runtime.GetAtomizedName(1))) ? xPathNavigator3.Value : "");
+								output.WriteStringUnchecked((xPathNavigator3.MoveToAttribute(runtime.GetAtomizedName(251), runtime.GetAtomizedName(1))) ? xPathNavigator3.Value : "");
 								// The tabs and newlines inside these literals are written into the
 								// output text as is. Quotation marks wrap the element's string
 								// value.
@@ -135,11 +132,10 @@ public static partial class SEP11_Serdef_dat
 								iterator7.Create(iterator6.Current);
 								while (iterator7.MoveNext())
 								{
-									System.Xml.Xsl.Runtime.XmlQueryOutput output6 = output;
 									// This looks for a text child under the attribute node and
 									// writes an empty string when none is found.
 									iterator8.Create(iterator7.Current, System.Xml.XPath.XPathNodeType.Text);
-									output6.WriteStringUnchecked((iterator8.MoveNext()) ? iterator8.Current.Value : "");
+									output.WriteStringUnchecked((iterator8.MoveNext()) ? iterator8.Current.Value : "");
 									output.WriteStartElementUnchecked("I");
 									output.StartElementContentUnchecked();
 									output.WriteStringUnchecked(iterator7.Current.Prefix.Length != 0 ? iterator7.Current.Prefix + ":" + iterator7.Current.LocalName : iterator7.Current.LocalName);
@@ -233,12 +229,11 @@ public static partial class SEP11_Serdef_dat
 					output.WriteStringUnchecked("(");
 					// The raw minutes value has already been written above, so the output reads
 					// like "15 minutes (900)".
-					System.Xml.Xsl.Runtime.XmlQueryRuntime r = runtime;
 					// The attribute holds minutes and the italic note shows seconds, so the value
 					// is multiplied by 60; "15" becomes 900. Text that does not parse as a number
 					// converts to NaN, and NaN times 60 is still NaN.
 					xPathItem = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(xPathItem, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(iterator7.Current.Value) * 60.0, 1, runtime));
-					SEP11_Serdef_dat.v(r, xPathItem, "");
+					SEP11_Serdef_dat.v(runtime, xPathItem, "");
 					output.WriteStringUnchecked(")");
 					output.WriteEndElement();
 				}
@@ -249,12 +244,11 @@ public static partial class SEP11_Serdef_dat
 					output.WriteStartElementLocalName("I");
 					output.StartElementContentUnchecked();
 					output.WriteStringUnchecked("(");
-					System.Xml.Xsl.Runtime.XmlQueryRuntime r2 = runtime;
 					// This repeats the RetryWindow conversion, so "30" is shown as 1800. Each
 					// branch keeps its own reusable sequence, so changing one conversion does not
 					// affect the other.
 					xPathItem2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(xPathItem2, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(iterator7.Current.Value) * 60.0, 1, runtime));
-					SEP11_Serdef_dat.v(r2, xPathItem2, "");
+					SEP11_Serdef_dat.v(runtime, xPathItem2, "");
 					output.WriteStringUnchecked(")");
 					output.WriteEndElement();
 				}

@@ -33,7 +33,6 @@
             System.Xml.XPath.XPathNavigator blockLogIdNav = default(System.Xml.XPath.XPathNavigator);
             System.Xml.XPath.XPathNavigator locationNav = default(System.Xml.XPath.XPathNavigator);
             XmlQueryOutput output = runtime.Output;
-            XmlQueryRuntime sortRuntime = runtime;
             // Matching policies are gathered here first and then sorted, so they are written in
             // document order with no duplicates, whatever order the descendant walk found them in.
             policySeq = XmlQueryNodeSequence.CreateOrReuse(policySeq);
@@ -92,7 +91,7 @@
             int policyIndex;
             // DocOrderDistinct sorts into document order and drops duplicates. Without it, the
             // order of the report sections would depend on the walk.
-            System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> policies = sortRuntime.DocOrderDistinct(((System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator>)(policySeq)));
+            System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> policies = runtime.DocOrderDistinct(((System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator>)(policySeq)));
             policyIndex = -1;
             while (true) {
                 policyIndex = (policyIndex + 1);
@@ -110,10 +109,9 @@
                 output.StartElementContentUnchecked();
                 output.WriteStringUnchecked("Policy Name: ");
                 output.WriteEndElementUnchecked("I");
-                XmlQueryOutput nameOutput = output;
                 policyIter.Create(policyNav, runtime.GetAtomizedName(108), runtime.GetAtomizedName(1));
                 // A policy without a name element gets an empty name and still gets a list entry.
-                nameOutput.WriteStringUnchecked((policyIter.MoveNext() ? policyIter.Current.Value : ""));
+                output.WriteStringUnchecked((policyIter.MoveNext() ? policyIter.Current.Value : ""));
                 output.WriteEndElementUnchecked("LI");
                 output.WriteEndElement();
                 // Stops at the first rule element found. Rules-containers with no rule children do
@@ -171,12 +169,11 @@
                             // This is an ordinal string comparison, so "01" or " 1" would not
                             // match.
                             if (string.Equals(attrNav.Value, "1")) {
-                                XmlQueryOutput allowOutput = output;
                                 allowIdNav = SyncToNavigator(allowIdNav, allowRuleIter.Current);
                                 // Uses the checked WriteString because the ID text comes from
                                 // input data. A rule without an ID attribute still writes an empty
                                 // entry followed by the separator.
-                                allowOutput.WriteString((allowIdNav.MoveToAttribute(runtime.GetAtomizedName(111), runtime.GetAtomizedName(1)) ? allowIdNav.Value : ""));
+                                output.WriteString((allowIdNav.MoveToAttribute(runtime.GetAtomizedName(111), runtime.GetAtomizedName(1)) ? allowIdNav.Value : ""));
                                 // Every ID is followed by a comma, so the list ends with a
                                 // trailing ", ". For example, IDs 10 and 12 give "10, 12, ". The
                                 // newline and tabs only affect source layout; HTML collapses them.
@@ -212,9 +209,8 @@
                         if (allowLogActionNav.MoveToAttribute(runtime.GetAtomizedName(54), runtime.GetAtomizedName(1))) {
                             // Same pattern as the Allow row, with the value "3".
                             if (string.Equals(allowLogActionNav.Value, "3")) {
-                                XmlQueryOutput allowLogOutput = output;
                                 allowLogIdNav = SyncToNavigator(allowLogIdNav, allowLogRuleIter.Current);
-                                allowLogOutput.WriteString((allowLogIdNav.MoveToAttribute(runtime.GetAtomizedName(111), runtime.GetAtomizedName(1)) ? allowLogIdNav.Value : ""));
+                                output.WriteString((allowLogIdNav.MoveToAttribute(runtime.GetAtomizedName(111), runtime.GetAtomizedName(1)) ? allowLogIdNav.Value : ""));
                                 output.WriteStringUnchecked(", \n\t\t\t\t\t\t\t");
                             }
                         }
@@ -245,9 +241,8 @@
                         if (blockActionNav.MoveToAttribute(runtime.GetAtomizedName(54), runtime.GetAtomizedName(1))) {
                             // Same pattern, with the value "5".
                             if (string.Equals(blockActionNav.Value, "5")) {
-                                XmlQueryOutput blockOutput = output;
                                 blockIdNav = SyncToNavigator(blockIdNav, blockRuleIter.Current);
-                                blockOutput.WriteString((blockIdNav.MoveToAttribute(runtime.GetAtomizedName(111), runtime.GetAtomizedName(1)) ? blockIdNav.Value : ""));
+                                output.WriteString((blockIdNav.MoveToAttribute(runtime.GetAtomizedName(111), runtime.GetAtomizedName(1)) ? blockIdNav.Value : ""));
                                 output.WriteStringUnchecked(", \n\t\t\t\t\t\t\t");
                             }
                         }
@@ -278,9 +273,8 @@
                         if (blockLogActionNav.MoveToAttribute(runtime.GetAtomizedName(54), runtime.GetAtomizedName(1))) {
                             // Same pattern, with the value "7".
                             if (string.Equals(blockLogActionNav.Value, "7")) {
-                                XmlQueryOutput blockLogOutput = output;
                                 blockLogIdNav = SyncToNavigator(blockLogIdNav, blockLogRuleIter.Current);
-                                blockLogOutput.WriteString((blockLogIdNav.MoveToAttribute(runtime.GetAtomizedName(111), runtime.GetAtomizedName(1)) ? blockLogIdNav.Value : ""));
+                                output.WriteString((blockLogIdNav.MoveToAttribute(runtime.GetAtomizedName(111), runtime.GetAtomizedName(1)) ? blockLogIdNav.Value : ""));
                                 output.WriteStringUnchecked(", \n\t\t\t\t\t\t\t");
                             }
                         }
@@ -307,11 +301,10 @@
             output.WriteStringUnchecked("(location: ");
             output.WriteStartElementUnchecked("span");
             output.StartElementContentUnchecked();
-            XmlQueryOutput locationOutput = output;
             // Takes the location name from context's own attribute, with the same name index as
             // the policy link attribute. It is empty when that attribute is missing.
             locationNav = SyncToNavigator(locationNav, context);
-            locationOutput.WriteStringUnchecked((locationNav.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) ? locationNav.Value : ""));
+            output.WriteStringUnchecked((locationNav.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) ? locationNav.Value : ""));
             output.WriteEndElementUnchecked("span");
             output.WriteStringUnchecked(")");
             output.WriteEndElementUnchecked("span");

@@ -150,18 +150,16 @@
                     output.WriteEndElement();
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    System.Xml.Xsl.Runtime.XmlQueryOutput v21 = output;
                     string v22 = iter.Current.Prefix;
                     string v23 = iter.Current.LocalName;
                     // The second cell shows the element's qualified name as written, with its
                     // prefix when there is one.
-                    v21.WriteStringUnchecked(((v22.Length != 0) ? ((v22 + ":") + v23) : v23));
+                    output.WriteStringUnchecked(((v22.Length != 0) ? ((v22 + ":") + v23) : v23));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementLocalName("TD");
-                    System.Xml.Xsl.Runtime.XmlQueryRuntime v24 = runtime;
                     // The sequence is created or reused once per row, and gets at most the single
                     // attribute at index 100. If that attribute is absent, y receives an empty
                     // sequence.
@@ -174,7 +172,7 @@
                     }
                     // y is given the GEPT_ prefix together with the attribute. The same pattern is
                     // used below with GEA_, GESC_ and GEO_, one prefix per attribute family.
-                    y(v24, v11, "GEPT_");
+                    y(runtime, v11, "GEPT_");
                     output.WriteStartElementLocalName("BR");
                     output.WriteEndElement();
                     output.WriteEndElement();
@@ -216,7 +214,6 @@
             System.Xml.XPath.XPathNavigator v12 = default(System.Xml.XPath.XPathNavigator);
             System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
             output.WriteStartElementLocalName("TD");
-            System.Xml.Xsl.Runtime.XmlQueryRuntime v23 = runtime;
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence v24 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             v24 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(v24);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence v25 = v24;
@@ -228,7 +225,7 @@
                 v25.AddClone(v26);
                 v25 = v24;
             }
-            y(v23, v24, "GEA_");
+            y(runtime, v24, "GEA_");
             System.Xml.XPath.XPathNavigator v27 = default(System.Xml.XPath.XPathNavigator);
             v27 = SyncToNavigator(v27, context);
             // A second action from index 22 is shown after " + " only when index 19 also exists
@@ -243,7 +240,6 @@
                     v0 = SyncToNavigator(v0, context);
                     if ((v0.MoveToAttribute(runtime.GetAtomizedName(19), runtime.GetAtomizedName(1)) && !System.String.Equals(v.Value, v0.Value))) {
                         output.WriteString(" + ");
-                        System.Xml.Xsl.Runtime.XmlQueryRuntime v28 = runtime;
                         // v9 is reused through CreateOrReuse, so it holds only this row's
                         // attribute.
                         v9 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(v9);
@@ -253,7 +249,7 @@
                             v29.AddClone(v10);
                             v29 = v9;
                         }
-                        y(v28, v9, "GEA_");
+                        y(runtime, v9, "GEA_");
                     }
                 }
             }
@@ -262,11 +258,10 @@
             output.WriteEndElement();
             output.WriteStartElementLocalName("TD");
             output.StartElementContentUnchecked();
-            System.Xml.Xsl.Runtime.XmlQueryOutput v30 = output;
             v2 = SyncToNavigator(v2, context);
             // A missing name attribute, index 14, writes an empty string instead of skipping the
             // cell, so the column stays aligned.
-            v30.WriteStringUnchecked((!v2.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1))) ? "" : v2.Value);
+            output.WriteStringUnchecked((!v2.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1))) ? "" : v2.Value);
             output.WriteStartElementUnchecked("BR");
             output.StartElementContentUnchecked();
             output.WriteEndElementUnchecked("BR");
@@ -284,12 +279,11 @@
                     // cell empty apart from its BR.
                     if (v6.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) && !System.String.Equals(v3.Value, v6.Value)) {
                         output.StartElementContentUnchecked();
-                        System.Xml.Xsl.Runtime.XmlQueryOutput v31 = output;
                         v8 = SyncToNavigator(v8, context);
                         // This re-reads index 101 through a fresh navigator. The empty-string
                         // fallback cannot occur here, because the existence check above already
                         // passed.
-                        v31.WriteStringUnchecked((!v8.MoveToAttribute(runtime.GetAtomizedName(101), runtime.GetAtomizedName(1))) ? "" : v8.Value);
+                        output.WriteStringUnchecked((!v8.MoveToAttribute(runtime.GetAtomizedName(101), runtime.GetAtomizedName(1))) ? "" : v8.Value);
                     }
                 }
             }
@@ -300,7 +294,6 @@
             output.WriteStartAttributeUnchecked("class");
             output.WriteStringUnchecked("smaller");
             output.WriteEndAttributeUnchecked();
-            System.Xml.Xsl.Runtime.XmlQueryRuntime v32 = runtime;
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence v33 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             v33 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(v33);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence v34 = v33;
@@ -312,7 +305,7 @@
                 v34.AddClone(v35);
                 v34 = v33;
             }
-            y(v32, v33, "GESC_");
+            y(runtime, v33, "GESC_");
             output.WriteStartElementLocalName("BR");
             output.WriteEndElement();
             output.WriteEndElement();
@@ -321,11 +314,10 @@
             output.WriteStringUnchecked("smaller");
             output.WriteEndAttributeUnchecked();
             output.StartElementContentUnchecked();
-            System.Xml.Xsl.Runtime.XmlQueryOutput v36 = output;
             v12 = SyncToNavigator(v12, context);
             // The subfolder cell prints the raw value of index 236, for example "1", not the text
             // note used in the first cell. A missing attribute prints an empty string.
-            v36.WriteStringUnchecked((!v12.MoveToAttribute(runtime.GetAtomizedName(236), runtime.GetAtomizedName(1))) ? "" : v12.Value);
+            output.WriteStringUnchecked((!v12.MoveToAttribute(runtime.GetAtomizedName(236), runtime.GetAtomizedName(1))) ? "" : v12.Value);
             output.WriteStartElementUnchecked("BR");
             output.StartElementContentUnchecked();
             output.WriteEndElementUnchecked("BR");
@@ -334,7 +326,6 @@
             output.WriteStartAttributeUnchecked("class");
             output.WriteStringUnchecked("smaller");
             output.WriteEndAttributeUnchecked();
-            System.Xml.Xsl.Runtime.XmlQueryRuntime v37 = runtime;
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence v38 = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
             v38 = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(v38);
             System.Xml.Xsl.Runtime.XmlQueryNodeSequence v39 = v38;
@@ -346,7 +337,7 @@
                 v39.AddClone(v40);
                 v39 = v38;
             }
-            y(v37, v38, "GEO_");
+            y(runtime, v38, "GEO_");
             output.WriteStartElementLocalName("BR");
             output.WriteEndElement();
             output.WriteEndElement();

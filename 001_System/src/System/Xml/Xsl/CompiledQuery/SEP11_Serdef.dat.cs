@@ -61,7 +61,6 @@
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput1 = output;
                     // MoveToAttribute moves the navigator it is called on, so each read first
                     // syncs its own cached navigator back to the current entry. Reading several
                     // attributes through one unsynced navigator would look for them on an
@@ -69,7 +68,7 @@
                     stackNavigator4 = SyncToNavigator(stackNavigator4, iterator_ExCommLink.Current);
                     // A missing attribute writes an empty string instead of skipping the cell.
                     // This keeps every row at ten cells even when the entry lacks data.
-                    VariableOutput1.WriteStringUnchecked(stackNavigator4.MoveToAttribute(runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)) ? stackNavigator4.Value : "");
+                    output.WriteStringUnchecked(stackNavigator4.MoveToAttribute(runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)) ? stackNavigator4.Value : "");
                     // Each single-value cell ends with an empty BR element after its text.
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
@@ -77,9 +76,8 @@
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput2 = output;
                     stackNavigator5 = SyncToNavigator(stackNavigator5, iterator_ExCommLink.Current);
-                    VariableOutput2.WriteStringUnchecked(stackNavigator5.MoveToAttribute(runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)) ? stackNavigator5.Value : "");
+                    output.WriteStringUnchecked(stackNavigator5.MoveToAttribute(runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)) ? stackNavigator5.Value : "");
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -92,9 +90,8 @@
                     output.WriteStringUnchecked("cen");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput3 = output;
                     stackNavigator6 = SyncToNavigator(stackNavigator6, iterator_ExCommLink.Current);
-                    VariableOutput3.WriteStringUnchecked(stackNavigator6.MoveToAttribute(runtime.GetAtomizedName(209), runtime.GetAtomizedName(1)) ? stackNavigator6.Value : "");
+                    output.WriteStringUnchecked(stackNavigator6.MoveToAttribute(runtime.GetAtomizedName(209), runtime.GetAtomizedName(1)) ? stackNavigator6.Value : "");
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -104,9 +101,8 @@
                     output.WriteStringUnchecked("cen");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput4 = output;
                     stackNavigator7 = SyncToNavigator(stackNavigator7, iterator_ExCommLink.Current);
-                    VariableOutput4.WriteStringUnchecked(stackNavigator7.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(1)) ? stackNavigator7.Value : "");
+                    output.WriteStringUnchecked(stackNavigator7.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(1)) ? stackNavigator7.Value : "");
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -116,21 +112,19 @@
                     output.WriteStringUnchecked("cen");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput5 = output;
                     stackNavigator8 = SyncToNavigator(stackNavigator8, iterator_ExCommLink.Current);
-                    VariableOutput5.WriteStringUnchecked(stackNavigator8.MoveToAttribute(runtime.GetAtomizedName(210), runtime.GetAtomizedName(1)) ? stackNavigator8.Value : "");
+                    output.WriteStringUnchecked(stackNavigator8.MoveToAttribute(runtime.GetAtomizedName(210), runtime.GetAtomizedName(1)) ? stackNavigator8.Value : "");
                     stackNavigator9 = SyncToNavigator(stackNavigator9, iterator_ExCommLink.Current);
                     // The bracketed suffix is written only when attribute 211 exists on the entry.
                     // When it is absent, the cell shows the 210 value alone and no empty "()"
                     // appears. For example, values "On" and "Weekdays" give "On (Weekdays)".
                     if (stackNavigator9.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1))) {
                         output.WriteStringUnchecked(" (");
-                        XmlQueryOutput VariableOutput7 = output;
                         stackNavigator10 = SyncToNavigator(stackNavigator10, iterator_ExCommLink.Current);
                         // MoveToAttribute on stackNavigator9 above has already moved that
                         // navigator onto the attribute. A separate navigator is synced back to the
                         // entry here before the same attribute is read again for its value.
-                        VariableOutput7.WriteStringUnchecked(stackNavigator10.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1)) ? stackNavigator10.Value : "");
+                        output.WriteStringUnchecked(stackNavigator10.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1)) ? stackNavigator10.Value : "");
                         output.WriteStringUnchecked(")");
                     }
                     output.WriteStartElementUnchecked("BR");
@@ -145,35 +139,30 @@
                     output.WriteStringUnchecked("smallest");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput8 = output;
                     stackNavigator11 = SyncToNavigator(stackNavigator11, iterator_ExCommLink.Current);
                     // The values of 212 and 213 are written back to back with no separator, so
                     // they run together as one string on the first line of this cell.
-                    VariableOutput8.WriteStringUnchecked(stackNavigator11.MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? stackNavigator11.Value : "");
-                    XmlQueryOutput VariableOutput9 = output;
+                    output.WriteStringUnchecked(stackNavigator11.MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? stackNavigator11.Value : "");
                     stackNavigator12 = SyncToNavigator(stackNavigator12, iterator_ExCommLink.Current);
-                    VariableOutput9.WriteStringUnchecked(stackNavigator12.MoveToAttribute(runtime.GetAtomizedName(213), runtime.GetAtomizedName(1)) ? stackNavigator12.Value : "");
+                    output.WriteStringUnchecked(stackNavigator12.MoveToAttribute(runtime.GetAtomizedName(213), runtime.GetAtomizedName(1)) ? stackNavigator12.Value : "");
                     // This line break splits the cell into two lines: 212 and 213 on the first,
                     // 214 and 215 on the second. Unlike the other data cells, this one does not
                     // end with a trailing break.
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
-                    XmlQueryOutput VariableOutput10 = output;
                     stackNavigator13 = SyncToNavigator(stackNavigator13, iterator_ExCommLink.Current);
-                    VariableOutput10.WriteStringUnchecked(stackNavigator13.MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? stackNavigator13.Value : "");
-                    XmlQueryOutput VariableOutput11 = output;
+                    output.WriteStringUnchecked(stackNavigator13.MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? stackNavigator13.Value : "");
                     stackNavigator14 = SyncToNavigator(stackNavigator14, iterator_ExCommLink.Current);
-                    VariableOutput11.WriteStringUnchecked(stackNavigator14.MoveToAttribute(runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)) ? stackNavigator14.Value : "");
+                    output.WriteStringUnchecked(stackNavigator14.MoveToAttribute(runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)) ? stackNavigator14.Value : "");
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.WriteStartAttributeUnchecked("class");
                     output.WriteStringUnchecked("small");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput12 = output;
                     stackNavigator15 = SyncToNavigator(stackNavigator15, iterator_ExCommLink.Current);
-                    VariableOutput12.WriteStringUnchecked(stackNavigator15.MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? stackNavigator15.Value : "");
+                    output.WriteStringUnchecked(stackNavigator15.MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? stackNavigator15.Value : "");
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -183,9 +172,8 @@
                     output.WriteStringUnchecked("small cen");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput13 = output;
                     stackNavigator16 = SyncToNavigator(stackNavigator16, iterator_ExCommLink.Current);
-                    VariableOutput13.WriteStringUnchecked(stackNavigator16.MoveToAttribute(runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)) ? stackNavigator16.Value : "");
+                    output.WriteStringUnchecked(stackNavigator16.MoveToAttribute(runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)) ? stackNavigator16.Value : "");
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -245,18 +233,16 @@
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput14 = output;
                     stackNavigator17 = SyncToNavigator(stackNavigator17, iterator_ExCommLink.Current);
-                    VariableOutput14.WriteStringUnchecked(stackNavigator17.MoveToAttribute(runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)) ? stackNavigator17.Value : "");
+                    output.WriteStringUnchecked(stackNavigator17.MoveToAttribute(runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)) ? stackNavigator17.Value : "");
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput15 = output;
                     stackNavigator18 = SyncToNavigator(stackNavigator18, iterator_ExCommLink.Current);
-                    VariableOutput15.WriteStringUnchecked(stackNavigator18.MoveToAttribute(runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)) ? stackNavigator18.Value : "");
+                    output.WriteStringUnchecked(stackNavigator18.MoveToAttribute(runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)) ? stackNavigator18.Value : "");
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -266,9 +252,8 @@
                     output.WriteStringUnchecked("cen");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput16 = output;
                     stackNavigator19 = SyncToNavigator(stackNavigator19, iterator_ExCommLink.Current);
-                    VariableOutput16.WriteStringUnchecked(stackNavigator19.MoveToAttribute(runtime.GetAtomizedName(209), runtime.GetAtomizedName(1)) ? stackNavigator19.Value : "");
+                    output.WriteStringUnchecked(stackNavigator19.MoveToAttribute(runtime.GetAtomizedName(209), runtime.GetAtomizedName(1)) ? stackNavigator19.Value : "");
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -278,9 +263,8 @@
                     output.WriteStringUnchecked("cen");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput17 = output;
                     stackNavigator20 = SyncToNavigator(stackNavigator20, iterator_ExCommLink.Current);
-                    VariableOutput17.WriteStringUnchecked(stackNavigator20.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(1)) ? stackNavigator20.Value : "");
+                    output.WriteStringUnchecked(stackNavigator20.MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(1)) ? stackNavigator20.Value : "");
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -290,17 +274,15 @@
                     output.WriteStringUnchecked("cen");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput18 = output;
                     stackNavigator21 = SyncToNavigator(stackNavigator21, iterator_ExCommLink.Current);
-                    VariableOutput18.WriteStringUnchecked(stackNavigator21.MoveToAttribute(runtime.GetAtomizedName(210), runtime.GetAtomizedName(1)) ? stackNavigator21.Value : "");
+                    output.WriteStringUnchecked(stackNavigator21.MoveToAttribute(runtime.GetAtomizedName(210), runtime.GetAtomizedName(1)) ? stackNavigator21.Value : "");
                     stackNavigator22 = SyncToNavigator(stackNavigator22, iterator_ExCommLink.Current);
                     // The suffix in brackets appears only when attribute 211 is present; otherwise
                     // the cell holds just the 210 value.
                     if (stackNavigator22.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1))) {
                         output.WriteStringUnchecked(" (");
-                        XmlQueryOutput VariableOutput20 = output;
                         stackNavigator23 = SyncToNavigator(stackNavigator23, iterator_ExCommLink.Current);
-                        VariableOutput20.WriteStringUnchecked(stackNavigator23.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1)) ? stackNavigator23.Value : "");
+                        output.WriteStringUnchecked(stackNavigator23.MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1)) ? stackNavigator23.Value : "");
                         output.WriteStringUnchecked(")");
                     }
                     output.WriteStartElementUnchecked("BR");
@@ -313,33 +295,28 @@
                     output.WriteStringUnchecked("small");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput21 = output;
                     stackNavigator24 = SyncToNavigator(stackNavigator24, iterator_ExCommLink.Current);
                     // The 212 and 213 values are joined directly, with no space between them.
-                    VariableOutput21.WriteStringUnchecked(stackNavigator24.MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? stackNavigator24.Value : "");
-                    XmlQueryOutput VariableOutput22 = output;
+                    output.WriteStringUnchecked(stackNavigator24.MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? stackNavigator24.Value : "");
                     stackNavigator25 = SyncToNavigator(stackNavigator25, iterator_ExCommLink.Current);
-                    VariableOutput22.WriteStringUnchecked(stackNavigator25.MoveToAttribute(runtime.GetAtomizedName(213), runtime.GetAtomizedName(1)) ? stackNavigator25.Value : "");
+                    output.WriteStringUnchecked(stackNavigator25.MoveToAttribute(runtime.GetAtomizedName(213), runtime.GetAtomizedName(1)) ? stackNavigator25.Value : "");
                     // This break separates the 212/213 line from the 214/215 line in the same
                     // cell; no break follows the second line.
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
-                    XmlQueryOutput VariableOutput23 = output;
                     stackNavigator26 = SyncToNavigator(stackNavigator26, iterator_ExCommLink.Current);
-                    VariableOutput23.WriteStringUnchecked(stackNavigator26.MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? stackNavigator26.Value : "");
-                    XmlQueryOutput VariableOutput24 = output;
+                    output.WriteStringUnchecked(stackNavigator26.MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? stackNavigator26.Value : "");
                     stackNavigator27 = SyncToNavigator(stackNavigator27, iterator_ExCommLink.Current);
-                    VariableOutput24.WriteStringUnchecked(stackNavigator27.MoveToAttribute(runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)) ? stackNavigator27.Value : "");
+                    output.WriteStringUnchecked(stackNavigator27.MoveToAttribute(runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)) ? stackNavigator27.Value : "");
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.WriteStartAttributeUnchecked("class");
                     output.WriteStringUnchecked("small");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput25 = output;
                     stackNavigator28 = SyncToNavigator(stackNavigator28, iterator_ExCommLink.Current);
-                    VariableOutput25.WriteStringUnchecked(stackNavigator28.MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? stackNavigator28.Value : "");
+                    output.WriteStringUnchecked(stackNavigator28.MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? stackNavigator28.Value : "");
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -349,9 +326,8 @@
                     output.WriteStringUnchecked("small cen");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    XmlQueryOutput VariableOutput26 = output;
                     stackNavigator29 = SyncToNavigator(stackNavigator29, iterator_ExCommLink.Current);
-                    VariableOutput26.WriteStringUnchecked(stackNavigator29.MoveToAttribute(runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)) ? stackNavigator29.Value : "");
+                    output.WriteStringUnchecked(stackNavigator29.MoveToAttribute(runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)) ? stackNavigator29.Value : "");
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");

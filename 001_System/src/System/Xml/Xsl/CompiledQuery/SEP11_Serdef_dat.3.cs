@@ -72,13 +72,12 @@
                             output.WriteStartElementLocalName("I");
                             output.StartElementContentUnchecked();
                             output.WriteStringUnchecked("(");
-                            XmlQueryRuntime runtime0 = runtime;
                             // Each time name has its own reused sequence, so one call's node does
                             // not stay in the sequence another call uses.
                             seq = XmlQueryNodeSequence.CreateOrReuse(seq, _iter_4f170bcee0c946c2af4e92a80361ef71.Current);
                             // An empty string is passed as the last argument here, unlike the
                             // "off" passed in the firewall timer line.
-                            v(runtime0, seq, "");
+                            v(runtime, seq, "");
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }
@@ -87,9 +86,8 @@
                             output.WriteStartElementLocalName("I");
                             output.StartElementContentUnchecked();
                             output.WriteStringUnchecked("(");
-                            XmlQueryRuntime runtime1 = runtime;
                             seq0 = XmlQueryNodeSequence.CreateOrReuse(seq0, _iter_4f170bcee0c946c2af4e92a80361ef71.Current);
-                            v(runtime1, seq0, "");
+                            v(runtime, seq0, "");
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }
@@ -98,9 +96,8 @@
                             output.WriteStartElementLocalName("I");
                             output.StartElementContentUnchecked();
                             output.WriteStringUnchecked("(");
-                            XmlQueryRuntime runtime2 = runtime;
                             seq1 = XmlQueryNodeSequence.CreateOrReuse(seq1, _iter_4f170bcee0c946c2af4e92a80361ef71.Current);
-                            v(runtime2, seq1, "");
+                            v(runtime, seq1, "");
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }
@@ -252,7 +249,6 @@
                 output.StartElementContentUnchecked();
                 output.WriteStringUnchecked("Re-enable after: ");
                 output.WriteEndElementUnchecked("I");
-                XmlQueryOutput output0 = output;
                 string text = "";
                 // This flag stops the outer loop once a value is taken, so only the first
                 // qualifying element counts. If none qualifies, the text stays empty and "
@@ -283,14 +279,13 @@
                         }
                     }
                 }
-                output0.WriteStringUnchecked(text);
+                output.WriteStringUnchecked(text);
                 // The tab and newline are part of the written text and appear in the output as
                 // whitespace.
                 output.WriteStringUnchecked(" seconds\n\t\t\t\t\t\t\t");
                 output.WriteStartElementLocalName("I");
                 output.StartElementContentUnchecked();
                 output.WriteStringUnchecked("(");
-                XmlQueryRuntime runtime0 = runtime;
                 // The shared sequence is reset empty here before the loop fills it. Node sets from
                 // an earlier run of this method must not leak into this call.
                 seq = XmlQueryNodeSequence.CreateOrReuse(seq);
@@ -321,7 +316,7 @@
                 // This call passes "off" where the other calls pass an empty string, and gets the
                 // sequence built by the loop above. An empty sequence is still passed when no
                 // element qualifies.
-                v(runtime0, seq, "off");
+                v(runtime, seq, "off");
                 output.WriteStringUnchecked(")");
                 output.WriteEndElement();
                 output.WriteEndElementUnchecked("LI");
@@ -392,7 +387,6 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("AutoLocation Switching enabled: ");
             output.WriteEndElementUnchecked("B");
-            XmlQueryOutput output0 = output;
             _iter_aae37e74867c4d2e95129d3ad3966df6.Create(input, runtime.GetAtomizedName(409), runtime.GetAtomizedName(1));
             string text;
             // Only the first matching element's string value is shown. Later matches are ignored,
@@ -403,7 +397,7 @@
             else {
                 text = "";
             }
-            output0.WriteStringUnchecked(text);
+            output.WriteStringUnchecked(text);
             output.WriteEndElementUnchecked("LI");
             _iter_c493e4e8a7674632a01c6230eeb7cb7b.Create(input, runtime.GetAtomizedName(409), runtime.GetAtomizedName(1));
             bool hasFrequency = false;
@@ -423,7 +417,6 @@
                 output.StartElementContentUnchecked();
                 output.WriteStringUnchecked("AutoLocation Switching Frequency: ");
                 output.WriteEndElementUnchecked("B");
-                XmlQueryOutput output1 = output;
                 string text1 = "";
                 _iter_2662bbe7d2e4424c9112090bc430498a.Create(input, runtime.GetAtomizedName(409), runtime.GetAtomizedName(1));
                 // The first match that has the attribute wins. This is the same element that made
@@ -435,7 +428,7 @@
                         break;
                     }
                 }
-                output1.WriteStringUnchecked(text1);
+                output.WriteStringUnchecked(text1);
                 output.WriteStringUnchecked(" seconds");
                 output.WriteEndElementUnchecked("LI");
             }
@@ -445,7 +438,6 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Remember Last Location: ");
             output.WriteEndElementUnchecked("B");
-            XmlQueryOutput output2 = output;
             _iter_7b8b22cfb3cb4a8bb25d10841a67b1cc.Create(input, runtime.GetAtomizedName(411), runtime.GetAtomizedName(1));
             string text3;
             if (_iter_7b8b22cfb3cb4a8bb25d10841a67b1cc.MoveNext()) {
@@ -454,7 +446,7 @@
             else {
                 text3 = "";
             }
-            output2.WriteStringUnchecked(text3);
+            output.WriteStringUnchecked(text3);
             // A second walk over the same name checks for absence. When no element exists, "1" is
             // written as the shown default. When an element exists but is empty, nothing is
             // written.
@@ -469,7 +461,6 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Location Change Notification: ");
             output.WriteEndElementUnchecked("B");
-            XmlQueryOutput output3 = output;
             string text5 = "";
             // The value is read from the first match carrying the attribute of name index 10.
             // Matches without it are passed over, and if none has it the item shows only its
@@ -482,7 +473,7 @@
                     break;
                 }
             }
-            output3.WriteStringUnchecked(text5);
+            output.WriteStringUnchecked(text5);
             output.WriteEndElementUnchecked("LI");
             output.WriteStartElementUnchecked("LI");
             output.StartElementContentUnchecked();
@@ -490,7 +481,6 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Location Change Notification Message: ");
             output.WriteEndElementUnchecked("B");
-            XmlQueryOutput output4 = output;
             string text7 = "";
             // This reads the first match that has the message attribute, on its own. It may come
             // from a different element than the notification value above.
@@ -502,7 +492,7 @@
                     break;
                 }
             }
-            output4.WriteStringUnchecked(text7);
+            output.WriteStringUnchecked(text7);
             output.WriteEndElementUnchecked("LI");
             // This closes the auto-location list. The heading and table must come after it, not
             // inside it.

@@ -74,7 +74,6 @@ public static partial class SEP11_Serdef_dat {
 			writer.StartElementContentUnchecked();
 			writer.WriteStringUnchecked(" (ApplyMode: ");
 			{
-				XmlQueryOutput seqOut = writer;
 				// Stays empty if the attribute is missing, which gives output such as "(ApplyMode:
 				// , Lock: 1)".
 				string value = "";
@@ -95,11 +94,10 @@ public static partial class SEP11_Serdef_dat {
 						}
 					}
 				}
-				seqOut.WriteStringUnchecked(value);
+				writer.WriteStringUnchecked(value);
 			}
 			writer.WriteStringUnchecked(", Lock: ");
 			{
-				XmlQueryOutput seqOut = writer;
 				string value = "";
 				XPathNavigator node1 = null;
 				node1 = SyncToNavigator(node1, navigator);
@@ -118,7 +116,7 @@ public static partial class SEP11_Serdef_dat {
 						}
 					}
 				}
-				seqOut.WriteStringUnchecked(value);
+				writer.WriteStringUnchecked(value);
 			}
 			writer.WriteStringUnchecked(")");
 			writer.WriteEndElement();
@@ -372,15 +370,13 @@ public static partial class SEP11_Serdef_dat {
 			if (string.Equals(elementName, "DynaCat"))
 			{
 				{
-					XmlQueryOutput seqOut = writer;
 					node1_1 = SyncToNavigator(node1_1, queryLoop.Current);
-					seqOut.WriteStringUnchecked(node1_1.MoveToAttribute(runtime.GetAtomizedName(25), runtime.GetAtomizedName(1)) ? (node1_1.Value) : "");
+					writer.WriteStringUnchecked(node1_1.MoveToAttribute(runtime.GetAtomizedName(25), runtime.GetAtomizedName(1)) ? (node1_1.Value) : "");
 				}
 				writer.WriteStringUnchecked(" (");
 				{
-					XmlQueryOutput seqOut = writer;
 					node1_2 = SyncToNavigator(node1_2, queryLoop.Current);
-					seqOut.WriteStringUnchecked(node1_2.MoveToAttribute(runtime.GetAtomizedName(26), runtime.GetAtomizedName(1)) ? (node1_2.Value) : "");
+					writer.WriteStringUnchecked(node1_2.MoveToAttribute(runtime.GetAtomizedName(26), runtime.GetAtomizedName(1)) ? (node1_2.Value) : "");
 				}
 				writer.WriteStringUnchecked(")");
 			}
@@ -397,12 +393,11 @@ public static partial class SEP11_Serdef_dat {
 			writer.WriteEndAttributeUnchecked();
 			writer.StartElementContentUnchecked();
 			{
-				XmlQueryOutput seqOut = writer;
 				node1_3 = SyncToNavigator(node1_3, queryLoop.Current);
 				string action = node1_3.MoveToAttribute(runtime.GetAtomizedName(19), runtime.GetAtomizedName(1)) ? (node1_3.Value) : "";
 				// Same trick with "_THREAT": the text before the first "_THREAT" is kept, and a
 				// missing attribute yields an empty string.
-				seqOut.WriteStringUnchecked(XsltFunctions.SubstringBefore(action + "_THREAT", "_THREAT"));
+				writer.WriteStringUnchecked(XsltFunctions.SubstringBefore(action + "_THREAT", "_THREAT"));
 			}
 			writer.WriteStartElementUnchecked("I");
 			writer.WriteStartAttributeUnchecked("class");
@@ -411,17 +406,15 @@ public static partial class SEP11_Serdef_dat {
 			writer.StartElementContentUnchecked();
 			writer.WriteStringUnchecked(" (");
 			{
-				XmlQueryOutput seqOut = writer;
 				node1_4 = SyncToNavigator(node1_4, queryLoop.Current);
-				seqOut.WriteStringUnchecked(node1_4.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(1)) ? (node1_4.Value) : "");
+				writer.WriteStringUnchecked(node1_4.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(1)) ? (node1_4.Value) : "");
 			}
 			// The first part of the parentheses is printed without an "ApplyMode:" label, unlike
 			// in u.
 			writer.WriteStringUnchecked(", Lock: ");
 			{
-				XmlQueryOutput seqOut = writer;
 				node1_5 = SyncToNavigator(node1_5, queryLoop.Current);
-				seqOut.WriteStringUnchecked(node1_5.MoveToAttribute(runtime.GetAtomizedName(21), runtime.GetAtomizedName(1)) ? (node1_5.Value) : "");
+				writer.WriteStringUnchecked(node1_5.MoveToAttribute(runtime.GetAtomizedName(21), runtime.GetAtomizedName(1)) ? (node1_5.Value) : "");
 			}
 			writer.WriteStringUnchecked(")");
 			writer.WriteEndElementUnchecked("I");
@@ -435,10 +428,9 @@ public static partial class SEP11_Serdef_dat {
 			writer.WriteEndAttributeUnchecked();
 			writer.StartElementContentUnchecked();
 			{
-				XmlQueryOutput seqOut = writer;
 				node1_6 = SyncToNavigator(node1_6, queryLoop.Current);
 				string action = node1_6.MoveToAttribute(runtime.GetAtomizedName(22), runtime.GetAtomizedName(1)) ? (node1_6.Value) : "";
-				seqOut.WriteStringUnchecked(XsltFunctions.SubstringBefore(action + "_THREAT", "_THREAT"));
+				writer.WriteStringUnchecked(XsltFunctions.SubstringBefore(action + "_THREAT", "_THREAT"));
 			}
 			writer.WriteStartElementUnchecked("I");
 			writer.WriteStartAttributeUnchecked("class");
@@ -447,15 +439,13 @@ public static partial class SEP11_Serdef_dat {
 			writer.StartElementContentUnchecked();
 			writer.WriteStringUnchecked(" (");
 			{
-				XmlQueryOutput seqOut = writer;
 				node1_7 = SyncToNavigator(node1_7, queryLoop.Current);
-				seqOut.WriteStringUnchecked(node1_7.MoveToAttribute(runtime.GetAtomizedName(23), runtime.GetAtomizedName(1)) ? (node1_7.Value) : "");
+				writer.WriteStringUnchecked(node1_7.MoveToAttribute(runtime.GetAtomizedName(23), runtime.GetAtomizedName(1)) ? (node1_7.Value) : "");
 			}
 			writer.WriteStringUnchecked(", Lock: ");
 			{
-				XmlQueryOutput seqOut = writer;
 				node1_8 = SyncToNavigator(node1_8, queryLoop.Current);
-				seqOut.WriteStringUnchecked(node1_8.MoveToAttribute(runtime.GetAtomizedName(24), runtime.GetAtomizedName(1)) ? (node1_8.Value) : "");
+				writer.WriteStringUnchecked(node1_8.MoveToAttribute(runtime.GetAtomizedName(24), runtime.GetAtomizedName(1)) ? (node1_8.Value) : "");
 			}
 			writer.WriteStringUnchecked(")");
 			writer.WriteEndElementUnchecked("I");
@@ -469,16 +459,14 @@ public static partial class SEP11_Serdef_dat {
 			writer.WriteEndAttributeUnchecked();
 			writer.StartElementContentUnchecked();
 			{
-				XmlQueryOutput seqOut = writer;
 				node1_9 = SyncToNavigator(node1_9, queryLoop.Current);
 				// Two attributes are written back to back with no separator. At most one is
 				// expected to be present, since a missing one adds nothing.
-				seqOut.WriteStringUnchecked(node1_9.MoveToAttribute(runtime.GetAtomizedName(27), runtime.GetAtomizedName(1)) ? (node1_9.Value) : "");
+				writer.WriteStringUnchecked(node1_9.MoveToAttribute(runtime.GetAtomizedName(27), runtime.GetAtomizedName(1)) ? (node1_9.Value) : "");
 			}
 			{
-				XmlQueryOutput seqOut = writer;
 				node1_10 = SyncToNavigator(node1_10, queryLoop.Current);
-				seqOut.WriteStringUnchecked(node1_10.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? (node1_10.Value) : "");
+				writer.WriteStringUnchecked(node1_10.MoveToAttribute(runtime.GetAtomizedName(28), runtime.GetAtomizedName(1)) ? (node1_10.Value) : "");
 			}
 			writer.WriteStartElementUnchecked("I");
 			writer.WriteStartAttributeUnchecked("class");
@@ -487,27 +475,23 @@ public static partial class SEP11_Serdef_dat {
 			writer.StartElementContentUnchecked();
 			writer.WriteStringUnchecked(" (");
 			{
-				XmlQueryOutput seqOut = writer;
 				// node1_11 and node1_12 are reused for the lock pair below. SyncToNavigator
 				// repositions them, so the order of these blocks does not matter.
 				node1_11 = SyncToNavigator(node1_11, queryLoop.Current);
-				seqOut.WriteStringUnchecked(node1_11.MoveToAttribute(runtime.GetAtomizedName(29), runtime.GetAtomizedName(1)) ? (node1_11.Value) : "");
+				writer.WriteStringUnchecked(node1_11.MoveToAttribute(runtime.GetAtomizedName(29), runtime.GetAtomizedName(1)) ? (node1_11.Value) : "");
 			}
 			{
-				XmlQueryOutput seqOut = writer;
 				node1_12 = SyncToNavigator(node1_12, queryLoop.Current);
-				seqOut.WriteStringUnchecked(node1_12.MoveToAttribute(runtime.GetAtomizedName(30), runtime.GetAtomizedName(1)) ? (node1_12.Value) : "");
+				writer.WriteStringUnchecked(node1_12.MoveToAttribute(runtime.GetAtomizedName(30), runtime.GetAtomizedName(1)) ? (node1_12.Value) : "");
 			}
 			writer.WriteStringUnchecked(", Lock: ");
 			{
-				XmlQueryOutput seqOut = writer;
 				node1_11 = SyncToNavigator(node1_11, queryLoop.Current);
-				seqOut.WriteStringUnchecked(node1_11.MoveToAttribute(runtime.GetAtomizedName(31), runtime.GetAtomizedName(1)) ? (node1_11.Value) : "");
+				writer.WriteStringUnchecked(node1_11.MoveToAttribute(runtime.GetAtomizedName(31), runtime.GetAtomizedName(1)) ? (node1_11.Value) : "");
 			}
 			{
-				XmlQueryOutput seqOut = writer;
 				node1_12 = SyncToNavigator(node1_12, queryLoop.Current);
-				seqOut.WriteStringUnchecked(node1_12.MoveToAttribute(runtime.GetAtomizedName(32), runtime.GetAtomizedName(1)) ? (node1_12.Value) : "");
+				writer.WriteStringUnchecked(node1_12.MoveToAttribute(runtime.GetAtomizedName(32), runtime.GetAtomizedName(1)) ? (node1_12.Value) : "");
 			}
 			writer.WriteStringUnchecked(")");
 			writer.WriteEndElementUnchecked("I");
@@ -540,16 +524,14 @@ public static partial class SEP11_Serdef_dat {
 		writer.StartElementContentUnchecked();
 		XPathNavigator nameNode = null;
 		{
-			XmlQueryOutput seqOut = writer;
 			nameNode = SyncToNavigator(nameNode, context);
 			// A missing name attribute prints "(location: )".
-			seqOut.WriteStringUnchecked(nameNode.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) ? (nameNode.Value) : "");
+			writer.WriteStringUnchecked(nameNode.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) ? (nameNode.Value) : "");
 		}
 		writer.WriteEndElementUnchecked("span");
 		writer.WriteStringUnchecked(")");
 		writer.WriteEndElementUnchecked("span");
 		writer.WriteEndElement();
-		XmlQueryRuntime runtime_1 = runtime;
 		XPathNavigator context_1 = context;
 		XmlQueryNodeSequence query_result = null;
 		query_result = XmlQueryNodeSequence.CreateOrReuse(query_result);
@@ -643,6 +625,6 @@ public static partial class SEP11_Serdef_dat {
 		}
 		// The arguments are passed in the reverse of this method's parameter order, with the four
 		// collected sets placed first. That order must match ai's parameter list.
-		ai(runtime_1, context_1, query_result, query_result2, query_result4, query_result6, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+		ai(runtime, context_1, query_result, query_result2, query_result4, query_result6, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
 	}
 }
