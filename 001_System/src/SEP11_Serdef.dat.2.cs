@@ -222,9 +222,9 @@ public static partial class SEP11_Serdef_dat {
         System.Xml.Xsl.Runtime.XmlQueryItemSequence typeSeqCache = typeSeq;
         string prefix = context.Prefix;
         string localName = context.LocalName;
-        typeSeq = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(typeSeqCache, ((System.Xml.XPath.XPathItem)(System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(((prefix.Length != 0) 
+        typeSeq = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(typeSeqCache, System.Xml.Xsl.Runtime.XmlILStorageConverter.StringToAtomicValue(((prefix.Length != 0) 
                                 ? (prefix + (":" + localName)) 
-                                : localName), 0, runtime))));
+                                : localName), 0, runtime));
         y(runtime, typeSeq, "GlobalException");
         output.WriteStartElementLocalName("BR");
         output.WriteEndElement();

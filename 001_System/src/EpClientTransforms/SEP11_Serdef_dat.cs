@@ -91,7 +91,7 @@
             int policyIndex;
             // DocOrderDistinct sorts into document order and drops duplicates. Without it, the
             // order of the report sections would depend on the walk.
-            System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> policies = runtime.DocOrderDistinct(((System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator>)(policySeq)));
+            System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> policies = runtime.DocOrderDistinct(policySeq);
             policyIndex = -1;
             while (true) {
                 policyIndex = (policyIndex + 1);
