@@ -23,13 +23,13 @@ public class SystemReportTests
         Assert.Contains("Profile Version: 12.1.6168", html);
         Assert.Contains("GroupInfo: My Company\\Laptops", html);
         Assert.Contains("Profile Serial Number: 4C3A-20261219-0007", html);
-        Assert.Contains("<A HREF=\"#Office\">Office</A>", html);          // summary row (ih)
-        Assert.Contains("<LI>Location Home has no firewall policy</LI>", html); // warnings (hm)
-        Assert.Contains("<I>Location: </I>Office", html);                  // location (r)
-        Assert.Contains("<I>SmartDHCP: </I>1", html);                      // advanced settings (aa)
-        Assert.Contains("<I>Name: </I>Check Defs", html);                  // script library (hp)
-        Assert.Contains("<I>Restart: </I>Prompt", html);                   // reboot options (hw)
-        Assert.Contains("<TD>Virus</TD><TD class=\"smaller\">CLEAN", html); // threat actions (s, from fi)
+        Assert.Contains("<A HREF=\"#Office\">Office</A>", html);          // summary row (WriteLocationSummaryRows)
+        Assert.Contains("<LI>Location Home has no firewall policy</LI>", html); // warnings (WriteWarnings)
+        Assert.Contains("<I>Location: </I>Office", html);                  // location (WriteLocation)
+        Assert.Contains("<I>SmartDHCP: </I>1", html);                      // advanced settings (WriteAdvancedSettings)
+        Assert.Contains("<I>Name: </I>Check Defs", html);                  // script library (WriteScriptLibrary)
+        Assert.Contains("<I>Restart: </I>Prompt", html);                   // reboot options (WriteRebootAndMiscCells)
+        Assert.Contains("<TD>Virus</TD><TD class=\"smaller\">CLEAN", html); // threat actions (WriteThreatActionsTable, from WriteAutoProtectLinksAndMacSettings)
     }
 
     [Fact]
@@ -71,7 +71,7 @@ public class SystemReportTests
         var integration = System.Text.RegularExpressions.Regex.Matches(html, "Windows Integration\\s*<UL>(.*?)</UL>", System.Text.RegularExpressions.RegexOptions.Singleline);
         Assert.Contains("Enabled: ", integration[0].Groups[1].Value);            // A: no flag on its own element
         Assert.DoesNotContain("Enabled: ", integration[1].Groups[1].Value);      // B: its own flag
-        Assert.Contains("ICMP Ping Loop: 2.5 seconds <I>(2 sec)</I>", html);    // switching rules (hx)
+        Assert.Contains("ICMP Ping Loop: 2.5 seconds <I>(2 sec)</I>", html);    // switching rules (WriteLoopIntervalsRow)
     }
 
     [Fact]

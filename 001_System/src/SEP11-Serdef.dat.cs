@@ -10,11 +10,11 @@ public static partial class SEP11_Serdef_dat {
 
     /// <summary>
     /// Writes one LI per child element of the given node: the qualified name in italics, then its
-    /// value or joined list items. A UL of that element's attributes follows from et. Elements with
-    /// no children write nothing. The parameter lists are passed on to et in a different order, so
+    /// value or joined list items. A UL of that element's attributes follows from WriteMacAnnotatedAttributeList. Elements with
+    /// no children write nothing. The parameter lists are passed on to WriteMacAnnotatedAttributeList in a different order, so
     /// arguments must stay matched by name, not position.
     /// </summary>
-    private static void es(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+    private static void WriteMacListSettings(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
         NodeKindContentIterator iter = new NodeKindContentIterator();
         ElementContentIterator iter_i_k_m = new ElementContentIterator();
         ElementContentIterator iter_i_k_n = new ElementContentIterator();
@@ -66,10 +66,10 @@ public static partial class SEP11_Serdef_dat {
             } else {
                 output.WriteStringUnchecked(iter.Current.Value);
             }
-            // The LI is closed before et runs, so the attribute UL becomes a sibling of the LI
+            // The LI is closed before WriteMacAnnotatedAttributeList runs, so the attribute UL becomes a sibling of the LI
             // rather than nested inside it.
             output.WriteEndElement();
-            et(runtime, iter.Current, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt);
+            WriteMacAnnotatedAttributeList(runtime, iter.Current, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt);
         }
     }
 
@@ -77,7 +77,7 @@ public static partial class SEP11_Serdef_dat {
     /// Writes a UL for the attributes of one element. It always opens and closes the UL, even when
     /// every attribute is skipped or there are none.
     /// </summary>
-    private static void et(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt) {
+    private static void WriteMacAnnotatedAttributeList(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt) {
         AttributeIterator iter = new AttributeIterator();
         XPathNavigator vLocation_i_k_n = null;
         XPathNavigator vLocation_i_k_n_i = null;
@@ -146,13 +146,13 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteStringUnchecked(" (epoch; seconds since 1970)");
                 output.WriteEndElementUnchecked("I");
             }
-            // Whatever w writes for this attribute is wrapped in parentheses inside an italic
+            // Whatever WriteTime writes for this attribute is wrapped in parentheses inside an italic
             // element after the raw value.
             if ((iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("MinOfDay")) {
                 output.WriteStartElementLocalName("I");
                 output.StartElementContentUnchecked();
                 output.WriteStringUnchecked(" (");
-                w(runtime, iter.Current);
+                WriteTime(runtime, iter.Current);
                 output.WriteStringUnchecked(")");
                 output.WriteEndElement();
             }
@@ -161,7 +161,7 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteStartElementLocalName("I");
                 output.StartElementContentUnchecked();
                 output.WriteStringUnchecked(" (");
-                x(runtime, iter.Current);
+                WriteWeekday(runtime, iter.Current);
                 output.WriteStringUnchecked(")");
                 output.WriteEndElement();
             }
@@ -187,9 +187,9 @@ public static partial class SEP11_Serdef_dat {
                     output.WriteEndElementUnchecked("I");
                 }
             }
-            // u runs for every listed attribute after the built-in notes, with its qualified name
+            // WriteApplyModeAndLock runs for every listed attribute after the built-in notes, with its qualified name
             // passed as a string.
-            u(runtime, iter.Current, iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName);
+            WriteApplyModeAndLock(runtime, iter.Current, iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName);
             output.WriteEndElement();
         }
         output.WriteEndElement();
@@ -197,11 +197,11 @@ public static partial class SEP11_Serdef_dat {
 
 
     /// <summary>
-    /// This is the same listing as es, but the attribute UL is written inline instead of through
-    /// et. It gives the "locked" note, skip rules and u call, but none of the Created, MinOfDay,
+    /// This is the same listing as WriteMacListSettings, but the attribute UL is written inline instead of through
+    /// WriteMacAnnotatedAttributeList. It gives the "locked" note, skip rules and WriteApplyModeAndLock call, but none of the Created, MinOfDay,
     /// DayOfWeek or ScanTuning notes. Changes to the shared rules must be made in both places.
     /// </summary>
-    private static void eu(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+    private static void WriteMacListSettingsWithAttributes(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
         NodeKindContentIterator iter = new NodeKindContentIterator();
         ElementContentIterator iter_i_k_m = new ElementContentIterator();
         ElementContentIterator iter_i_k_n = new ElementContentIterator();
@@ -244,7 +244,7 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteStringUnchecked(iter.Current.Value);
             }
             output.WriteEndElement();
-            // As in es, this UL comes after the closed LI, so it is a sibling of it.
+            // As in WriteMacListSettings, this UL comes after the closed LI, so it is a sibling of it.
             output.WriteStartElementLocalName("UL");
             iter_i_k_q.Create(iter.Current);
             while (iter_i_k_q.MoveNext()) {
@@ -291,7 +291,7 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteEndElementUnchecked("I");
                 output.WriteStringUnchecked(": ");
                 output.WriteStringUnchecked(iter_i_k_q.Current.Value);
-                u(runtime, iter_i_k_q.Current, iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName);
+                WriteApplyModeAndLock(runtime, iter_i_k_q.Current, iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName);
                 output.WriteEndElement();
             }
             output.WriteEndElement();
@@ -300,19 +300,19 @@ public static partial class SEP11_Serdef_dat {
 
 
     /// <summary>
-    /// This only forwards to ex. The parameter order here differs from the callers of es and eu, so
+    /// This only forwards to WriteDefinitionAndQuarantineLinks. The parameter order here differs from the callers of WriteMacListSettings and WriteMacListSettingsWithAttributes, so
     /// arguments must be matched by name.
     /// </summary>
-    private static void ew(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
-        ex(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+    private static void ForwardToDefinitionLinks(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+        WriteDefinitionAndQuarantineLinks(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
     }
 
 
     /// <summary>
     /// Writes the "Other Settings" heading tagged with the node's location, then hands the body to
-    /// fa.
+    /// WriteOtherSettingsLinks.
     /// </summary>
-    private static void ez(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+    private static void WriteOtherSettings(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("H4");
         output.StartElementContentUnchecked();
@@ -334,25 +334,25 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked(")");
         output.WriteEndElementUnchecked("span");
         output.WriteEndElement();
-        fa(runtime, context, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+        WriteOtherSettingsLinks(runtime, context, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
     }
 
 
     /// <summary>
-    /// This only forwards to fd, reordering the lists to fd's parameter order. The local output
+    /// This only forwards to WriteScanOptionLinks, reordering the lists to WriteScanOptionLinks's parameter order. The local output
     /// variable is not used here.
     /// </summary>
-    private static void fb(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+    private static void ForwardToScanOptionLinks(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
         XmlQueryOutput output = runtime.Output;
-        fd(runtime, context, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+        WriteScanOptionLinks(runtime, context, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
     }
 
 
     /// <summary>
-    /// This only forwards to fi in the same reordered way.
+    /// This only forwards to WriteAutoProtectLinksAndMacSettings in the same reordered way.
     /// </summary>
-    private static void fc(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+    private static void ForwardToAutoProtectLinks(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
         XmlQueryOutput output = runtime.Output;
-        fi(runtime, context, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+        WriteAutoProtectLinksAndMacSettings(runtime, context, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
     }
 }

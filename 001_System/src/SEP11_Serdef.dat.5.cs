@@ -28,7 +28,7 @@ public static partial class SEP11_Serdef_dat {
         return false;
     }
     
-    private static void ip(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy) {
+    private static void WriteAutoLocationCell(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy) {
         XmlQueryOutput output = runtime.Output;
         // Writes a "loc" table cell holding a link to the "#ALS" anchor with one label per
         // condition found, in the fixed order of the checks below.
@@ -98,18 +98,18 @@ public static partial class SEP11_Serdef_dat {
     }
     
     /// <summary>
-    /// Applies the default templates. Element names 514 and 128 go to q and r (cases 0 and 1), and
+    /// Applies the default templates. Element names 514 and 128 go to WriteProfile and WriteLocation (cases 0 and 1), and
     /// the names of cases 2 to 12 match templates that write nothing.
     /// </summary>
-    private static void iq(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
+    private static void ApplyTemplates(XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
         XmlQueryOutput output = runtime.Output;
         System.Xml.Xsl.Runtime.ContentIterator children = default(System.Xml.Xsl.Runtime.ContentIterator);
         switch ((context.NodeType != System.Xml.XPath.XPathNodeType.Element) ? -1 : (!runtime.IsQNameEqual(context, 483, 1)) ? (!runtime.IsQNameEqual(context, 170, 1)) ? (!runtime.IsQNameEqual(context, 394, 1)) ? (!runtime.IsQNameEqual(context, 227, 1)) ? (!runtime.IsQNameEqual(context, 17, 1)) ? (!runtime.IsQNameEqual(context, 411, 1)) ? (!runtime.IsQNameEqual(context, 427, 1)) ? (!runtime.IsQNameEqual(context, 409, 1)) ? (!runtime.IsQNameEqual(context, 13, 1)) ? (!runtime.IsQNameEqual(context, 4, 1)) ? (!runtime.IsQNameEqual(context, 0, 1)) ? (!runtime.IsQNameEqual(context, 128, 1)) ? (!runtime.IsQNameEqual(context, 514, 1)) ? -1 : 0 : 1 : 2 : 3 : 4 : 5 : 6 : 7 : 8 : 9 : 10 : 11 : 12) {
             case 0:
-                q(runtime, context);
+                WriteProfile(runtime, context);
                 return;
             case 1:
-                r(runtime, context);
+                WriteLocation(runtime, context);
                 return;
             case 2:
             case 3:
@@ -129,7 +129,7 @@ public static partial class SEP11_Serdef_dat {
                 if ((1 << (int)context.NodeType & 508) == 0) {
                     children.Create(context);
                     while (children.MoveNext()) {
-                        iq(runtime, children.Current);
+                        ApplyTemplates(runtime, children.Current);
                     }
                 } else if ((1 << (int)context.NodeType & 395) == 0) {
                     output.WriteString(context.Value);

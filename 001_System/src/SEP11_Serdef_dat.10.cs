@@ -10,7 +10,7 @@ public static partial class SEP11_Serdef_dat {
     /// element with its value, followed by a nested UL of that child's attributes. The many link
     /// lists are passed through unused here, which keeps the signature matching the other helpers.
     /// </summary>
-    private static void dn(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink) {
+    private static void WriteNotificationOptionsList(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink) {
       AttributeIterator iterator0 = default(AttributeIterator);
       NodeKindContentIterator iterator1 = default(NodeKindContentIterator);
       ElementContentIterator iterator2 = default(ElementContentIterator);
@@ -48,9 +48,9 @@ public static partial class SEP11_Serdef_dat {
               output.WriteStringUnchecked(iterator0.Current.Value);
               string prefix4 = iterator0.Current.Prefix;
               string localName4 = iterator0.Current.LocalName;
-              // u is called after the value text and before the LI closes, so anything it writes
+              // WriteApplyModeAndLock is called after the value text and before the LI closes, so anything it writes
               // lands inside this same list item.
-              u(runtime, iterator0.Current, (prefix4.Length != 0) ? (prefix4 + ":" + localName4) : localName4);
+              WriteApplyModeAndLock(runtime, iterator0.Current, (prefix4.Length != 0) ? (prefix4 + ":" + localName4) : localName4);
               output.WriteEndElement();
             }
           }
@@ -170,7 +170,7 @@ public static partial class SEP11_Serdef_dat {
                   output.WriteStringUnchecked(iterator4.Current.Value);
                   string prefix17 = iterator4.Current.Prefix;
                   string localName17 = iterator4.Current.LocalName;
-                  u(runtime, iterator4.Current, (prefix17.Length != 0) ? (prefix17 + ":" + localName17) : localName17);
+                  WriteApplyModeAndLock(runtime, iterator4.Current, (prefix17.Length != 0) ? (prefix17 + ":" + localName17) : localName17);
                   output.WriteEndElement();
                 }
               }
@@ -184,9 +184,9 @@ public static partial class SEP11_Serdef_dat {
     /// <summary>
     /// Writes a TD holding a UL with one LI per selected child of context. Each child's qualified name
     /// may carry a Trojans/Worms or Keyloggers tag, followed by nested lists of its attributes and
-    /// child elements. It then writes an HR and hands off to dq for the rest of the cell.
+    /// child elements. It then writes an HR and hands off to ForwardToHeuristicsAttributes for the rest of the cell.
     /// </summary>
-    private static void dp(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt) {
+    private static void WriteHeuristicsCell(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt) {
       ElementContentIterator iterator0 = default(ElementContentIterator);
       XPathNavigator trojanNavigator = null;
       XPathNavigator keyloggerNavigator = null;
@@ -244,7 +244,7 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteStringUnchecked(iterator1.Current.Value);
                 string prefix5 = iterator1.Current.Prefix;
                 string localName5 = iterator1.Current.LocalName;
-                u(runtime, iterator1.Current, (prefix5.Length != 0) ? (prefix5 + ":" + localName5) : localName5);
+                WriteApplyModeAndLock(runtime, iterator1.Current, (prefix5.Length != 0) ? (prefix5 + ":" + localName5) : localName5);
                 output.WriteEndElement();
               }
             }
@@ -296,11 +296,11 @@ public static partial class SEP11_Serdef_dat {
               output.WriteStringUnchecked(", ");
             }
           }
-          // Closes the child's LI before its attribute UL, matching the sibling layout used in dn.
+          // Closes the child's LI before its attribute UL, matching the sibling layout used in WriteNotificationOptionsList.
           output.WriteEndElement();
           output.WriteStartElementLocalName("UL");
           iterator5.Create(iterator2.Current);
-          // Unlike dn, this loop has no special "locked" note, so a "locked" attribute here
+          // Unlike WriteNotificationOptionsList, this loop has no special "locked" note, so a "locked" attribute here
           // appears as an ordinary name/value row.
           while (iterator5.MoveNext()) {
             string prefix12 = iterator5.Current.Prefix;
@@ -324,7 +324,7 @@ public static partial class SEP11_Serdef_dat {
                   output.WriteStringUnchecked(iterator5.Current.Value);
                   string prefix16 = iterator5.Current.Prefix;
                   string localName16 = iterator5.Current.LocalName;
-                  u(runtime, iterator5.Current, (prefix16.Length != 0) ? (prefix16 + ":" + localName16) : localName16);
+                  WriteApplyModeAndLock(runtime, iterator5.Current, (prefix16.Length != 0) ? (prefix16 + ":" + localName16) : localName16);
                   output.WriteEndElement();
                 }
               }
@@ -335,27 +335,27 @@ public static partial class SEP11_Serdef_dat {
         output.WriteEndElement();
         output.WriteEndElement();
       }
-      // The HR separates the per-child lists from the output of dq. The HR is written inside the
+      // The HR separates the per-child lists from the output of ForwardToHeuristicsAttributes. The HR is written inside the
       // TD, before the closing tags.
       output.WriteStartElementLocalName("HR");
       output.WriteEndElement();
-      // The link lists are passed in reversed order to match dq's parameter order. dq reverses
-      // them again when it calls dr, so dr receives them in the original order.
-      dq(runtime, context, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
-      // These two ends close the outer UL and then the TD opened at the top. Anything dq writes
+      // The link lists are passed in reversed order to match ForwardToHeuristicsAttributes's parameter order. ForwardToHeuristicsAttributes reverses
+      // them again when it calls WriteHeuristicsAttributes, so WriteHeuristicsAttributes receives them in the original order.
+      ForwardToHeuristicsAttributes(runtime, context, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
+      // These two ends close the outer UL and then the TD opened at the top. Anything ForwardToHeuristicsAttributes writes
       // must leave the element stack balanced, or the wrong elements get closed here.
       output.WriteEndElement();
       output.WriteEndElement();
     }
     /// <summary>
-    /// This only forwards to dr with the link lists put back into the order dr expects. It writes
+    /// This only forwards to WriteHeuristicsAttributes with the link lists put back into the order WriteHeuristicsAttributes expects. It writes
     /// nothing itself.
     /// </summary>
-    private static void dq(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> HpLink) {
+    private static void ForwardToHeuristicsAttributes(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> HpLink) {
       XmlQueryOutput output = runtime.Output;
-      dr(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt);
+      WriteHeuristicsAttributes(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt);
     }
-    private static void dr(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt) {
+    private static void WriteHeuristicsAttributes(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt) {
       XmlQueryOutput output = runtime.Output;
       AttributeIterator iterator0 = default(AttributeIterator);
       iterator0.Create(context);
@@ -383,16 +383,16 @@ public static partial class SEP11_Serdef_dat {
               output.WriteStringUnchecked(iterator0.Current.Value);
               string prefix4 = iterator0.Current.Prefix;
               string localName4 = iterator0.Current.LocalName;
-              u(runtime, iterator0.Current, (prefix4.Length != 0) ? (prefix4 + ":" + localName4) : localName4);
+              WriteApplyModeAndLock(runtime, iterator0.Current, (prefix4.Length != 0) ? (prefix4 + ":" + localName4) : localName4);
               output.WriteEndElement();
             }
           }
         }
       }
-      // The HR is written after the attribute rows and before whatever ds adds, so it always
+      // The HR is written after the attribute rows and before whatever WriteTamperProtectionAndLiveUpdate adds, so it always
       // appears, even when context has no listed attributes.
       output.WriteStartElementLocalName("HR");
       output.WriteEndElement();
-      ds(runtime, context, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
+      WriteTamperProtectionAndLiveUpdate(runtime, context, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
     }
 }

@@ -10,7 +10,7 @@ public static partial class SEP11_Serdef_dat {
     /// its value or value list. A UL of its remaining attributes follows each LI. With no child
     /// elements it writes nothing.
     /// </summary>
-    private static void ee(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt) {
+    private static void WriteLinuxChildSettings(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt) {
         
         // Initialize local variables
         NodeKindContentIterator iter0 = new NodeKindContentIterator();
@@ -126,17 +126,17 @@ public static partial class SEP11_Serdef_dat {
                         output.WriteStartElementLocalName("I");
                         output.StartElementContentUnchecked();
                         output.WriteStringUnchecked("(");
-                        // The minutes are handed to v as seconds; -1 stays -1, which v writes as
+                        // The minutes are handed to WriteDuration as seconds; -1 stays -1, which WriteDuration writes as
                         // "disabled". The one-item sequence is reused across iterations, so each
-                        // call to v sees only the current attribute.
+                        // call to WriteDuration sees only the current attribute.
                         s1 = XmlQueryItemSequence.CreateOrReuse(s1, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(iter5.Current.Value) == -1 ? -1 : XsltConvert.ToDouble(iter5.Current.Value) * 60, 1, runtime));
-                        SEP11_Serdef_dat.v(runtime, s1, ((local10.Length == 0)? local11 : (local10 + ":" + local11)));
+                        WriteDuration(runtime, s1, ((local10.Length == 0)? local11 : (local10 + ":" + local11)));
                         output.WriteStringUnchecked(")");
                         output.WriteEndElement();
                     }
-                    // u runs for every listed attribute after the value and before its LI closes,
+                    // WriteApplyModeAndLock runs for every listed attribute after the value and before its LI closes,
                     // so whatever it writes lands inside that bullet.
-                    SEP11_Serdef_dat.u(runtime, iter5.Current, ((local10.Length == 0)? local11 : (local10 + ":" + local11)));
+                    WriteApplyModeAndLock(runtime, iter5.Current, ((local10.Length == 0)? local11 : (local10 + ":" + local11)));
                     output.WriteEndElement();
                 }
             }
@@ -148,19 +148,19 @@ public static partial class SEP11_Serdef_dat {
     }
     
     /// <summary>
-    /// Forwards to ei, passing the list arguments in the reverse order from ee's and eh's
-    /// signatures. Keep the parameter order matched to ei if either one changes.
+    /// Forwards to WriteLinuxAutoProtectLinks, passing the list arguments in the reverse order from WriteLinuxChildSettings's and WriteLinuxAutoProtectSettings's
+    /// signatures. Keep the parameter order matched to WriteLinuxAutoProtectLinks if either one changes.
     /// </summary>
-    private static void eg(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+    private static void ForwardToLinuxAutoProtectLinks(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
         XmlQueryOutput output = runtime.Output;
-        SEP11_Serdef_dat.ei(runtime, input, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+        WriteLinuxAutoProtectLinks(runtime, input, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
     }
     
     /// <summary>
-    /// Like ee, but it skips APActions elements and takes only the first text child as the value.
-    /// Nested content is handed to el inside the open UL.
+    /// Like WriteLinuxChildSettings, but it skips APActions elements and takes only the first text child as the value.
+    /// Nested content is handed to WriteLinuxListSettings inside the open UL.
     /// </summary>
-    private static void eh(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt) {
+    private static void WriteLinuxAutoProtectSettings(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt) {
         
         // Initialize local variables
         NodeKindContentIterator iter13 = new NodeKindContentIterator();
@@ -204,7 +204,7 @@ public static partial class SEP11_Serdef_dat {
                 while (iter16.MoveNext()) {
                     System.String local55 = iter16.Current.Prefix;
                     System.String local56 = iter16.Current.LocalName;
-                    // Unlike ee, there is no "locked" check here, so a "locked" attribute is
+                    // Unlike WriteLinuxChildSettings, there is no "locked" check here, so a "locked" attribute is
                     // listed like any other setting.
                     if ((((local55.Length == 0)? local56 : (local55 + ":" + local56)) != "Name") && !XsltFunctions.StartsWith(((local55.Length == 0)? local56 : (local55 + ":" + local56)), "Lock") && !XsltFunctions.StartsWith(((local55.Length == 0)? local56 : (local55 + ":" + local56)), "ApplyMode")) {
                         output.WriteStartElementLocalName("LI");
@@ -219,13 +219,13 @@ public static partial class SEP11_Serdef_dat {
                         output.WriteStringUnchecked(iter16.Current.Value);
                         System.String local59 = iter16.Current.Prefix;
                         System.String local60 = iter16.Current.LocalName;
-                        SEP11_Serdef_dat.u(runtime, iter16.Current, ((local59.Length == 0)? local60 : (local59 + ":" + local60)));
+                        WriteApplyModeAndLock(runtime, iter16.Current, ((local59.Length == 0)? local60 : (local59 + ":" + local60)));
                         output.WriteEndElement();
                     }
                 }
                 
-                SEP11_Serdef_dat.el(runtime, iter13.Current, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
-                // These two calls close the UL first and then the LI, so el's output sits in the
+                WriteLinuxListSettings(runtime, iter13.Current, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+                // These two calls close the UL first and then the LI, so WriteLinuxListSettings's output sits in the
                 // same UL as the attributes.
                 output.WriteEndElement();
                 output.WriteEndElement();
@@ -234,18 +234,18 @@ public static partial class SEP11_Serdef_dat {
     }
     
     /// <summary>
-    /// Forwards to ek, reordering the list arguments to match ek's parameter list.
+    /// Forwards to WriteLinuxEventSettingsCell, reordering the list arguments to match WriteLinuxEventSettingsCell's parameter list.
     /// </summary>
-    private static void ej(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt) {
+    private static void ForwardToLinuxEventSettingsCell(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt) {
         XmlQueryOutput output = runtime.Output;
-        SEP11_Serdef_dat.ek(runtime, input, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+        WriteLinuxEventSettingsCell(runtime, input, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
     }
     
     /// <summary>
     /// Builds one TD holding a bullet list of the settings' attributes, followed by an event table
     /// with one row per matched grandchild element.
     /// </summary>
-    private static void ek(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+    private static void WriteLinuxEventSettingsCell(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
         
         // Initialize local variables
         ElementContentIterator iter17 = new ElementContentIterator();
@@ -294,13 +294,13 @@ public static partial class SEP11_Serdef_dat {
                             output.StartElementContentUnchecked();
                             output.WriteStringUnchecked("(");
                             seq0 = XmlQueryNodeSequence.CreateOrReuse(seq0, iter18.Current);
-                            // The empty name argument makes this call differ from ee's, where v
+                            // The empty name argument makes this call differ from WriteLinuxChildSettings's, where WriteDuration
                             // receives the attribute's qualified name.
-                            SEP11_Serdef_dat.v(runtime, seq0, "");
+                            WriteDuration(runtime, seq0, "");
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }
-                        SEP11_Serdef_dat.u(runtime, iter18.Current, ((local91.Length == 0)? local92 : (local91 + ":" + local92)));
+                        WriteApplyModeAndLock(runtime, iter18.Current, ((local91.Length == 0)? local92 : (local91 + ":" + local92)));
                         output.WriteEndElement();
                     }
                 }

@@ -5,11 +5,11 @@ using System.Xml.Xsl.Runtime;
 public static partial class SEP11_Serdef_dat
 {
 	/// <summary>
-	/// el renders each child element of context as a list item with its value, flattening known
+	/// WriteLinuxListSettings renders each child element of context as a list item with its value, flattening known
 	/// list elements. This is followed by a UL of its attributes. The many list parameters are only
 	/// passed along and are never read here.
 	/// </summary>
-	private static void el(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink)
+	private static void WriteLinuxListSettings(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink)
 	{
 		NodeKindContentIterator nodeKindContentIterator = default(NodeKindContentIterator);
 		ElementContentIterator elementContentIterator = default(ElementContentIterator);
@@ -190,12 +190,12 @@ public static partial class SEP11_Serdef_dat
 					output.WriteEndElementUnchecked("I");
 					output.WriteStringUnchecked(": ");
 					output.WriteStringUnchecked(attributeIterator.Current.Value);
-					// The attribute navigator and its qualified name are passed to u after the
-					// value, so whatever u writes appears inside the same LI.
+					// The attribute navigator and its qualified name are passed to WriteApplyModeAndLock after the
+					// value, so whatever WriteApplyModeAndLock writes appears inside the same LI.
 					XPathNavigator current = attributeIterator.Current;
 					string prefix14 = attributeIterator.Current.Prefix;
 					string localName14 = attributeIterator.Current.LocalName;
-					u(runtime, current, (prefix14.Length > 0) ? (prefix14 + ":" + localName14) : localName14);
+					WriteApplyModeAndLock(runtime, current, (prefix14.Length > 0) ? (prefix14 + ":" + localName14) : localName14);
 					output.WriteEndElement();
 				}
 			}
@@ -204,10 +204,10 @@ public static partial class SEP11_Serdef_dat
 	}
 
 	/// <summary>
-	/// em lists every child element of context except APActions. Each item shows the element's
-	/// name, any direct text, and its attributes, then passes the element to eu.
+	/// WriteMacAutoProtectSettings lists every child element of context except APActions. Each item shows the element's
+	/// name, any direct text, and its attributes, then passes the element to WriteMacListSettingsWithAttributes.
 	/// </summary>
-	private static void em(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt)
+	private static void WriteMacAutoProtectSettings(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt)
 	{
 		NodeKindContentIterator nodeKindContentIterator = default(NodeKindContentIterator);
 		NodeKindContentIterator nodeKindContentIterator2 = default(NodeKindContentIterator);
@@ -243,9 +243,9 @@ public static partial class SEP11_Serdef_dat
 				nodeKindContentIterator3.Create(nodeKindContentIterator.Current, XPathNodeType.Text);
 				output.WriteStringUnchecked(nodeKindContentIterator3.MoveNext() ? nodeKindContentIterator3.Current.Value : "");
 			}
-			// This UL is opened inside the LI and stays open while eu writes into it. Both are
-			// closed by the two WriteEndElement calls after eu, so the nesting stays balanced only
-			// if eu leaves no elements open.
+			// This UL is opened inside the LI and stays open while WriteMacListSettingsWithAttributes writes into it. Both are
+			// closed by the two WriteEndElement calls after WriteMacListSettingsWithAttributes, so the nesting stays balanced only
+			// if WriteMacListSettingsWithAttributes leaves no elements open.
 			output.WriteStartElementLocalName("UL");
 			attributeIterator.Create(nodeKindContentIterator.Current);
 			while (attributeIterator.MoveNext())
@@ -264,7 +264,7 @@ public static partial class SEP11_Serdef_dat
 				}
 				string prefix5 = attributeIterator.Current.Prefix;
 				string localName5 = attributeIterator.Current.LocalName;
-				// In em there is no special handling for "locked". A lowercase "locked" attribute
+				// In WriteMacAutoProtectSettings there is no special handling for "locked". A lowercase "locked" attribute
 				// does not start with "Lock", so it is listed as an ordinary setting with its raw
 				// value.
 				if (!XsltFunctions.StartsWith((prefix5.Length > 0) ? (prefix5 + ":" + localName5) : localName5, "ApplyMode"))
@@ -282,21 +282,21 @@ public static partial class SEP11_Serdef_dat
 					XPathNavigator current = attributeIterator.Current;
 					string prefix7 = attributeIterator.Current.Prefix;
 					string localName7 = attributeIterator.Current.LocalName;
-					u(runtime, current, (prefix7.Length > 0) ? (prefix7 + ":" + localName7) : localName7);
+					WriteApplyModeAndLock(runtime, current, (prefix7.Length > 0) ? (prefix7 + ":" + localName7) : localName7);
 					output.WriteEndElement();
 				}
 			}
-			SEP11_Serdef_dat.eu(runtime, nodeKindContentIterator.Current, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+			WriteMacListSettingsWithAttributes(runtime, nodeKindContentIterator.Current, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
 			output.WriteEndElement();
 			output.WriteEndElement();
 		}
 	}
 
 	/// <summary>
-	/// eq renders each child element the same way el does. The attribute list is left to er instead
+	/// WriteMacChildSettings renders each child element the same way WriteLinuxListSettings does. The attribute list is left to WriteMacAnnotatedAttributes instead
 	/// of being written inline.
 	/// </summary>
-	private static void eq(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt)
+	private static void WriteMacChildSettings(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt)
 	{
 		NodeKindContentIterator nodeKindContentIterator = default(NodeKindContentIterator);
 		ElementContentIterator elementContentIterator = default(ElementContentIterator);
@@ -379,18 +379,18 @@ public static partial class SEP11_Serdef_dat
 				}
 			}
 			output.WriteEndElement();
-			// The nested attribute list is written by er as a sibling that follows this LI. It is
+			// The nested attribute list is written by WriteMacAnnotatedAttributes as a sibling that follows this LI. It is
 			// not nested inside the LI, because the LI has already been closed.
-			SEP11_Serdef_dat.er(runtime, nodeKindContentIterator.Current, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+			WriteMacAnnotatedAttributes(runtime, nodeKindContentIterator.Current, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
 		}
 	}
 
 	/// <summary>
-	/// er writes a single UL for the context element's attributes. Certain attribute names get a
-	/// short italic explanation after their raw value, and u is then called for every listed
+	/// WriteMacAnnotatedAttributes writes a single UL for the context element's attributes. Certain attribute names get a
+	/// short italic explanation after their raw value, and WriteApplyModeAndLock is then called for every listed
 	/// attribute.
 	/// </summary>
-	private static void er(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink)
+	private static void WriteMacAnnotatedAttributes(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink)
 	{
 		AttributeIterator attributeIterator = default(AttributeIterator);
 		XPathNavigator parentNavigator = null;
@@ -402,7 +402,7 @@ public static partial class SEP11_Serdef_dat
 		{
 			string prefix = attributeIterator.Current.Prefix;
 			string localName = attributeIterator.Current.LocalName;
-			// This works the same way as the "locked" handling in el. The italic ApplyMode/Lock
+			// This works the same way as the "locked" handling in WriteLinuxListSettings. The italic ApplyMode/Lock
 			// note is written straight into the UL before any LI items, so it comes first only
 			// when "locked" comes before the other attributes in document order.
 			if (string.Equals((prefix.Length > 0) ? (prefix + ":" + localName) : localName, "locked"))
@@ -449,7 +449,7 @@ public static partial class SEP11_Serdef_dat
 			}
 			string prefix5 = attributeIterator.Current.Prefix;
 			string localName5 = attributeIterator.Current.LocalName;
-			// This is needed for the same reason as in el. The "Lock" prefix test is
+			// This is needed for the same reason as in WriteLinuxListSettings. The "Lock" prefix test is
 			// case-sensitive and does not catch lowercase "locked", so without this test it would
 			// be listed again as a plain setting.
 			if (!string.Equals((prefix5.Length > 0) ? (prefix5 + ":" + localName5) : localName5, "locked"))
@@ -477,14 +477,14 @@ public static partial class SEP11_Serdef_dat
 				}
 				string prefix8 = attributeIterator.Current.Prefix;
 				string localName8 = attributeIterator.Current.LocalName;
-				// The bracketed explanations for MinOfDay and DayOfWeek are produced by w and x
+				// The bracketed explanations for MinOfDay and DayOfWeek are produced by WriteTime and WriteWeekday
 				// from the attribute itself, and the raw value stays in front of them.
 				if (string.Equals((prefix8.Length > 0) ? (prefix8 + ":" + localName8) : localName8, "MinOfDay"))
 				{
 					output.WriteStartElementLocalName("I");
 					output.StartElementContentUnchecked();
 					output.WriteStringUnchecked(" (");
-					SEP11_Serdef_dat.w(runtime, attributeIterator.Current);
+					WriteTime(runtime, attributeIterator.Current);
 					output.WriteStringUnchecked(")");
 					output.WriteEndElement();
 				}
@@ -495,7 +495,7 @@ public static partial class SEP11_Serdef_dat
 					output.WriteStartElementLocalName("I");
 					output.StartElementContentUnchecked();
 					output.WriteStringUnchecked(" (");
-					SEP11_Serdef_dat.x(runtime, attributeIterator.Current);
+					WriteWeekday(runtime, attributeIterator.Current);
 					output.WriteStringUnchecked(")");
 					output.WriteEndElement();
 				}
@@ -532,7 +532,7 @@ public static partial class SEP11_Serdef_dat
 				XPathNavigator current = attributeIterator.Current;
 				string prefix11 = attributeIterator.Current.Prefix;
 				string localName11 = attributeIterator.Current.LocalName;
-				u(runtime, current, (prefix11.Length > 0) ? (prefix11 + ":" + localName11) : localName11);
+				WriteApplyModeAndLock(runtime, current, (prefix11.Length > 0) ? (prefix11 + ":" + localName11) : localName11);
 				output.WriteEndElement();
 			}
 		}

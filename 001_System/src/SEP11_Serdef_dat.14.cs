@@ -11,7 +11,7 @@ public static partial class SEP11_Serdef_dat {
     /// parameters are accepted but not read here. The cell and the list are closed by the final
     /// WriteEndElement calls, so the order of starts and ends must stay paired.
     /// </summary>
-    private static void fe( XmlQueryRuntime runtime,  XPathNavigator context,  IList<XPathNavigator> AVDefLink,  IList<XPathNavigator> AVQuaLink,  IList<XPathNavigator> AVGenLink,  IList<XPathNavigator> AVAdmScanOpt,  IList<XPathNavigator> AVCmdScanOpt,  IList<XPathNavigator> AVEmailLink,  IList<XPathNavigator> AVAPLink,  IList<XPathNavigator> MacLocationDevMgr,  IList<XPathNavigator> LocationDevMgr,  IList<XPathNavigator> ArbLink,  IList<XPathNavigator> LocationSecurityPolicy,  IList<XPathNavigator> LocationOSPPolicy) {
+    private static void WriteEventSettingsCell( XmlQueryRuntime runtime,  XPathNavigator context,  IList<XPathNavigator> AVDefLink,  IList<XPathNavigator> AVQuaLink,  IList<XPathNavigator> AVGenLink,  IList<XPathNavigator> AVAdmScanOpt,  IList<XPathNavigator> AVCmdScanOpt,  IList<XPathNavigator> AVEmailLink,  IList<XPathNavigator> AVAPLink,  IList<XPathNavigator> MacLocationDevMgr,  IList<XPathNavigator> LocationDevMgr,  IList<XPathNavigator> ArbLink,  IList<XPathNavigator> LocationSecurityPolicy,  IList<XPathNavigator> LocationOSPPolicy) {
         ElementContentIterator settingsIterator = default;
         AttributeIterator attributeIterator = default;
         XmlQueryNodeSequence attributeSequence = default;
@@ -55,7 +55,7 @@ public static partial class SEP11_Serdef_dat {
                         prefix = attributeIterator.Current.Prefix;
                         localName = attributeIterator.Current.LocalName;
                         // Only this exact name gets the " seconds" unit and a readable duration
-                        // from v. The helper is given an empty name here, while fk passes the
+                        // from WriteDuration. The helper is given an empty name here, while WriteAnnotatedAttributes passes the
                         // attribute's name for the same kind of call.
                         if (string.Equals(prefix.Length != 0 ? string.Concat(prefix, ":", localName) : localName, "TimedBasedAggregationInterval")) {
                             output.WriteStringUnchecked(" seconds ");
@@ -65,16 +65,16 @@ public static partial class SEP11_Serdef_dat {
                             // CreateOrReuse keeps one sequence object for the whole loop instead
                             // of allocating one per matching attribute.
                             attributeSequence = XmlQueryNodeSequence.CreateOrReuse(attributeSequence, attributeIterator.Current);
-                            v(runtime, attributeSequence, "");
+                            WriteDuration(runtime, attributeSequence, "");
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }
                         XPathNavigator attribute = attributeIterator.Current;
                         prefix = attributeIterator.Current.Prefix;
                         localName = attributeIterator.Current.LocalName;
-                        // u gets the attribute and its qualified name for each item, after any
+                        // WriteApplyModeAndLock gets the attribute and its qualified name for each item, after any
                         // unit hint, so its output lands inside the same LI before it is closed.
-                        u(runtime, attribute, prefix.Length != 0 ? string.Concat(prefix, ":", localName) : localName);
+                        WriteApplyModeAndLock(runtime, attribute, prefix.Length != 0 ? string.Concat(prefix, ":", localName) : localName);
                         output.WriteEndElement();
                     }
                 }
@@ -164,18 +164,18 @@ public static partial class SEP11_Serdef_dat {
         output.WriteEndElement();
     }
     /// <summary>
-    /// Passes straight through to fh with the parameters in reverse order. ELAMLink and the lists
-    /// are not used by fh itself.
+    /// Passes straight through to WritePurgeTable with the parameters in reverse order. ELAMLink and the lists
+    /// are not used by WritePurgeTable itself.
     /// </summary>
-    private static void fg( XmlQueryRuntime runtime,  XPathNavigator context,  IList<XPathNavigator> AVDefLink,  IList<XPathNavigator> AVQuaLink,  IList<XPathNavigator> AVGenLink,  IList<XPathNavigator> AVAdmScanOpt,  IList<XPathNavigator> AVCmdScanOpt,  IList<XPathNavigator> AVEmailLink,  IList<XPathNavigator> AVAPLink,  IList<XPathNavigator> MacLocationDevMgr,  IList<XPathNavigator> LocationDevMgr,  IList<XPathNavigator> ArbLink,  IList<XPathNavigator> LocationSecurityPolicy,  IList<XPathNavigator> LocationOSPPolicy,  string  ELAMLink) {
+    private static void ForwardToPurgeTable( XmlQueryRuntime runtime,  XPathNavigator context,  IList<XPathNavigator> AVDefLink,  IList<XPathNavigator> AVQuaLink,  IList<XPathNavigator> AVGenLink,  IList<XPathNavigator> AVAdmScanOpt,  IList<XPathNavigator> AVCmdScanOpt,  IList<XPathNavigator> AVEmailLink,  IList<XPathNavigator> AVAPLink,  IList<XPathNavigator> MacLocationDevMgr,  IList<XPathNavigator> LocationDevMgr,  IList<XPathNavigator> ArbLink,  IList<XPathNavigator> LocationSecurityPolicy,  IList<XPathNavigator> LocationOSPPolicy,  string  ELAMLink) {
         XmlQueryOutput output = runtime.Output;
-        fh(runtime, context, ELAMLink,  LocationOSPPolicy,  LocationSecurityPolicy,  ArbLink,  LocationDevMgr,  MacLocationDevMgr,  AVAPLink,  AVEmailLink,  AVCmdScanOpt,  AVAdmScanOpt,  AVGenLink,  AVQuaLink,  AVDefLink);
+        WritePurgeTable(runtime, context, ELAMLink,  LocationOSPPolicy,  LocationSecurityPolicy,  ArbLink,  LocationDevMgr,  MacLocationDevMgr,  AVAPLink,  AVEmailLink,  AVCmdScanOpt,  AVAdmScanOpt,  AVGenLink,  AVQuaLink,  AVDefLink);
     }
     /// <summary>
     /// Builds the purge-files table. It has one row for each child element of the context whose
     /// qualified name starts with "Purge", and a fixed set of six columns.
     /// </summary>
-    private static void fh( XmlQueryRuntime runtime,  XPathNavigator context,  string ELAMLink,  IList<XPathNavigator> LocationOSPPolicy,  IList<XPathNavigator> LocationSecurityPolicy,  IList<XPathNavigator> ArbLink,  IList<XPathNavigator> LocationDevMgr,  IList<XPathNavigator> MacLocationDevMgr,  IList<XPathNavigator> AVAPLink,  IList<XPathNavigator> AVEmailLink,  IList<XPathNavigator> AVCmdScanOpt,  IList<XPathNavigator> AVAdmScanOpt,  IList<XPathNavigator> AVGenLink,  IList<XPathNavigator> AVQuaLink,  IList<XPathNavigator> AVDefLink) {
+    private static void WritePurgeTable( XmlQueryRuntime runtime,  XPathNavigator context,  string ELAMLink,  IList<XPathNavigator> LocationOSPPolicy,  IList<XPathNavigator> LocationSecurityPolicy,  IList<XPathNavigator> ArbLink,  IList<XPathNavigator> LocationDevMgr,  IList<XPathNavigator> MacLocationDevMgr,  IList<XPathNavigator> AVAPLink,  IList<XPathNavigator> AVEmailLink,  IList<XPathNavigator> AVCmdScanOpt,  IList<XPathNavigator> AVAdmScanOpt,  IList<XPathNavigator> AVGenLink,  IList<XPathNavigator> AVQuaLink,  IList<XPathNavigator> AVDefLink) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("TABLE");
         output.WriteStartAttributeUnchecked("class");
@@ -293,10 +293,10 @@ public static partial class SEP11_Serdef_dat {
     }
     /// <summary>
     /// Writes a bullet list of the context's own attributes and adds a unit or plain-language hint
-    /// for known tuning names. It then calls fl, whose output is written inside the same UL before
+    /// for known tuning names. It then calls ForwardToAnnotatedChildSettings, whose output is written inside the same UL before
     /// the UL is closed.
     /// </summary>
-    private static void fk( XmlQueryRuntime runtime,  XPathNavigator context,  IList<XPathNavigator> AVDefLink,  IList<XPathNavigator> AVQuaLink,  IList<XPathNavigator> AVGenLink,  IList<XPathNavigator> AVAdmScanOpt,  IList<XPathNavigator> AVCmdScanOpt,  IList<XPathNavigator> AVEmailLink,  IList<XPathNavigator> AVAPLink,  IList<XPathNavigator> MacLocationDevMgr,  IList<XPathNavigator> LocationDevMgr,  IList<XPathNavigator> ArbLink,  IList<XPathNavigator> LocationSecurityPolicy,  IList<XPathNavigator> LocationOSPPolicy) {
+    private static void WriteAnnotatedAttributes( XmlQueryRuntime runtime,  XPathNavigator context,  IList<XPathNavigator> AVDefLink,  IList<XPathNavigator> AVQuaLink,  IList<XPathNavigator> AVGenLink,  IList<XPathNavigator> AVAdmScanOpt,  IList<XPathNavigator> AVCmdScanOpt,  IList<XPathNavigator> AVEmailLink,  IList<XPathNavigator> AVAPLink,  IList<XPathNavigator> MacLocationDevMgr,  IList<XPathNavigator> LocationDevMgr,  IList<XPathNavigator> ArbLink,  IList<XPathNavigator> LocationSecurityPolicy,  IList<XPathNavigator> LocationOSPPolicy) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("UL");
         AttributeIterator attributeIterator = default;
@@ -347,9 +347,9 @@ public static partial class SEP11_Serdef_dat {
                             output.WriteStartElementLocalName("I");
                             output.StartElementContentUnchecked();
                             output.WriteStringUnchecked(" (");
-                            // w is given the attribute node to render a readable form of a
+                            // WriteTime is given the attribute node to render a readable form of a
                             // minute-of-day value, written in parentheses after the raw number.
-                            w(runtime, attributeIterator.Current);
+                            WriteTime(runtime, attributeIterator.Current);
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }
@@ -363,9 +363,9 @@ public static partial class SEP11_Serdef_dat {
                             attributeSequence = XmlQueryNodeSequence.CreateOrReuse(attributeSequence, attributeIterator.Current);
                             prefix = attributeIterator.Current.Prefix;
                             localName = attributeIterator.Current.LocalName;
-                            // Unlike fe, this call gives v the attribute's qualified name, so v
+                            // Unlike WriteEventSettingsCell, this call gives WriteDuration the attribute's qualified name, so WriteDuration
                             // can tell which setting the seconds belong to.
-                            v(runtime, attributeSequence, prefix.Length != 0 ? string.Concat(prefix, ":", localName) : localName);
+                            WriteDuration(runtime, attributeSequence, prefix.Length != 0 ? string.Concat(prefix, ":", localName) : localName);
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }
@@ -375,8 +375,8 @@ public static partial class SEP11_Serdef_dat {
                             output.WriteStartElementLocalName("I");
                             output.StartElementContentUnchecked();
                             output.WriteStringUnchecked(" (");
-                            // x renders the day-of-week value in readable form.
-                            x(runtime, attributeIterator.Current);
+                            // WriteWeekday renders the day-of-week value in readable form.
+                            WriteWeekday(runtime, attributeIterator.Current);
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }
@@ -431,25 +431,25 @@ public static partial class SEP11_Serdef_dat {
                         XPathNavigator attribute = attributeIterator.Current;
                         prefix = attributeIterator.Current.Prefix;
                         localName = attributeIterator.Current.LocalName;
-                        // u runs for every listed attribute, after any hint, so its output lands
+                        // WriteApplyModeAndLock runs for every listed attribute, after any hint, so its output lands
                         // inside the same LI.
-                        u(runtime, attribute, prefix.Length != 0 ? string.Concat(prefix, ":", localName) : localName);
+                        WriteApplyModeAndLock(runtime, attribute, prefix.Length != 0 ? string.Concat(prefix, ":", localName) : localName);
                         output.WriteEndElement();
                     }
                 }
             }
         }
-        // fl runs after the attribute loop, so whatever fm writes appears at the end of this list,
+        // ForwardToAnnotatedChildSettings runs after the attribute loop, so whatever WriteAnnotatedChildSettings writes appears at the end of this list,
         // before the UL is closed.
-        fl(runtime, context, LocationOSPPolicy,  LocationSecurityPolicy,  ArbLink,  LocationDevMgr,  MacLocationDevMgr,  AVAPLink,  AVEmailLink,  AVCmdScanOpt,  AVAdmScanOpt,  AVGenLink,  AVQuaLink,  AVDefLink);
+        ForwardToAnnotatedChildSettings(runtime, context, LocationOSPPolicy,  LocationSecurityPolicy,  ArbLink,  LocationDevMgr,  MacLocationDevMgr,  AVAPLink,  AVEmailLink,  AVCmdScanOpt,  AVAdmScanOpt,  AVGenLink,  AVQuaLink,  AVDefLink);
         output.WriteEndElement();
     }
     /// <summary>
-    /// Reorders the parameters and forwards to fm. It writes nothing itself.
+    /// Reorders the parameters and forwards to WriteAnnotatedChildSettings. It writes nothing itself.
     /// </summary>
-    private static void fl( XmlQueryRuntime runtime,  XPathNavigator context,  IList<XPathNavigator> LocationOSPPolicy,  IList<XPathNavigator> LocationSecurityPolicy,  IList<XPathNavigator> ArbLink,  IList<XPathNavigator> LocationDevMgr,  IList<XPathNavigator> MacLocationDevMgr,  IList<XPathNavigator> AVAPLink,  IList<XPathNavigator> AVEmailLink,  IList<XPathNavigator> AVCmdScanOpt,  IList<XPathNavigator> AVAdmScanOpt,  IList<XPathNavigator> AVGenLink,  IList<XPathNavigator> AVQuaLink,  IList<XPathNavigator> AVDefLink) {
+    private static void ForwardToAnnotatedChildSettings( XmlQueryRuntime runtime,  XPathNavigator context,  IList<XPathNavigator> LocationOSPPolicy,  IList<XPathNavigator> LocationSecurityPolicy,  IList<XPathNavigator> ArbLink,  IList<XPathNavigator> LocationDevMgr,  IList<XPathNavigator> MacLocationDevMgr,  IList<XPathNavigator> AVAPLink,  IList<XPathNavigator> AVEmailLink,  IList<XPathNavigator> AVCmdScanOpt,  IList<XPathNavigator> AVAdmScanOpt,  IList<XPathNavigator> AVGenLink,  IList<XPathNavigator> AVQuaLink,  IList<XPathNavigator> AVDefLink) {
         XmlQueryOutput output = runtime.Output;
-        fm(runtime, context, AVDefLink,  AVQuaLink,  AVGenLink,  AVAdmScanOpt,  AVCmdScanOpt,  AVEmailLink,  AVAPLink,  MacLocationDevMgr,  LocationDevMgr,  ArbLink,  LocationSecurityPolicy, LocationOSPPolicy);
+        WriteAnnotatedChildSettings(runtime, context, AVDefLink,  AVQuaLink,  AVGenLink,  AVAdmScanOpt,  AVCmdScanOpt,  AVEmailLink,  AVAPLink,  MacLocationDevMgr,  LocationDevMgr,  ArbLink,  LocationSecurityPolicy, LocationOSPPolicy);
     }
 
 }

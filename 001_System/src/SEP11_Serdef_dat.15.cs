@@ -9,10 +9,10 @@ public static partial class SEP11_Serdef_dat {
     /// <summary>
     /// Writes one LI per child element of input: the element name in italics, then its value, then
     /// a UL of its attributes. The UL is written after the LI has closed, so it is a sibling of the
-    /// LI, not nested in it. This body is the same as fp's; a change to one should be made to the
+    /// LI, not nested in it. This body is the same as WriteNestedChildSettings's; a change to one should be made to the
     /// other.
     /// </summary>
-    private static void fm(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+    private static void WriteAnnotatedChildSettings(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
         NodeKindContentIterator elements = default(NodeKindContentIterator);
         ElementContentIterator firstListItems = default(ElementContentIterator), secondListItems = default(ElementContentIterator);
         AttributeIterator attributes = default(AttributeIterator);
@@ -107,11 +107,11 @@ public static partial class SEP11_Serdef_dat {
                         // CreateOrReuse replaces the single item in attributeSequence, so no
                         // earlier attribute is carried over into it.
                         attributeSequence = XmlQueryItemSequence.CreateOrReuse(attributeSequence, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(attributes.Current.Value) == -1 ? -1 : XsltConvert.ToDouble(attributes.Current.Value) * 60, 1, runtime));
-                        v(runtime, attributeSequence, attributeName);
+                        WriteDuration(runtime, attributeSequence, attributeName);
                         output.WriteStringUnchecked(")");
                         output.WriteEndElement();
                     }
-                    u(runtime, attributes.Current, attributeName);
+                    WriteApplyModeAndLock(runtime, attributes.Current, attributeName);
                     output.WriteEndElement();
                 }
             }
@@ -120,11 +120,11 @@ public static partial class SEP11_Serdef_dat {
     }
     /// <summary>
     /// Writes one LI per child element except APActions, which is skipped together with everything
-    /// beneath it. Here the UL of attributes is nested inside the LI, and fp adds the element's
+    /// beneath it. Here the UL of attributes is nested inside the LI, and WriteNestedChildSettings adds the element's
     /// children as further LIs in that same UL. The list parameters arrive in reverse order and are
-    /// passed on by name in fp's order.
+    /// passed on by name in WriteNestedChildSettings's order.
     /// </summary>
-    private static void fo(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
+    private static void WriteSettingsExceptAPActions(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
         NodeKindContentIterator elements = default(NodeKindContentIterator), textCheck = default(NodeKindContentIterator), firstText = default(NodeKindContentIterator);
         AttributeIterator attributes = default(AttributeIterator);
         XmlQueryOutput output = runtime.Output;
@@ -188,15 +188,15 @@ public static partial class SEP11_Serdef_dat {
                                 output.WriteEndElementUnchecked("I");
                             }
                         }
-                        u(runtime, attributes.Current, attributeName);
+                        WriteApplyModeAndLock(runtime, attributes.Current, attributeName);
                         output.WriteEndElement();
                     }
                 }
                 // This runs while the UL opened above is still open, so each child element's LI is
                 // written inside it.
-                fp(runtime, elements.Current, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+                WriteNestedChildSettings(runtime, elements.Current, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
                 // The first call closes the UL and the second closes the LI. Both must stay after
-                // fp, or the children would fall outside this element's list.
+                // WriteNestedChildSettings, or the children would fall outside this element's list.
                 output.WriteEndElement();
                 output.WriteEndElement();
             }
@@ -204,9 +204,9 @@ public static partial class SEP11_Serdef_dat {
     }
     /// <summary>
     /// Writes one LI per child element, each followed by a sibling UL of its attributes. This is
-    /// the same body as fm, but it is reached from fo, so its output lands inside fo's open UL.
+    /// the same body as WriteAnnotatedChildSettings, but it is reached from WriteSettingsExceptAPActions, so its output lands inside WriteSettingsExceptAPActions's open UL.
     /// </summary>
-    private static void fp(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
+    private static void WriteNestedChildSettings(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
         NodeKindContentIterator elements = default(NodeKindContentIterator);
         ElementContentIterator firstListItems = default(ElementContentIterator), secondListItems = default(ElementContentIterator);
         AttributeIterator attributes = default(AttributeIterator);
@@ -227,7 +227,7 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteStringUnchecked(elements.Current.Value);
             }
             else {
-                // As in fm, items of one name are written in full before any items of the second.
+                // As in WriteAnnotatedChildSettings, items of one name are written in full before any items of the second.
                 // Each item, including the last, ends with ", ".
                 firstListItems.Create(elements.Current, runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
                 while (firstListItems.MoveNext()) {
@@ -285,11 +285,11 @@ public static partial class SEP11_Serdef_dat {
                         output.StartElementContentUnchecked();
                         output.WriteStringUnchecked("(");
                         attributeSequence = XmlQueryItemSequence.CreateOrReuse(attributeSequence, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(attributes.Current.Value) == -1 ? -1 : XsltConvert.ToDouble(attributes.Current.Value) * 60, 1, runtime));
-                        v(runtime, attributeSequence, attributeName);
+                        WriteDuration(runtime, attributeSequence, attributeName);
                         output.WriteStringUnchecked(")");
                         output.WriteEndElement();
                     }
-                    u(runtime, attributes.Current, attributeName);
+                    WriteApplyModeAndLock(runtime, attributes.Current, attributeName);
                     output.WriteEndElement();
                 }
             }

@@ -39,7 +39,7 @@ public static partial class SEP11_Serdef_dat {
                         output.WriteEndElementUnchecked("I");
                         output.WriteStringUnchecked(": ");
                         output.WriteStringUnchecked(kouterIter.Current.Value);
-                        u(runtime, kouterIter.Current, ((kouterIter.Current.Prefix.Length != 0) ? kouterIter.Current.Prefix + ":" + kouterIter.Current.LocalName : kouterIter.Current.LocalName));
+                        WriteApplyModeAndLock(runtime, kouterIter.Current, ((kouterIter.Current.Prefix.Length != 0) ? kouterIter.Current.Prefix + ":" + kouterIter.Current.LocalName : kouterIter.Current.LocalName));
                         output.WriteEndElement();
                     }
                 }
@@ -125,7 +125,7 @@ public static partial class SEP11_Serdef_dat {
                                 output.WriteEndElementUnchecked("I");
                                 output.WriteStringUnchecked(": ");
                                 output.WriteStringUnchecked(kvar1Iterator.Current.Value);
-                                u(runtime, kvar1Iterator.Current, ((kvar1Iterator.Current.Prefix.Length != 0) ? kvar1Iterator.Current.Prefix + ":" + kvar1Iterator.Current.LocalName : kvar1Iterator.Current.LocalName));
+                                WriteApplyModeAndLock(runtime, kvar1Iterator.Current, ((kvar1Iterator.Current.Prefix.Length != 0) ? kvar1Iterator.Current.Prefix + ":" + kvar1Iterator.Current.LocalName : kvar1Iterator.Current.LocalName));
                                 output.WriteEndElement();
                             }
                         }
@@ -223,7 +223,7 @@ public static partial class SEP11_Serdef_dat {
                                 if ((string.Equals(((kvar5Iter.Current.Prefix.Length != 0) ? kvar5Iter.Current.Prefix + ":" + kvar5Iter.Current.LocalName : kvar5Iter.Current.LocalName), "SystemStart") && (XsltConvert.ToDouble(kvar5Iter.Current.Value) == 1))) {
                                     output.WriteStringUnchecked(" (AP load on SEP start)");
                                 }
-                                u(runtime, kvar5Iter.Current, ((kvar5Iter.Current.Prefix.Length != 0) ? kvar5Iter.Current.Prefix + ":" + kvar5Iter.Current.LocalName : kvar5Iter.Current.LocalName));
+                                WriteApplyModeAndLock(runtime, kvar5Iter.Current, ((kvar5Iter.Current.Prefix.Length != 0) ? kvar5Iter.Current.Prefix + ":" + kvar5Iter.Current.LocalName : kvar5Iter.Current.LocalName));
                                 output.WriteEndElement();
                             }
                         }
@@ -250,7 +250,7 @@ public static partial class SEP11_Serdef_dat {
     /// <summary>
     /// For each child element, writes an LI with a header, then one UL/LI block per grandchild,
     /// showing that grandchild's attributes and each great-grandchild's attributes. The value or
-    /// joined list comes last, and then the element is handed to fx. Unlike the other writers,
+    /// joined list comes last, and then the element is handed to WriteNestedSettingAttributes. Unlike the other writers,
     /// "Name" attributes are not filtered here and appear as items.
     /// </summary>
     private static void WriteGroupSettings(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy) {
@@ -298,7 +298,7 @@ public static partial class SEP11_Serdef_dat {
                             output.WriteEndElementUnchecked("I");
                             output.WriteStringUnchecked(": ");
                             output.WriteStringUnchecked(kouterIter.Current.Value);
-                            u(runtime, kouterIter.Current, ((kouterIter.Current.Prefix.Length != 0) ? kouterIter.Current.Prefix + ":" + kouterIter.Current.LocalName : kouterIter.Current.LocalName));
+                            WriteApplyModeAndLock(runtime, kouterIter.Current, ((kouterIter.Current.Prefix.Length != 0) ? kouterIter.Current.Prefix + ":" + kouterIter.Current.LocalName : kouterIter.Current.LocalName));
                             output.WriteEndElement();
                         }
                     }
@@ -330,7 +330,7 @@ public static partial class SEP11_Serdef_dat {
                                 output.WriteEndElementUnchecked("I");
                                 output.WriteStringUnchecked(": ");
                                 output.WriteStringUnchecked(kvar1Iter.Current.Value);
-                                u(runtime, kvar1Iter.Current, ((kvar1Iter.Current.Prefix.Length != 0) ? kvar1Iter.Current.Prefix + ":" + kvar1Iter.Current.LocalName : kvar1Iter.Current.LocalName));
+                                WriteApplyModeAndLock(runtime, kvar1Iter.Current, ((kvar1Iter.Current.Prefix.Length != 0) ? kvar1Iter.Current.Prefix + ":" + kvar1Iter.Current.LocalName : kvar1Iter.Current.LocalName));
                                 output.WriteEndElement();
                             }
                         }
@@ -365,7 +365,7 @@ public static partial class SEP11_Serdef_dat {
                     output.WriteStringUnchecked(", ");
                 }
             }
-            // This closes the LI opened at the start of this child. fx runs afterwards, so
+            // This closes the LI opened at the start of this child. WriteNestedSettingAttributes runs afterwards, so
             // anything it writes is a sibling of this LI, not nested inside it.
             output.WriteEndElement();
             ForwardToNestedSettings(runtime, kvar0Iter.Current, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
@@ -373,10 +373,10 @@ public static partial class SEP11_Serdef_dat {
     }
 
     /// <summary>
-    /// Takes the lists in reverse order and reorders them for fx, matching the convention used by
+    /// Takes the lists in reverse order and reorders them for WriteNestedSettingAttributes, matching the convention used by
     /// ForwardToGroupSettings.
     /// </summary>
     private static void ForwardToNestedSettings(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
-        fx(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+        WriteNestedSettingAttributes(runtime, context, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
     }
 }

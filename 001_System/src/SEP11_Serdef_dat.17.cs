@@ -9,7 +9,7 @@ using System.Xml.Xsl.Runtime;
 using System.Xml.XPath;
 
 public static partial class SEP11_Serdef_dat {
-    private static void fx(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> AVDefLink, 
+    private static void WriteNestedSettingAttributes(XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> AVDefLink, 
       IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, 
       IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, 
       IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, 
@@ -87,7 +87,7 @@ public static partial class SEP11_Serdef_dat {
                                 // CreateOrReuse, so each conversion overwrites the previous one
                                 // rather than building up a list.
                                 cacheSeconds = XmlQueryItemSequence.CreateOrReuse(cacheSeconds, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(iter.Current.Value) / 1000, 1, runtime));
-                                v(runtime, cacheSeconds, "");
+                                WriteDuration(runtime, cacheSeconds, "");
                                 output.WriteStringUnchecked(")");
                                 output.WriteEndElement();
                             }
@@ -98,7 +98,7 @@ public static partial class SEP11_Serdef_dat {
                                 output.StartElementContentUnchecked();
                                 output.WriteStringUnchecked("(");
                                 pollingSeconds = XmlQueryItemSequence.CreateOrReuse(pollingSeconds, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(iter.Current.Value) / 1000, 1, runtime));
-                                v(runtime, pollingSeconds, "");
+                                WriteDuration(runtime, pollingSeconds, "");
                                 output.WriteStringUnchecked(")");
                                 output.WriteEndElement();
                             }
@@ -111,15 +111,15 @@ public static partial class SEP11_Serdef_dat {
                                 output.StartElementContentUnchecked();
                                 output.WriteStringUnchecked("(");
                                 enablerSeconds = XmlQueryItemSequence.CreateOrReuse(enablerSeconds, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(iter.Current.Value) * 60, 1, runtime));
-                                v(runtime, enablerSeconds, "");
+                                WriteDuration(runtime, enablerSeconds, "");
                                 output.WriteStringUnchecked(")");
                                 output.WriteEndElement();
                             }
                             XPathNavigator current = iter.Current;
                             string prefix8 = iter.Current.Prefix, localName8 = iter.Current.LocalName;
                             // Every listed attribute, converted or not, is then passed by
-                            // qualified name to u for any extra description before the LI closes.
-                            u(runtime, current, (prefix8.Length != 0) ? (prefix8 + ":" + localName8) : (localName8));
+                            // qualified name to WriteApplyModeAndLock for any extra description before the LI closes.
+                            WriteApplyModeAndLock(runtime, current, (prefix8.Length != 0) ? (prefix8 + ":" + localName8) : (localName8));
                             output.WriteEndElement();
                         }
                     }
@@ -131,25 +131,25 @@ public static partial class SEP11_Serdef_dat {
         output.WriteEndElement();
     }
 
-    private static void fz(
+    private static void ForwardToDeviceControlCells(
         XmlQueryRuntime runtime, IList<XPathNavigator> DevAction, IList<XPathNavigator> DevActionLink, 
         IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, 
         IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, 
         IList<XPathNavigator> MacLocationDevMgr) {
         XmlQueryOutput output = runtime.Output;
         {
-            // fz only forwards to ga, reordering the policy lists to match ga's parameters.
+            // ForwardToDeviceControlCells only forwards to WriteDeviceControlCells, reordering the policy lists to match WriteDeviceControlCells's parameters.
             // Nothing is written here directly.
-            ga(runtime, DevAction, DevActionLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
+            WriteDeviceControlCells(runtime, DevAction, DevActionLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy);
         }
     }
 
     /// <summary>
-    /// ga writes two device-control cells. The first is centered, and the second has no class. Each
+    /// WriteDeviceControlCells writes two device-control cells. The first is centered, and the second has no class. Each
     /// takes its attribute from the first DevAction node that has it, and an empty DevAction list
     /// leaves both cells holding only a BR.
     /// </summary>
-    private static void ga(
+    private static void WriteDeviceControlCells(
         XmlQueryRuntime runtime, IList<XPathNavigator> DevAction, IList<XPathNavigator> DevActionLink, 
         IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, 
         IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, 
@@ -194,10 +194,10 @@ public static partial class SEP11_Serdef_dat {
     }
 
     /// <summary>
-    /// gd writes one centered cell with the input's attribute, or an empty string when it is
+    /// WritePermissionCell writes one centered cell with the input's attribute, or an empty string when it is
     /// missing, followed by a BR.
     /// </summary>
-    private static void gd(
+    private static void WritePermissionCell(
         XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> OSPPatternMatchLink, 
         IList<XPathNavigator> OSPPermissionGroupLink, XPathNavigator OSPProcessPermissionsGroupLink, 
         IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, 
@@ -218,25 +218,25 @@ public static partial class SEP11_Serdef_dat {
     }
 
     /// <summary>
-    /// go only passes its arguments on to gp, in that method's parameter order.
+    /// ForwardToRuleLinksCell only passes its arguments on to WriteRuleLinksCell, in that method's parameter order.
     /// </summary>
-    private static void go(
+    private static void ForwardToRuleLinksCell(
         XmlQueryRuntime runtime, XPathNavigator input, double position, 
         IList<XPathNavigator> HostRemote, IList<XPathNavigator> HostLocal, IList<XPathNavigator> HostGroup, 
         IList<XPathNavigator> App, IList<XPathNavigator> AppGroup, IList<XPathNavigator> LocationNetworkInterface, 
         IList<XPathNavigator> SecurityRuleEnabled, IList<XPathNavigator> rulename, IList<XPathNavigator> LocationSecurityPolicy, 
         IList<XPathNavigator> ArbLink, IList<XPathNavigator> SecurityRuleGroupLinks) {
         XmlQueryOutput output = runtime.Output;
-        gp(runtime, input, position, HostRemote, HostLocal, HostGroup, App, AppGroup, LocationNetworkInterface, 
+        WriteRuleLinksCell(runtime, input, position, HostRemote, HostLocal, HostGroup, App, AppGroup, LocationNetworkInterface, 
           SecurityRuleEnabled, rulename, SecurityRuleGroupLinks, ArbLink, LocationSecurityPolicy);
     }
 
     /// <summary>
-    /// gq writes one firewall rule row in this order: title with an italic subtitle, action,
-    /// enabled state, detail, then an optional version cell. gr adds the rest of the row before the
+    /// WriteFirewallRuleRow writes one firewall rule row in this order: title with an italic subtitle, action,
+    /// enabled state, detail, then an optional version cell. ForwardToRuleTrafficCell adds the rest of the row before the
     /// TR is closed.
     /// </summary>
-    private static void gq(
+    private static void WriteFirewallRuleRow(
         XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> Action, IList<XPathNavigator> ActionGroup, 
         IList<XPathNavigator> Time, IList<XPathNavigator> TimeGroup, IList<XPathNavigator> Service, 
         IList<XPathNavigator> SrvGrp, IList<XPathNavigator> SrvGroup, IList<XPathNavigator> HostSrc, 
@@ -413,16 +413,16 @@ public static partial class SEP11_Serdef_dat {
             output.WriteStringUnchecked(version);
             output.WriteEndElementUnchecked("TD");
         }
-        gr(runtime, input, HostRemote, HostLocal, HostGroup, App, AppGroup, LocationNetworkInterface, 
+        ForwardToRuleTrafficCell(runtime, input, HostRemote, HostLocal, HostGroup, App, AppGroup, LocationNetworkInterface, 
           SecurityRuleEnabled, rulename, SecurityRuleGroupLinks, ArbLink, LocationSecurityPolicy, HostDest, 
           HostSrc, SrvGroup, SrvGrp, Service, TimeGroup, Time, ActionGroup, Action);
         output.WriteEndElement();
     }
 
     /// <summary>
-    /// gr only forwards to gs with the lists reordered to gs's parameter order.
+    /// ForwardToRuleTrafficCell only forwards to WriteRuleTrafficCell with the lists reordered to WriteRuleTrafficCell's parameter order.
     /// </summary>
-    private static void gr(
+    private static void ForwardToRuleTrafficCell(
         XmlQueryRuntime runtime, XPathNavigator input, IList<XPathNavigator> HostRemote, 
         IList<XPathNavigator> HostLocal, IList<XPathNavigator> HostGroup, IList<XPathNavigator> App, 
         IList<XPathNavigator> AppGroup, IList<XPathNavigator> LocationNetworkInterface, 
@@ -432,16 +432,16 @@ public static partial class SEP11_Serdef_dat {
         IList<XPathNavigator> Service, IList<XPathNavigator> TimeGroup, IList<XPathNavigator> Time, 
         IList<XPathNavigator> ActionGroup, IList<XPathNavigator> Action) {
         XmlQueryOutput output = runtime.Output;
-        gs(runtime, input, Action, ActionGroup, Time, TimeGroup, Service, SrvGrp, SrvGroup, HostSrc, HostDest, 
+        WriteRuleTrafficCell(runtime, input, Action, ActionGroup, Time, TimeGroup, Service, SrvGrp, SrvGroup, HostSrc, HostDest, 
           LocationSecurityPolicy, ArbLink, SecurityRuleGroupLinks, rulename, SecurityRuleEnabled, LocationNetworkInterface, 
           AppGroup, App, HostGroup, HostLocal, HostRemote);
     }
 
     /// <summary>
-    /// gx only forwards to gy with the lists reordered to gy's parameter order. It takes no input
+    /// ForwardToRuleActionCell only forwards to WriteRuleActionCell with the lists reordered to WriteRuleActionCell's parameter order. It takes no input
     /// node.
     /// </summary>
-    private static void gx(
+    private static void ForwardToRuleActionCell(
         XmlQueryRuntime runtime, IList<XPathNavigator> Action, IList<XPathNavigator> ActionGroup, 
         IList<XPathNavigator> Time, IList<XPathNavigator> TimeGroup, IList<XPathNavigator> Service, 
         IList<XPathNavigator> SrvGrp, IList<XPathNavigator> SrvGroup, IList<XPathNavigator> HostSrc, 
@@ -452,7 +452,7 @@ public static partial class SEP11_Serdef_dat {
         IList<XPathNavigator> App, IList<XPathNavigator> HostGroup, IList<XPathNavigator> HostLocal, 
         IList<XPathNavigator> HostRemote) {
         XmlQueryOutput output = runtime.Output;
-        gy(runtime, HostRemote, HostLocal, HostGroup, App, AppGroup, LocationNetworkInterface, SecurityRuleEnabled, 
+        WriteRuleActionCell(runtime, HostRemote, HostLocal, HostGroup, App, AppGroup, LocationNetworkInterface, SecurityRuleEnabled, 
           rulename, SecurityRuleGroupLinks, ArbLink, LocationSecurityPolicy, HostDest, HostSrc, SrvGroup, SrvGrp, 
           Service, TimeGroup, Time, ActionGroup, Action);
     }

@@ -44,9 +44,9 @@ public static partial class SEP11_Serdef_dat {
 	/// Writes one table row for the policy element in context. The first cell lists the
 	/// EnableSmart* attributes. The second cell lists, in order, PEP, IDS and browser protection,
 	/// then the Reverse DNS and Driver Level values, then every remaining attribute. The trailing
-	/// cells come from hb.
+	/// cells come from WriteFirewallPolicyLinksCell.
 	/// </summary>
-	private static void ha(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationSecurityPolicy)
+	private static void WriteFirewallPolicyRow(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationSecurityPolicy)
 	{
 		XmlQueryOutput output = runtime.Output;
 		output.WriteStartElementLocalName("TR");
@@ -96,7 +96,7 @@ public static partial class SEP11_Serdef_dat {
 				output.WriteEndElementUnchecked("I");
 				output.WriteStringUnchecked(": ");
 				output.WriteStringUnchecked(protectionAttributes.Current.Value);
-				u(runtime, protectionAttributes.Current, QualifiedName(protectionAttributes.Current));
+				WriteApplyModeAndLock(runtime, protectionAttributes.Current, QualifiedName(protectionAttributes.Current));
 				output.WriteEndElement();
 			}
 			// Only EnableIds, EnableBrowserProtection and BrowserProtectionLogOnlyMode get a list
@@ -114,7 +114,7 @@ public static partial class SEP11_Serdef_dat {
 			output.WriteEndElementUnchecked("I");
 			output.WriteStringUnchecked(": ");
 			output.WriteStringUnchecked(protectionAttributes.Current.Value);
-			u(runtime, protectionAttributes.Current, QualifiedName(protectionAttributes.Current));
+			WriteApplyModeAndLock(runtime, protectionAttributes.Current, QualifiedName(protectionAttributes.Current));
 			output.WriteEndElement();
 		}
 		output.WriteStartElementLocalName("HR");
@@ -159,12 +159,12 @@ public static partial class SEP11_Serdef_dat {
 			output.WriteEndElementUnchecked("I");
 			output.WriteStringUnchecked(": ");
 			output.WriteStringUnchecked(otherAttributes.Current.Value);
-			u(runtime, otherAttributes.Current, QualifiedName(otherAttributes.Current));
+			WriteApplyModeAndLock(runtime, otherAttributes.Current, QualifiedName(otherAttributes.Current));
 			output.WriteEndElement();
 		}
 		output.WriteEndElementUnchecked("UL");
 		output.WriteEndElementUnchecked("TD");
-		hb(runtime, context, LocationSecurityPolicy);
+		WriteFirewallPolicyLinksCell(runtime, context, LocationSecurityPolicy);
 		output.WriteEndElement();
 	}
 
@@ -172,7 +172,7 @@ public static partial class SEP11_Serdef_dat {
 	/// Writes one cell with three labelled lists. Each list shows every attribute of the matching
 	/// child elements, and each can gain an "Enabled: 0" item when no enabled value is found.
 	/// </summary>
-	private static void hc(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationSecurityPolicy)
+	private static void WriteNotificationAndIntegrationCell(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationSecurityPolicy)
 	{
 		XmlQueryOutput output = runtime.Output;
 		output.WriteStartElementLocalName("TD");
@@ -306,7 +306,7 @@ public static partial class SEP11_Serdef_dat {
 	/// attribute 387, then a catch-all cell. A missing attribute gives an empty cell, not a skipped
 	/// one, so columns stay aligned.
 	/// </summary>
-	private static void hd(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationSecurityPolicy)
+	private static void WriteSettingRows(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationSecurityPolicy)
 	{
 		XmlQueryOutput output = runtime.Output;
 		ElementContentIterator rows = default(ElementContentIterator);

@@ -10,10 +10,10 @@ public static partial class SEP11_Serdef_dat
 {
     /// <summary>
     /// Writes the peer-authentication section, then always continues with the active-response
-    /// section through hf. Only children whose attribute 14 equals "Peer to Peer Authentication"
-    /// are expanded; if none match, nothing is written here but hf still runs.
+    /// section through WriteActiveResponse. Only children whose attribute 14 equals "Peer to Peer Authentication"
+    /// are expanded; if none match, nothing is written here but WriteActiveResponse still runs.
     /// </summary>
-    private static void he(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationSecurityPolicy)
+    private static void WritePeerAuthentication(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationSecurityPolicy)
     {
       ElementContentIterator vars0_iter = default(ElementContentIterator);
       ElementContentIterator vars1_iter = default(ElementContentIterator);
@@ -69,8 +69,8 @@ public static partial class SEP11_Serdef_dat
                 // attributes at this level. Deeper levels add ", " plus a newline and tabs after
                 // each value.
                 output.WriteStringUnchecked(vars4_iter.Current.Value);
-                // Only SessionTimeout gets " seconds" and a readable form from v. With a value of
-                // 90 the output is "90 seconds (…)", and the text in brackets is whatever v builds
+                // Only SessionTimeout gets " seconds" and a readable form from WriteDuration. With a value of
+                // 90 the output is "90 seconds (…)", and the text in brackets is whatever WriteDuration builds
                 // from that one-node sequence.
                 if (string.Equals(string.Concat(((vars4_iter.Current.Prefix.Length != 0)?(vars4_iter.Current.Prefix + ":") : ""), vars4_iter.Current.LocalName), "SessionTimeout"))
                 {
@@ -82,7 +82,7 @@ public static partial class SEP11_Serdef_dat
                   // resets it to hold just this attribute, so values never build up across
                   // attributes.
                   vars5_seq = XmlQueryNodeSequence.CreateOrReuse(vars5_seq, vars4_iter.Current);
-                  v(runtime, vars5_seq, "");
+                  WriteDuration(runtime, vars5_seq, "");
                   output.WriteStringUnchecked(")");
                   output.WriteEndElement();
                 }
@@ -178,9 +178,9 @@ public static partial class SEP11_Serdef_dat
           }
         }
       }
-      // hf is reached even when no peer-authentication node exists, so the active-response section
+      // WriteActiveResponse is reached even when no peer-authentication node exists, so the active-response section
       // always appears.
-      hf(runtime, context, LocationSecurityPolicy);
+      WriteActiveResponse(runtime, context, LocationSecurityPolicy);
     }
 
     /// <summary>
@@ -188,7 +188,7 @@ public static partial class SEP11_Serdef_dat
     /// seal log id. Each takes the first match in document order and writes an empty value when
     /// nothing matches, so the labels always appear.
     /// </summary>
-    private static void hf(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationSecurityPolicy)
+    private static void WriteActiveResponse(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationSecurityPolicy)
     {
       ElementContentIterator vars0_iter = default(ElementContentIterator);
       ElementContentIterator vars1_iter = default(ElementContentIterator);
@@ -290,7 +290,7 @@ public static partial class SEP11_Serdef_dat
         output.StartElementContentUnchecked();
         output.WriteStringUnchecked("(");
         // Unlike the lookup above, this gathers every matching time attribute in document order,
-        // not just the first. With two policy nodes, v receives both values.
+        // not just the first. With two policy nodes, WriteDuration receives both values.
         vars6_seq = XmlQueryNodeSequence.CreateOrReuse(vars6_seq);
         vars0_iter.Create(context, runtime.GetAtomizedName(381), runtime.GetAtomizedName(1));
         while (vars0_iter.MoveNext())
@@ -311,7 +311,7 @@ public static partial class SEP11_Serdef_dat
             }
           }
         }
-        v(runtime, vars6_seq, "");
+        WriteDuration(runtime, vars6_seq, "");
         output.WriteStringUnchecked(")");
         output.WriteEndElement();
       }
@@ -383,10 +383,10 @@ public static partial class SEP11_Serdef_dat
     }
 
     /// <summary>
-    /// Writes two TD cells: client settings plus hi's output, then advanced settings, and finally
-    /// calls hh. All lookups in this method use direct children of context.
+    /// Writes two TD cells: client settings plus WriteClientSettingsItems's output, then advanced settings, and finally
+    /// calls WriteP2PAuthenticationCell. All lookups in this method use direct children of context.
     /// </summary>
-    private static void hg(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void WriteClientSettingsCells(XmlQueryRuntime runtime, XPathNavigator context)
     {
       ElementContentIterator vars34_iter = default(ElementContentIterator);
       XPathNavigator var35_i = null;
@@ -546,8 +546,8 @@ public static partial class SEP11_Serdef_dat
         output.WriteStringUnchecked(value);
         output.WriteEndElementUnchecked("LI");
       }
-      // hi writes into the still-open UL of the first cell, before that UL and its TD are closed.
-      hi(runtime, context);
+      // WriteClientSettingsItems writes into the still-open UL of the first cell, before that UL and its TD are closed.
+      WriteClientSettingsItems(runtime, context);
       output.WriteEndElement();
       output.WriteEndElement();
       output.WriteStartElementLocalName("TD");
@@ -568,7 +568,7 @@ public static partial class SEP11_Serdef_dat
           output.WriteStringUnchecked(": ");
           output.WriteEndElementUnchecked("I");
           output.WriteStringUnchecked(vars55_iter.Current.Value);
-          // Only SNACNPWaitTimeout gets " seconds" and the form from v, for example "30 seconds
+          // Only SNACNPWaitTimeout gets " seconds" and the form from WriteDuration, for example "30 seconds
           // (…)".
           if (string.Equals(string.Concat(((vars55_iter.Current.Prefix.Length != 0)?(vars55_iter.Current.Prefix + ":") : ""), vars55_iter.Current.LocalName), "SNACNPWaitTimeout"))
           {
@@ -577,7 +577,7 @@ public static partial class SEP11_Serdef_dat
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("(");
             vars56_seq = XmlQueryNodeSequence.CreateOrReuse(vars56_seq, vars55_iter.Current);
-            v(runtime, vars56_seq, "");
+            WriteDuration(runtime, vars56_seq, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
           }
@@ -606,7 +606,7 @@ public static partial class SEP11_Serdef_dat
       }
       output.WriteEndElement();
       output.WriteEndElement();
-      // hh runs after both cells are closed, so its output follows the second TD.
-      hh(runtime, context);
+      // WriteP2PAuthenticationCell runs after both cells are closed, so its output follows the second TD.
+      WriteP2PAuthenticationCell(runtime, context);
     }
 }

@@ -5,7 +5,7 @@ public static partial class SEP11_Serdef_dat {
     /// "cen" cells. The two "cen" cells are time cells whose suffix depends on whether the
     /// attribute is present. Then it hands the same context node to the Traffic row.
     /// </summary>
-    private static void hs(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode) {
+    private static void WriteSecurityLogRow(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode) {
         System.Xml.Xsl.Runtime.ElementContentIterator cell1Iterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
         System.Xml.XPath.XPathNavigator cell1Navigator = default(System.Xml.XPath.XPathNavigator);
         System.Xml.Xsl.Runtime.ElementContentIterator cell2Iterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
@@ -151,7 +151,7 @@ public static partial class SEP11_Serdef_dat {
                     cell3Target = cell3Sequence;
                 }
             }
-            v(runtime, cell3Sequence, "");
+            WriteDuration(runtime, cell3Sequence, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
         }
@@ -211,7 +211,7 @@ public static partial class SEP11_Serdef_dat {
                     cell4Target = cell4Sequence;
                 }
             }
-            v(runtime, cell4Sequence, "");
+            WriteDuration(runtime, cell4Sequence, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
         }
@@ -223,7 +223,7 @@ public static partial class SEP11_Serdef_dat {
         // siblings rather than nested.
         output.WriteEndElement();
         // The rows are chained: this method writes Security and then calls the Traffic row, which
-        // calls the Raw / Packet row, which calls hv. Changing a call here changes both the order
+        // calls the Raw / Packet row, which calls WriteProcessBehaviorLogRow. Changing a call here changes both the order
         // of the rows and which later rows get written at all.
         WriteTrafficRow(runtime, contextNode);
     }
@@ -354,7 +354,7 @@ public static partial class SEP11_Serdef_dat {
                     cell3Target = cell3Sequence;
                 }
             }
-            v(runtime, cell3Sequence, "");
+            WriteDuration(runtime, cell3Sequence, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
         }
@@ -410,7 +410,7 @@ public static partial class SEP11_Serdef_dat {
                     cell4Target = cell4Sequence;
                 }
             }
-            v(runtime, cell4Sequence, "");
+            WriteDuration(runtime, cell4Sequence, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
         }
@@ -424,8 +424,8 @@ public static partial class SEP11_Serdef_dat {
     }
     
     /// <summary>
-    /// Writes the Raw / Packet row in the same five-cell layout. It then calls hv with the same
-    /// runtime and context node, so whatever hv writes comes after this row's closing TR.
+    /// Writes the Raw / Packet row in the same five-cell layout. It then calls WriteProcessBehaviorLogRow with the same
+    /// runtime and context node, so whatever WriteProcessBehaviorLogRow writes comes after this row's closing TR.
     /// </summary>
     private static void WriteRawPacketRow(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator contextNode) {
         System.Xml.Xsl.Runtime.ElementContentIterator cell1Iterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
@@ -549,7 +549,7 @@ public static partial class SEP11_Serdef_dat {
                     cell3Target = cell3Sequence;
                 }
             }
-            v(runtime, cell3Sequence, "");
+            WriteDuration(runtime, cell3Sequence, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
         }
@@ -607,7 +607,7 @@ public static partial class SEP11_Serdef_dat {
                     cell4Target = cell4Sequence;
                 }
             }
-            v(runtime, cell4Sequence, "");
+            WriteDuration(runtime, cell4Sequence, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
         }
@@ -615,9 +615,9 @@ public static partial class SEP11_Serdef_dat {
         output.StartElementContentUnchecked();
         output.WriteEndElementUnchecked("BR");
         output.WriteEndElementUnchecked("TD");
-        // This closes the Raw / Packet TR before control moves to hv, so hv's output is not nested
+        // This closes the Raw / Packet TR before control moves to WriteProcessBehaviorLogRow, so WriteProcessBehaviorLogRow's output is not nested
         // inside this row.
         output.WriteEndElement();
-        hv(runtime, contextNode);
+        WriteProcessBehaviorLogRow(runtime, contextNode);
     }
 }

@@ -12,7 +12,7 @@ public static partial class SEP11_Serdef_dat {
 /// Every value comes from the first child element (name 429) of the current node that carries the
 /// wanted attribute. When no such child exists, the cell holds an empty string, not an error.
 /// </summary>
-private static void hv(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {
+private static void WriteProcessBehaviorLogRow(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {
     System.Xml.Xsl.Runtime.ElementContentIterator childIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
     System.Xml.XPath.XPathNavigator attributeNavigator = default(System.Xml.XPath.XPathNavigator);
     System.Xml.Xsl.Runtime.XmlQueryNodeSequence startSequence = default(System.Xml.Xsl.Runtime.XmlQueryNodeSequence);
@@ -98,7 +98,7 @@ private static void hv(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xm
         output.StartElementContentUnchecked();
         output.WriteStringUnchecked("(");
         // CreateOrReuse recycles the sequence from an earlier call. Unlike the lookups above, this
-        // loop collects every matching attribute, so v receives all of them.
+        // loop collects every matching attribute, so WriteDuration receives all of them.
         startSequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(startSequence);
         childIterator.Create(current, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
         while (childIterator.MoveNext()) {
@@ -107,9 +107,9 @@ private static void hv(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xm
                 startSequence.AddClone(attributeNavigator);
             }
         }
-        // The raw value is written first and the same value is passed to v in italics inside
+        // The raw value is written first and the same value is passed to WriteDuration in italics inside
         // parentheses. Removing either write changes the visible layout of the cell.
-        v(runtime, startSequence, "");
+        WriteDuration(runtime, startSequence, "");
         output.WriteStringUnchecked(")");
         output.WriteEndElement();
     }
@@ -156,7 +156,7 @@ private static void hv(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xm
                 endSequence.AddClone(attributeNavigator);
             }
         }
-        v(runtime, endSequence, "");
+        WriteDuration(runtime, endSequence, "");
         output.WriteStringUnchecked(")");
         output.WriteEndElement();
     }
@@ -174,7 +174,7 @@ private static void hv(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xm
 /// written only when at least one entry has a child named 456 or 457. Otherwise the method returns
 /// and writes nothing.
 /// </summary>
-private static void hx(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {
+private static void WriteLoopIntervalsRow(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {
     System.Xml.Xsl.Runtime.ElementContentIterator groupIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
     System.Xml.Xsl.Runtime.ElementContentIterator entryIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
     System.Xml.Xsl.Runtime.ElementContentIterator loopIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
@@ -257,10 +257,10 @@ private static void hx(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xm
                         break;
                     }
                 }
-                // The same seconds value is wrapped as an atomic item so v can format it for the
+                // The same seconds value is wrapped as an atomic item so WriteDuration can format it for the
                 // italic part. The plain value above uses XPath string conversion.
                 dnsSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(dnsSequence, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(dnsItemTime) / 1000, 1, runtime));
-                v(runtime, dnsSequence, "");
+                WriteDuration(runtime, dnsSequence, "");
                 output.WriteStringUnchecked(")");
                 output.WriteEndElement();
             }
@@ -296,7 +296,7 @@ private static void hx(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xm
                     }
                 }
                 icmpSequence = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(icmpSequence, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(icmpItemTime) / 1000, 1, runtime));
-                v(runtime, icmpSequence, "");
+                WriteDuration(runtime, icmpSequence, "");
                 output.WriteStringUnchecked(")");
                 output.WriteEndElement();
             }
@@ -313,7 +313,7 @@ private static void hx(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xm
 /// Writes a description of the current node according to its qualified name. Comparisons use
 /// prefix:local, so a prefixed element never matches the unprefixed names tested here.
 /// </summary>
-private static void hz(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {
+private static void WriteCriterionDetails(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current) {
     System.Xml.XPath.XPathNavigator linkTypeNavigator = default(System.Xml.XPath.XPathNavigator);
     System.Xml.XPath.XPathNavigator linkZoneNavigator = default(System.Xml.XPath.XPathNavigator);
     System.Xml.XPath.XPathNavigator valuePathNavigator = default(System.Xml.XPath.XPathNavigator);

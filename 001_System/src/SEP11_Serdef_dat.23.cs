@@ -4,9 +4,9 @@ using System.Xml.Xsl.Runtime;
 
 public static partial class SEP11_Serdef_dat {
     /// <summary>
-    /// Writes the trailing cell of the policy row of ha: the firewall policy links of the location.
+    /// Writes the trailing cell of the policy row of WriteFirewallPolicyRow: the firewall policy links of the location.
     /// </summary>
-    private static void hb(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationSecurityPolicy) {
+    private static void WriteFirewallPolicyLinksCell(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> LocationSecurityPolicy) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("TD");
         WriteLinkList(runtime, null, LocationSecurityPolicy);
@@ -17,16 +17,16 @@ public static partial class SEP11_Serdef_dat {
     /// Adds the client settings to the open list of the Misc cell: one LI per attribute of each
     /// child element of name 398.
     /// </summary>
-    private static void hi(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void WriteClientSettingsItems(XmlQueryRuntime runtime, XPathNavigator context) {
         WriteAttributeItems(runtime, ChildElements(runtime, context, 398));
     }
 
     /// <summary>
     /// Writes one row per location of the summary table: the linked location name, one cell per
     /// kind of policy link with the names of the linked policies, the control mode, and the
-    /// auto-location cell of ip.
+    /// auto-location cell of WriteAutoLocationCell.
     /// </summary>
-    private static void ih(XmlQueryRuntime runtime, XPathNavigator input) {
+    private static void WriteLocationSummaryRows(XmlQueryRuntime runtime, XPathNavigator input) {
         ElementContentIterator locationLists = default(ElementContentIterator);
         ElementContentIterator locations = default(ElementContentIterator);
         ElementContentIterator controlIter = default(ElementContentIterator);
@@ -59,7 +59,7 @@ public static partial class SEP11_Serdef_dat {
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
                     if (linkTypes[column] == null) {
-                        // The control mode, as hg reads it: attribute 181 of the first child 35, POWER USER where none has it.
+                        // The control mode, as WriteClientSettingsCells reads it: attribute 181 of the first child 35, POWER USER where none has it.
                         string mode = "POWER USER";
                         controlIter.Create(locations.Current, runtime.GetAtomizedName(35), runtime.GetAtomizedName(1));
                         while (controlIter.MoveNext()) {
@@ -80,7 +80,7 @@ public static partial class SEP11_Serdef_dat {
                     }
                     output.WriteEndElementUnchecked("TD");
                 }
-                ip(runtime, locations.Current, LinksOfType(runtime, locations.Current, "SecurityPolicy"));
+                WriteAutoLocationCell(runtime, locations.Current, LinksOfType(runtime, locations.Current, "SecurityPolicy"));
                 output.WriteEndElement();
             }
         }
@@ -88,9 +88,9 @@ public static partial class SEP11_Serdef_dat {
 
     /// <summary>
     /// Writes the warnings of the document, the value of each element 466 under input, as a list,
-    /// then the location switching rules, the locations and the global settings through hn.
+    /// then the location switching rules, the locations and the global settings through WriteSwitchingRulesAndLocations.
     /// </summary>
-    private static void hm(XmlQueryRuntime runtime, XPathNavigator input) {
+    private static void WriteWarnings(XmlQueryRuntime runtime, XPathNavigator input) {
         ElementContentIterator warnings = default(ElementContentIterator);
         XPathNavigator warningNav = null;
         XmlQueryOutput output = runtime.Output;
@@ -105,11 +105,11 @@ public static partial class SEP11_Serdef_dat {
             output.WriteEndElementUnchecked("LI");
         }
         output.WriteEndElement();
-        hn(runtime, input);
+        WriteSwitchingRulesAndLocations(runtime, input);
     }
 
     /// <summary>
-    /// The child elements of context named index, in document order; the lists of hi and of the
+    /// The child elements of context named index, in document order; the lists of WriteClientSettingsItems and of the
     /// global settings below.
     /// </summary>
     private static XmlQueryNodeSequence ChildElements(XmlQueryRuntime runtime, XPathNavigator context, int index) {
@@ -124,25 +124,25 @@ public static partial class SEP11_Serdef_dat {
 
     /// <summary>
     /// Writes the script library, the attributes of each script (428), then the log file table of
-    /// hq.
+    /// WriteLogFileTable.
     /// </summary>
-    private static void hp(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void WriteScriptLibrary(XmlQueryRuntime runtime, XPathNavigator context) {
         WriteLinkList(runtime, null, ChildElements(runtime, context, 428));
-        hq(runtime, context);
+        WriteLogFileTable(runtime, context);
     }
 
     /// <summary>
     /// Writes the content-update schedule, the attributes of each element 434, as a list.
     /// </summary>
-    private static void hr(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void WriteContentUpdateSchedule(XmlQueryRuntime runtime, XPathNavigator context) {
         WriteLinkList(runtime, null, ChildElements(runtime, context, 434));
     }
 
     /// <summary>
     /// Writes the reboot options (454) and misc settings (455) cells of the global table; the row
-    /// stays open for ho to close.
+    /// stays open for WriteGlobalSettings to close.
     /// </summary>
-    private static void hw(XmlQueryRuntime runtime, XPathNavigator context) {
+    private static void WriteRebootAndMiscCells(XmlQueryRuntime runtime, XPathNavigator context) {
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("TD");
         WriteLinkList(runtime, null, ChildElements(runtime, context, 454));
@@ -154,9 +154,9 @@ public static partial class SEP11_Serdef_dat {
 
     /// <summary>
     /// Writes the body of one switching condition: each criterion element with its attributes,
-    /// and the registry details of hz.
+    /// and the registry details of WriteCriterionDetails.
     /// </summary>
-    private static void hy(XmlQueryRuntime runtime, XPathNavigator condition) {
+    private static void WriteSwitchingCondition(XmlQueryRuntime runtime, XPathNavigator condition) {
         NodeKindContentIterator criteria = default(NodeKindContentIterator);
         AttributeIterator criterionAttrs = default(AttributeIterator);
         XmlQueryOutput output = runtime.Output;
@@ -168,7 +168,7 @@ public static partial class SEP11_Serdef_dat {
             while (criterionAttrs.MoveNext()) {
                 output.WriteStringUnchecked(string.Concat(" ", QualifiedName(criterionAttrs.Current), "=", criterionAttrs.Current.Value));
             }
-            hz(runtime, criteria.Current);
+            WriteCriterionDetails(runtime, criteria.Current);
         }
     }
 }

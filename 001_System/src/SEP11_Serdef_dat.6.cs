@@ -12,7 +12,7 @@ public static partial class SEP11_Serdef_dat {
     /// link and option lists are not read here; they are taken only to match the shared parameter
     /// set used by the sibling templates.
     /// </summary>
-    private static void cn(XmlQueryRuntime runtime, XPathNavigator mainNode, IList<XPathNavigator> ExluLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> LinuxLuLink) {
+    private static void WriteGlobalExceptionLabel(XmlQueryRuntime runtime, XPathNavigator mainNode, IList<XPathNavigator> ExluLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> LinuxLuLink) {
       XPathNavigator riskProgram = null;
       XPathNavigator riskExtensionScanAp = null;
       XPathNavigator riskExtensionScanManual = null;
@@ -184,10 +184,10 @@ public static partial class SEP11_Serdef_dat {
 
     /// <summary>
     /// Produces two table cells for mainNode. The first lists every attribute of the settings
-    /// children, followed by whatever cp writes. The second lists every attribute of the raw
+    /// children, followed by whatever WriteLinuxSignatureDetails writes. The second lists every attribute of the raw
     /// children, then each child element of those raw children along with its attributes.
     /// </summary>
-    private static void co(XmlQueryRuntime runtime, XPathNavigator mainNode, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink) {
+    private static void WriteLinuxSignatureAndConfigColumns(XmlQueryRuntime runtime, XPathNavigator mainNode, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> MacLuLink) {
       XmlQueryOutput output = runtime.Output;
       ElementContentIterator settingsElements = new ElementContentIterator();
       AttributeIterator settingAttributes = new AttributeIterator();
@@ -231,9 +231,9 @@ public static partial class SEP11_Serdef_dat {
               output.WriteStartElementLocalName(@"I");
               output.StartElementContentUnchecked();
               output.WriteStringUnchecked(@" (");
-              // w gets the StartTime attribute node itself, not its string value. Its output
+              // WriteTime gets the StartTime attribute node itself, not its string value. Its output
               // appears in parentheses after the raw value.
-              w(runtime, settingAttributes.Current);
+              WriteTime(runtime, settingAttributes.Current);
               output.WriteStringUnchecked(@")");
               output.WriteEndElement();
             }
@@ -246,11 +246,11 @@ public static partial class SEP11_Serdef_dat {
               output.WriteStartElementLocalName(@"I");
               output.StartElementContentUnchecked();
               output.WriteStringUnchecked(@"(");
-              // The value is read as minutes and passed to v as seconds. For example, "15" becomes
+              // The value is read as minutes and passed to WriteDuration as seconds. For example, "15" becomes
               // 900 and "0.5" becomes 30. A non-numeric value turns into NaN before the
-              // multiplication, so v receives NaN.
+              // multiplication, so WriteDuration receives NaN.
               retryWindowSeconds = XmlQueryItemSequence.CreateOrReuse(retryWindowSeconds, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(settingAttributes.Current.Value) * 60d, 1, runtime));
-              v(runtime, retryWindowSeconds, @"");
+              WriteDuration(runtime, retryWindowSeconds, @"");
               output.WriteStringUnchecked(@")");
               output.WriteEndElement();
             }
@@ -264,7 +264,7 @@ public static partial class SEP11_Serdef_dat {
               // FrequencyInterval gets the same minutes-to-seconds conversion as RetryWindow: 60
               // becomes 3600. The sequence is reused between iterations rather than reallocated.
               frequencySeconds = XmlQueryItemSequence.CreateOrReuse(frequencySeconds, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(settingAttributes.Current.Value) * 60d, 1, runtime));
-              v(runtime, frequencySeconds, @"");
+              WriteDuration(runtime, frequencySeconds, @"");
               output.WriteStringUnchecked(@")");
               output.WriteEndElement();
             }
@@ -273,10 +273,10 @@ public static partial class SEP11_Serdef_dat {
         }
       }
 
-      // cp is called while the first UL is still open, so its output becomes part of the first
+      // WriteLinuxSignatureDetails is called while the first UL is still open, so its output becomes part of the first
       // cell's list. Moving this call below the two WriteEndElement calls would put that output
       // between the cells.
-      cp(runtime, mainNode, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink);
+      WriteLinuxSignatureDetails(runtime, mainNode, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink);
 
       // These close the UL and then the TD opened at the start. The order has to mirror the
       // opening order.
@@ -353,10 +353,10 @@ public static partial class SEP11_Serdef_dat {
     }
 
     /// <summary>
-    /// Forwards to cq with the arguments reordered. The order has to match cq's parameter list
+    /// Forwards to WriteLinuxSignatureElements with the arguments reordered. The order has to match WriteLinuxSignatureElements's parameter list
     /// exactly, because every argument has the same type and a swap would still compile.
     /// </summary>
-    private static void cp(XmlQueryRuntime runtime, XPathNavigator mainNode, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> LinuxLuLink) {
-      cq(runtime, mainNode, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink);
+    private static void WriteLinuxSignatureDetails(XmlQueryRuntime runtime, XPathNavigator mainNode, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> LinuxLuLink) {
+      WriteLinuxSignatureElements(runtime, mainNode, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink);
     }
 }

@@ -53,8 +53,8 @@ public static partial class SEP11_Serdef_dat {
                         output.StartElementContentUnchecked();
                         output.WriteStringUnchecked(" (");
                         // StartTime gets its value written raw first and then a formatted form in
-                        // parentheses from w (minutes as hh:mm).
-                        w(runtime, signatureAttributes.Current);
+                        // parentheses from WriteTime (minutes as WriteP2PAuthenticationCell:mm).
+                        WriteTime(runtime, signatureAttributes.Current);
                         output.WriteStringUnchecked(")");
                         output.WriteEndElement();
                     }
@@ -71,7 +71,7 @@ public static partial class SEP11_Serdef_dat {
                         output.StartElementContentUnchecked();
                         output.WriteStringUnchecked("(");
                         retrySeconds = XmlQueryItemSequence.CreateOrReuse(retrySeconds, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(signatureAttributes.Current.Value) * 60.0, 1, runtime));
-                        v(runtime, retrySeconds, "");
+                        WriteDuration(runtime, retrySeconds, "");
                         output.WriteStringUnchecked(")");
                         output.WriteEndElement();
                     }
@@ -92,7 +92,7 @@ public static partial class SEP11_Serdef_dat {
                         // reused across attributes through CreateOrReuse so no new sequence is
                         // allocated for each row.
                         frequencySeconds = XmlQueryItemSequence.CreateOrReuse(frequencySeconds, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(signatureAttributes.Current.Value) * 60.0, 1, runtime));
-                        v(runtime, frequencySeconds, "");
+                        WriteDuration(runtime, frequencySeconds, "");
                         output.WriteStringUnchecked(")");
                         output.WriteEndElement();
                     }
@@ -250,7 +250,7 @@ public static partial class SEP11_Serdef_dat {
                             // here, e.g. "30" becomes 1800.0; a non-numeric value becomes NaN by
                             // XSLT number conversion rather than raising an error.
                             randomizeSeconds = XmlQueryItemSequence.CreateOrReuse(randomizeSeconds, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(elementAttributes.Current.Value) * 60.0, 1, runtime));
-                            v(runtime, randomizeSeconds, "");
+                            WriteDuration(runtime, randomizeSeconds, "");
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }

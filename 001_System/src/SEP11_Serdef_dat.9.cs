@@ -7,31 +7,31 @@ using System.Xml.XPath;
 public static partial class SEP11_Serdef_dat
 {
 	/// <summary>
-	/// This forwards to db with the navigator lists in reverse order. Every list has the same type,
+	/// This forwards to WriteLiveUpdateCell with the navigator lists in reverse order. Every list has the same type,
 	/// so a swapped argument still compiles and silently feeds the wrong list to the callee.
 	/// </summary>
-	private static void cz(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<System.Xml.XPath.XPathNavigator> HpLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LuLink)
+	private static void ForwardToLiveUpdateCell(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<System.Xml.XPath.XPathNavigator> HpLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LuLink)
 	{
 		System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-		SEP11_Serdef_dat.db(runtime, context, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
+		WriteLiveUpdateCell(runtime, context, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
 	}
 
 	/// <summary>
-	/// This forwards to dh with the list order reversed, like cz. Argument order must match dh's
+	/// This forwards to WriteLiveUpdateSettings with the list order reversed, like ForwardToLiveUpdateCell. Argument order must match WriteLiveUpdateSettings's
 	/// parameters by name, because the compiler cannot catch a swap.
 	/// </summary>
-	private static void da(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<System.Xml.XPath.XPathNavigator> HpLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LuLink)
+	private static void ForwardToLiveUpdateSettings(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<System.Xml.XPath.XPathNavigator> HpLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LuLink)
 	{
 		System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-		SEP11_Serdef_dat.dh(runtime, context, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
+		WriteLiveUpdateSettings(runtime, context, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
 	}
 
 	/// <summary>
 	/// This writes one TD holding a nested-list view of the element children below the matched
-	/// path. It then lets df add to the same cell before closing it, and dc writes further cells
+	/// path. It then lets WriteLiveUpdateLinks add to the same cell before closing it, and WriteLiveUpdateSignatureAndConfigColumns writes further cells
 	/// after it.
 	/// </summary>
-	private static void db(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<System.Xml.XPath.XPathNavigator> LuLink, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> HpLink)
+	private static void WriteLiveUpdateCell(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<System.Xml.XPath.XPathNavigator> LuLink, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> HpLink)
 	{
 		System.Xml.Xsl.Runtime.ElementContentIterator iterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
 		System.Xml.Xsl.Runtime.ElementContentIterator iterator2 = default(System.Xml.Xsl.Runtime.ElementContentIterator);
@@ -45,7 +45,7 @@ public static partial class SEP11_Serdef_dat
 		System.Xml.Xsl.Runtime.AttributeIterator iterator7 = default(System.Xml.Xsl.Runtime.AttributeIterator);
 		System.Xml.Xsl.Runtime.NodeKindContentIterator iterator8 = default(System.Xml.Xsl.Runtime.NodeKindContentIterator);
 		System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-		// The TD stays open until after df runs, so anything df writes lands inside this cell.
+		// The TD stays open until after WriteLiveUpdateLinks runs, so anything WriteLiveUpdateLinks writes lands inside this cell.
 		output.WriteStartElementLocalName("TD");
 		iterator.Create(context, runtime.GetAtomizedName(87), runtime.GetAtomizedName(1));
 		while (iterator.MoveNext())
@@ -162,11 +162,11 @@ public static partial class SEP11_Serdef_dat
 				}
 			}
 		}
-		// df runs while the TD is still open. Its output becomes part of this cell.
-		SEP11_Serdef_dat.df(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
+		// WriteLiveUpdateLinks runs while the TD is still open. Its output becomes part of this cell.
+		WriteLiveUpdateLinks(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
 		output.WriteEndElement();
-		// dc writes its own TD elements, so it must run after this cell is closed.
-		SEP11_Serdef_dat.dc(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
+		// WriteLiveUpdateSignatureAndConfigColumns writes its own TD elements, so it must run after this cell is closed.
+		WriteLiveUpdateSignatureAndConfigColumns(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
 	}
 
 	/// <summary>
@@ -174,7 +174,7 @@ public static partial class SEP11_Serdef_dat
 	/// StartTime and converting RetryWindow and FrequencyInterval to seconds. The second lists
 	/// attributes and then element children of another matched set.
 	/// </summary>
-	private static void dc(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<System.Xml.XPath.XPathNavigator> HpLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LuLink)
+	private static void WriteLiveUpdateSignatureAndConfigColumns(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<System.Xml.XPath.XPathNavigator> HpLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LuLink)
 	{
 		System.Xml.Xsl.Runtime.ElementContentIterator iterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
 		System.Xml.Xsl.Runtime.AttributeIterator iterator7 = default(System.Xml.Xsl.Runtime.AttributeIterator);
@@ -212,9 +212,9 @@ public static partial class SEP11_Serdef_dat
 					output.WriteStartElementLocalName("I");
 					output.StartElementContentUnchecked();
 					output.WriteStringUnchecked(" (");
-					// The start time note is written in parentheses inside an italic element. w
+					// The start time note is written in parentheses inside an italic element. WriteTime
 					// writes the text in between.
-					SEP11_Serdef_dat.w(runtime, iterator7.Current);
+					WriteTime(runtime, iterator7.Current);
 					output.WriteStringUnchecked(")");
 					output.WriteEndElement();
 				}
@@ -233,7 +233,7 @@ public static partial class SEP11_Serdef_dat
 					// is multiplied by 60; "15" becomes 900. Text that does not parse as a number
 					// converts to NaN, and NaN times 60 is still NaN.
 					xPathItem = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(xPathItem, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(iterator7.Current.Value) * 60.0, 1, runtime));
-					SEP11_Serdef_dat.v(runtime, xPathItem, "");
+					WriteDuration(runtime, xPathItem, "");
 					output.WriteStringUnchecked(")");
 					output.WriteEndElement();
 				}
@@ -248,16 +248,16 @@ public static partial class SEP11_Serdef_dat
 					// branch keeps its own reusable sequence, so changing one conversion does not
 					// affect the other.
 					xPathItem2 = System.Xml.Xsl.Runtime.XmlQueryItemSequence.CreateOrReuse(xPathItem2, System.Xml.Xsl.Runtime.XmlILStorageConverter.DoubleToAtomicValue(System.Xml.Xsl.Runtime.XsltConvert.ToDouble(iterator7.Current.Value) * 60.0, 1, runtime));
-					SEP11_Serdef_dat.v(runtime, xPathItem2, "");
+					WriteDuration(runtime, xPathItem2, "");
 					output.WriteStringUnchecked(")");
 					output.WriteEndElement();
 				}
 				output.WriteEndElement();
 			}
 		}
-		// dd is called while this cell's UL is still open, so its output joins the list. The two
+		// ForwardToUpdateExceptionAndIpsSections is called while this cell's UL is still open, so its output joins the list. The two
 		// closes that follow end the UL and then the TD.
-		SEP11_Serdef_dat.dd(runtime, context, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
+		ForwardToUpdateExceptionAndIpsSections(runtime, context, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink);
 		output.WriteEndElement();
 		output.WriteEndElement();
 		// The second cell holds a single UL. It is filled by two passes over the same matched
@@ -322,12 +322,12 @@ public static partial class SEP11_Serdef_dat
 	}
 
 	/// <summary>
-	/// This forwards to de with the list order reversed back. The same argument order rule as in cz
+	/// This forwards to WriteUpdateExceptionAndIpsSections with the list order reversed back. The same argument order rule as in ForwardToLiveUpdateCell
 	/// applies.
 	/// </summary>
-	private static void dd(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<System.Xml.XPath.XPathNavigator> LuLink, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> HpLink)
+	private static void ForwardToUpdateExceptionAndIpsSections(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context, IList<System.Xml.XPath.XPathNavigator> LuLink, IList<System.Xml.XPath.XPathNavigator> ProtLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, IList<System.Xml.XPath.XPathNavigator> ArbLink, IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, IList<System.Xml.XPath.XPathNavigator> AVAPLink, IList<System.Xml.XPath.XPathNavigator> AVEmailLink, IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, IList<System.Xml.XPath.XPathNavigator> AVGenLink, IList<System.Xml.XPath.XPathNavigator> AVQuaLink, IList<System.Xml.XPath.XPathNavigator> AVDefLink, IList<System.Xml.XPath.XPathNavigator> HpLink)
 	{
 		System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-		SEP11_Serdef_dat.de(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
+		WriteUpdateExceptionAndIpsSections(runtime, context, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink);
 	}
 }

@@ -13,10 +13,10 @@ public static partial class SEP11_Serdef_dat {
     private static void Root (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         output.WriteStartRoot();
-        iq(runtime, runtime.ExternalContext.DefaultDataSource);
+        ApplyTemplates(runtime, runtime.ExternalContext.DefaultDataSource);
         output.WriteEndRoot();
     }
-    private static void q (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
+    private static void WriteProfile (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator context) {
         System.Xml.Xsl.Runtime.ElementContentIterator profileVersionIter = default(System.Xml.Xsl.Runtime.ElementContentIterator);
         System.Xml.Xsl.Runtime.ElementContentIterator groupInfoIter = default(System.Xml.Xsl.Runtime.ElementContentIterator);
         System.Xml.XPath.XPathNavigator groupInfoNav = null;
@@ -160,11 +160,11 @@ public static partial class SEP11_Serdef_dat {
         defaultLocationIter.Create(context, runtime.GetAtomizedName(13), runtime.GetAtomizedName(1));
         output.WriteStringUnchecked(((defaultLocationIter.MoveNext()) ? defaultLocationIter.Current.Value : ""));
         output.WriteEndElementUnchecked("H3");
-        hl(runtime, context);
+        WriteLocationSummary(runtime, context);
         output.WriteEndElement();
         output.WriteEndElement();
     }
-    private static void r (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator location) {
+    private static void WriteLocation (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator location) {
         System.Xml.XPath.XPathNavigator anchorNav = null;
         System.Xml.XPath.XPathNavigator nameNav = null;
         System.Xml.XPath.XPathNavigator hasDescriptionNav = null;
@@ -309,7 +309,7 @@ public static partial class SEP11_Serdef_dat {
                             output.StartElementContentUnchecked();
                             output.WriteStringUnchecked("(");
                             timerSequence = System.Xml.Xsl.Runtime.XmlQueryNodeSequence.CreateOrReuse(timerSequence, childAttrIter.Current);
-                            v(runtime, timerSequence, "off");
+                            WriteDuration(runtime, timerSequence, "off");
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }
@@ -318,10 +318,10 @@ public static partial class SEP11_Serdef_dat {
                 }
             }
         }
-        hk(runtime, location);
+        WriteFirewallEnableDisable(runtime, location);
         output.WriteEndElement();
         output.WriteEndElementUnchecked("TD");
-        hg(runtime, location);
+        WriteClientSettingsCells(runtime, location);
         output.WriteEndElement();
         output.WriteEndElement();
         output.WriteStartElementLocalName("A");
@@ -340,9 +340,9 @@ public static partial class SEP11_Serdef_dat {
         while (advancedIter.MoveNext()) {
             advancedSequence.AddClone(advancedIter.Current);
         }
-        aa(runtime, location, advancedSequence);
+        WriteAdvancedSettings(runtime, location, advancedSequence);
     }
-    private static void s (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator node) {
+    private static void WriteThreatActionsTable (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator node) {
         System.Xml.Xsl.Runtime.ElementContentIterator actionsIter = default(System.Xml.Xsl.Runtime.ElementContentIterator);
         System.Xml.Xsl.Runtime.NodeKindContentIterator actionIter = default(System.Xml.Xsl.Runtime.NodeKindContentIterator);
         System.Xml.XPath.XPathNavigator firstActionNav = null;
@@ -438,15 +438,15 @@ public static partial class SEP11_Serdef_dat {
                 output.WriteStringUnchecked("--");
                 output.WriteEndElementUnchecked("TD");
                 output.WriteEndElementUnchecked("TR");
-                z(runtime, actionIter.Current, node);
+                WriteThreatActionRows(runtime, actionIter.Current, node);
             }
         }
         output.WriteEndElement();
     }
-    private static void t (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, string text, string startstr, string endstr, string stripchars) {
+    private static void WriteDelimitedItems (System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, string text, string startstr, string endstr, string stripchars) {
         System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
         if ((((System.Xml.Xsl.Runtime.XsltFunctions.Contains(text, startstr)) && (text.Length != 0)) && (startstr.Length != 0))) {
-            t(runtime, System.Xml.Xsl.Runtime.XsltFunctions.SubstringAfter(text, startstr), startstr, endstr, stripchars);
+            WriteDelimitedItems(runtime, System.Xml.Xsl.Runtime.XsltFunctions.SubstringAfter(text, startstr), startstr, endstr, stripchars);
             output.WriteStartElementLocalName("LI");
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked(System.Xml.Xsl.Runtime.XsltFunctions.Translate(System.Xml.Xsl.Runtime.XsltFunctions.NormalizeSpace(System.Xml.Xsl.Runtime.XsltFunctions.SubstringBefore(System.Xml.Xsl.Runtime.XsltFunctions.SubstringAfter(text, startstr), endstr)), stripchars, ""));

@@ -13,7 +13,7 @@ public static partial class SEP11_Serdef_dat
     /// when at least one condition element exists. A context with rule messages but no conditions
     /// gets no rules table at all.
     /// </summary>
-    private static void hn(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void WriteSwitchingRulesAndLocations(XmlQueryRuntime runtime, XPathNavigator context)
     {
         ElementContentIterator functionLists = default(ElementContentIterator);
         ElementContentIterator messages = default(ElementContentIterator);
@@ -148,7 +148,7 @@ public static partial class SEP11_Serdef_dat
                         output.WriteEndElementUnchecked("I");
                         output.WriteEndElementUnchecked("B");
                         // Renders the condition body inside the same LI, after the bold label.
-                        hy(runtime, conditions.Current);
+                        WriteSwitchingCondition(runtime, conditions.Current);
                         output.WriteEndElement();
                         output.WriteEndElement();
                     }
@@ -157,10 +157,10 @@ public static partial class SEP11_Serdef_dat
                     output.WriteEndElement();
                 }
             }
-            // Closes the TR. hx then adds further table content before the TABLE itself is closed
+            // Closes the TR. WriteLoopIntervalsRow then adds further table content before the TABLE itself is closed
             // on the next write.
             output.WriteEndElement();
-            hx(runtime, context);
+            WriteLoopIntervalsRow(runtime, context);
             output.WriteEndElement();
             output.WriteStartElementLocalName("BR");
             output.WriteEndElement();
@@ -173,7 +173,7 @@ public static partial class SEP11_Serdef_dat
         children.Create(context);
         while (children.MoveNext())
         {
-            iq(runtime, children.Current);
+            ApplyTemplates(runtime, children.Current);
         }
         output.WriteStartElementLocalName("BR");
         output.WriteEndElement();
@@ -200,16 +200,16 @@ public static partial class SEP11_Serdef_dat
         output.WriteEndElement();
         output.WriteStartElementLocalName("HR");
         output.WriteEndElement();
-        ho(runtime, context);
+        WriteGlobalSettings(runtime, context);
     }
 
     /// <summary>
     /// Writes the five-column global settings table: service protection and traffic, user
     /// interface, password, reboot and misc. It then writes the script library heading and hands
-    /// off to hp. hw supplies the remaining cells and must leave the row open for the two closes
+    /// off to WriteScriptLibrary. WriteRebootAndMiscCells supplies the remaining cells and must leave the row open for the two closes
     /// that follow it.
     /// </summary>
-    private static void ho(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void WriteGlobalSettings(XmlQueryRuntime runtime, XPathNavigator context)
     {
         ElementContentIterator serviceProtection = default(ElementContentIterator);
         XPathNavigator serviceProtectionNav = null;
@@ -431,7 +431,7 @@ public static partial class SEP11_Serdef_dat
         output.WriteEndElementUnchecked("BR");
         output.WriteEndElementUnchecked("UL");
         output.WriteEndElementUnchecked("TD");
-        hw(runtime, context);
+        WriteRebootAndMiscCells(runtime, context);
         // The first close is for the TR opened above, the second for the TABLE.
         output.WriteEndElement();
         output.WriteEndElement();
@@ -439,14 +439,14 @@ public static partial class SEP11_Serdef_dat
         output.StartElementContentUnchecked();
         output.WriteStringUnchecked("AntiVirus-check Script Library:");
         output.WriteEndElement();
-        hp(runtime, context);
+        WriteScriptLibrary(runtime, context);
     }
 
     /// <summary>
-    /// Writes the log-file table row for "System", calls hs for further rows, then lists the
-    /// content-update policy attributes and hands off to hr.
+    /// Writes the log-file table row for "System", calls WriteSecurityLogRow for further rows, then lists the
+    /// content-update policy attributes and hands off to WriteContentUpdateSchedule.
     /// </summary>
-    private static void hq(XmlQueryRuntime runtime, XPathNavigator context)
+    private static void WriteLogFileTable(XmlQueryRuntime runtime, XPathNavigator context)
     {
         ElementContentIterator maxSize = default(ElementContentIterator);
         XPathNavigator maxSizeNav = null;
@@ -579,7 +579,7 @@ public static partial class SEP11_Serdef_dat
             output.WriteStartElementLocalName("I");
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("(");
-            // Collects every matching attribute, not only the first, and passes them to v. So the
+            // Collects every matching attribute, not only the first, and passes them to WriteDuration. So the
             // parenthesised part can reflect duplicates that the plain value above ignores.
             idleTimes = XmlQueryNodeSequence.CreateOrReuse(idleTimes);
             idleTimeItems.Create(context, runtime.GetAtomizedName(429), runtime.GetAtomizedName(1));
@@ -591,7 +591,7 @@ public static partial class SEP11_Serdef_dat
                     idleTimes.AddClone(idleTimeItemNav);
                 }
             }
-            v(runtime, idleTimes, "");
+            WriteDuration(runtime, idleTimes, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
         }
@@ -645,7 +645,7 @@ public static partial class SEP11_Serdef_dat
                     periods.AddClone(periodItemNav);
                 }
             }
-            v(runtime, periods, "");
+            WriteDuration(runtime, periods, "");
             output.WriteStringUnchecked(")");
             output.WriteEndElement();
         }
@@ -654,7 +654,7 @@ public static partial class SEP11_Serdef_dat
         output.WriteEndElementUnchecked("BR");
         output.WriteEndElementUnchecked("TD");
         output.WriteEndElementUnchecked("TR");
-        hs(runtime, context);
+        WriteSecurityLogRow(runtime, context);
         output.WriteEndElement();
         output.WriteStartElementLocalName("H3");
         output.StartElementContentUnchecked();
@@ -689,6 +689,6 @@ public static partial class SEP11_Serdef_dat
         }
         // Closes the UL. It is written even when no policy element exists, leaving an empty list.
         output.WriteEndElement();
-        hr(runtime, context);
+        WriteContentUpdateSchedule(runtime, context);
     }
 }

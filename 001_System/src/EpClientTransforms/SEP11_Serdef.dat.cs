@@ -70,7 +70,7 @@
 							// and is multiplied as NaN. The sequence is reused on each match to
 							// avoid a new allocation per attribute.
 							queryItemSequence = XmlQueryItemSequence.CreateOrReuse(queryItemSequence, XmlILStorageConverter.DoubleToAtomicValue(XsltConvert.ToDouble(iterator3.Current.Value) * 60.0, 1, runtime));
-							v(runtime, queryItemSequence, "");
+							WriteDuration(runtime, queryItemSequence, "");
 							builder.WriteStringUnchecked(")");
 							builder.WriteEndElement();
 						}

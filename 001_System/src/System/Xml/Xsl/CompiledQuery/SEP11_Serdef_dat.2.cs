@@ -6,10 +6,10 @@
         
         /// <summary>
         /// Writes the whole server table: the header cells, one row per HTTP(S) entry, then the FTP
-        /// rows through ct, and finally closes the TABLE. The FTP rows land inside the same table
-        /// only because ct runs before the closing WriteEndElement at the end of this method.
+        /// rows through ForwardToLinuxFtpProxyRows, and finally closes the TABLE. The FTP rows land inside the same table
+        /// only because ForwardToLinuxFtpProxyRows runs before the closing WriteEndElement at the end of this method.
         /// </summary>
-        private static void cs(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ProtLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ArbLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVEmailLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVQuaLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> HpLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxLuLink) {
+        private static void WriteLinuxProxyTable(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ProtLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ArbLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVEmailLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVQuaLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> HpLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxLuLink) {
             System.Xml.Xsl.Runtime.ElementContentIterator parentIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
             System.Xml.Xsl.Runtime.ElementContentIterator entryIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
             System.Xml.XPath.XPathNavigator modeNav = default(System.Xml.XPath.XPathNavigator);
@@ -71,7 +71,7 @@
             output.WriteEndElementUnchecked("TH");
             // Both loops walk element children: every matching child of the current node, then
             // every matching child of each of those. With no matches the table keeps only its
-            // header cells. The name indices here and in cu are the same apart from the entry
+            // header cells. The name indices here and in WriteLinuxFtpProxyRows are the same apart from the entry
             // name, so both row kinds read from the same parent elements.
             parentIterator.Create(current, runtime.GetAtomizedName(87), runtime.GetAtomizedName(1));
             while (parentIterator.MoveNext()) {
@@ -92,24 +92,14 @@
                     // A missing attribute yields "" rather than skipping the cell. Every row
                     // therefore always has nine TD cells, so the columns stay aligned with the
                     // nine headers.
-                    output.WriteStringUnchecked(((modeNav = SEP11_Serdef_dat.SyncToNavigator(modeNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)) ? modeNav.Value : ""));
+                    output.WriteStringUnchecked(((modeNav = SyncToNavigator(modeNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)) ? modeNav.Value : ""));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    output.WriteStringUnchecked(((hostNav = SEP11_Serdef_dat.SyncToNavigator(hostNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)) ? hostNav.Value : ""));
-                    output.WriteStartElementUnchecked("BR");
-                    output.StartElementContentUnchecked();
-                    output.WriteEndElementUnchecked("BR");
-                    output.WriteEndElementUnchecked("TD");
-                    output.WriteStartElementUnchecked("TD");
-                    output.WriteStartAttributeUnchecked("class");
-                    output.WriteStringUnchecked("cen");
-                    output.WriteEndAttributeUnchecked();
-                    output.StartElementContentUnchecked();
-                    output.WriteStringUnchecked(((portNav = SEP11_Serdef_dat.SyncToNavigator(portNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(209), runtime.GetAtomizedName(1)) ? portNav.Value : ""));
+                    output.WriteStringUnchecked(((hostNav = SyncToNavigator(hostNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)) ? hostNav.Value : ""));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -119,7 +109,7 @@
                     output.WriteStringUnchecked("cen");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    output.WriteStringUnchecked(((httpsPortNav = SEP11_Serdef_dat.SyncToNavigator(httpsPortNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(1)) ? httpsPortNav.Value : ""));
+                    output.WriteStringUnchecked(((portNav = SyncToNavigator(portNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(209), runtime.GetAtomizedName(1)) ? portNav.Value : ""));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -129,17 +119,27 @@
                     output.WriteStringUnchecked("cen");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    output.WriteStringUnchecked(((authNav = SEP11_Serdef_dat.SyncToNavigator(authNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(210), runtime.GetAtomizedName(1)) ? authNav.Value : ""));
+                    output.WriteStringUnchecked(((httpsPortNav = SyncToNavigator(httpsPortNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(1)) ? httpsPortNav.Value : ""));
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.WriteStartAttributeUnchecked("class");
+                    output.WriteStringUnchecked("cen");
+                    output.WriteEndAttributeUnchecked();
+                    output.StartElementContentUnchecked();
+                    output.WriteStringUnchecked(((authNav = SyncToNavigator(authNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(210), runtime.GetAtomizedName(1)) ? authNav.Value : ""));
                     // The parenthetical is written only when the attribute exists, so entries
                     // without it show just the authentication value. An attribute that exists but
                     // is empty still produces " ()". For example, an authentication value "A" with
                     // extra value "B" renders as "A (B)".
-                    if ((authExtraCheckNav = SEP11_Serdef_dat.SyncToNavigator(authExtraCheckNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1))) {
+                    if ((authExtraCheckNav = SyncToNavigator(authExtraCheckNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1))) {
                         output.WriteStringUnchecked(" (");
                         // The condition above already proved the attribute exists, so the ""
                         // fallback here is never taken. It reads through a second navigator
                         // because the check moved authExtraCheckNav onto the attribute.
-                        output.WriteStringUnchecked(((authExtraNav = SEP11_Serdef_dat.SyncToNavigator(authExtraNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1)) ? authExtraNav.Value : ""));
+                        output.WriteStringUnchecked(((authExtraNav = SyncToNavigator(authExtraNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1)) ? authExtraNav.Value : ""));
                         output.WriteStringUnchecked(")");
                     }
                     output.WriteStartElementUnchecked("BR");
@@ -156,8 +156,8 @@
                     // Each value has its own navigator, re-synced to the current entry before use.
                     // MoveToAttribute leaves a navigator on the attribute, so reusing one without
                     // syncing would look up attributes relative to the wrong node.
-                    output.WriteStringUnchecked(((userNav = SEP11_Serdef_dat.SyncToNavigator(userNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? userNav.Value : ""));
-                    output.WriteStringUnchecked(((userSuffixNav = SEP11_Serdef_dat.SyncToNavigator(userSuffixNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(213), runtime.GetAtomizedName(1)) ? userSuffixNav.Value : ""));
+                    output.WriteStringUnchecked(((userNav = SyncToNavigator(userNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? userNav.Value : ""));
+                    output.WriteStringUnchecked(((userSuffixNav = SyncToNavigator(userSuffixNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(213), runtime.GetAtomizedName(1)) ? userSuffixNav.Value : ""));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -165,15 +165,15 @@
                     // its suffix with no separator, and a BR sits between the two parts. Unlike
                     // the other cells, this cell has no trailing BR, so the password line ends the
                     // cell.
-                    output.WriteStringUnchecked(((passwordNav = SEP11_Serdef_dat.SyncToNavigator(passwordNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? passwordNav.Value : ""));
-                    output.WriteStringUnchecked(((passwordSuffixNav = SEP11_Serdef_dat.SyncToNavigator(passwordSuffixNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)) ? passwordSuffixNav.Value : ""));
+                    output.WriteStringUnchecked(((passwordNav = SyncToNavigator(passwordNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? passwordNav.Value : ""));
+                    output.WriteStringUnchecked(((passwordSuffixNav = SyncToNavigator(passwordSuffixNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)) ? passwordSuffixNav.Value : ""));
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.WriteStartAttributeUnchecked("class");
                     output.WriteStringUnchecked("small");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    output.WriteStringUnchecked(((encryptNav = SEP11_Serdef_dat.SyncToNavigator(encryptNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? encryptNav.Value : ""));
+                    output.WriteStringUnchecked(((encryptNav = SyncToNavigator(encryptNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? encryptNav.Value : ""));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -185,7 +185,7 @@
                     output.StartElementContentUnchecked();
                     // Lock is written as stored, with no mapping of its value, and is empty when
                     // the attribute is absent.
-                    output.WriteStringUnchecked(((lockNav = SEP11_Serdef_dat.SyncToNavigator(lockNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)) ? lockNav.Value : ""));
+                    output.WriteStringUnchecked(((lockNav = SyncToNavigator(lockNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)) ? lockNav.Value : ""));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -195,30 +195,30 @@
             }
 
             // This has to stay between the HTTP(S) loop and the closing WriteEndElement below.
-            // Moving it after the close would put the FTP rows outside the TABLE. ct's parameter
+            // Moving it after the close would put the FTP rows outside the TABLE. ForwardToLinuxFtpProxyRows's parameter
             // order differs from this method's, so every list is passed by name position. They all
             // share one type, so a swapped argument still compiles.
-            SEP11_Serdef_dat.ct(runtime, current, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink);
+            ForwardToLinuxFtpProxyRows(runtime, current, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink);
             // This closes the TABLE opened at the top of this method. It also closes the FTP rows'
             // context, so nothing may write table content after it.
             output.WriteEndElement();
         }
         
         /// <summary>
-        /// This only forwards to cu, reordering the arguments from its own parameter order into
-        /// cu's. Because every list has the same type, a mismatch here would compile and silently
+        /// This only forwards to WriteLinuxFtpProxyRows, reordering the arguments from its own parameter order into
+        /// WriteLinuxFtpProxyRows's. Because every list has the same type, a mismatch here would compile and silently
         /// pass the wrong list.
         /// </summary>
-        private static void ct(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxLuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> HpLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVQuaLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVEmailLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ArbLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ProtLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLuLink) {
-            SEP11_Serdef_dat.cu(runtime, current, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink);
+        private static void ForwardToLinuxFtpProxyRows(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxLuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> HpLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVQuaLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVEmailLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ArbLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ProtLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLuLink) {
+            WriteLinuxFtpProxyRows(runtime, current, MacLuLink, LuLink, ProtLink, LinuxAVCmdScanOpt, LinuxAVAdmScanOpt, LinuxAVGenLink, LinuxAVAPLink, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink, HpLink, LinuxLuLink);
         }
         
         /// <summary>
-        /// Appends one FTP row per matching entry to the TABLE that cs has already opened and will
+        /// Appends one FTP row per matching entry to the TABLE that WriteLinuxProxyTable has already opened and will
         /// close. Calling this on its own leaves the rows without an enclosing table. If no entries
         /// match, it writes nothing.
         /// </summary>
-        private static void cu(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ProtLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ArbLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVEmailLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVQuaLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> HpLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxLuLink) {
+        private static void WriteLinuxFtpProxyRows(System.Xml.Xsl.Runtime.XmlQueryRuntime runtime, System.Xml.XPath.XPathNavigator current, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LuLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ProtLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacAVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationOSPPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationSecurityPolicy, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> ArbLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> MacLocationDevMgr, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAPLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVEmailLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVCmdScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVAdmScanOpt, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVGenLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVQuaLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> AVDefLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> HpLink, System.Collections.Generic.IList<System.Xml.XPath.XPathNavigator> LinuxLuLink) {
             System.Xml.Xsl.Runtime.ElementContentIterator parentIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
             System.Xml.Xsl.Runtime.ElementContentIterator entryIterator = default(System.Xml.Xsl.Runtime.ElementContentIterator);
             System.Xml.XPath.XPathNavigator modeNav = default(System.Xml.XPath.XPathNavigator);
@@ -235,7 +235,7 @@
             System.Xml.XPath.XPathNavigator encryptNav = default(System.Xml.XPath.XPathNavigator);
             System.Xml.XPath.XPathNavigator lockNav = default(System.Xml.XPath.XPathNavigator);
             System.Xml.Xsl.Runtime.XmlQueryOutput output = runtime.Output;
-            // This uses the same parent lookup as the HTTP(S) rows in cs. Only the entry name
+            // This uses the same parent lookup as the HTTP(S) rows in WriteLinuxProxyTable. Only the entry name
             // below differs, which is what separates FTP rows from HTTP(S) rows.
             parentIterator.Create(current, runtime.GetAtomizedName(87), runtime.GetAtomizedName(1));
             while (parentIterator.MoveNext()) {
@@ -255,24 +255,14 @@
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    output.WriteStringUnchecked(((modeNav = SEP11_Serdef_dat.SyncToNavigator(modeNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)) ? modeNav.Value : ""));
+                    output.WriteStringUnchecked(((modeNav = SyncToNavigator(modeNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(181), runtime.GetAtomizedName(1)) ? modeNav.Value : ""));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.StartElementContentUnchecked();
-                    output.WriteStringUnchecked(((hostNav = SEP11_Serdef_dat.SyncToNavigator(hostNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)) ? hostNav.Value : ""));
-                    output.WriteStartElementUnchecked("BR");
-                    output.StartElementContentUnchecked();
-                    output.WriteEndElementUnchecked("BR");
-                    output.WriteEndElementUnchecked("TD");
-                    output.WriteStartElementUnchecked("TD");
-                    output.WriteStartAttributeUnchecked("class");
-                    output.WriteStringUnchecked("cen");
-                    output.WriteEndAttributeUnchecked();
-                    output.StartElementContentUnchecked();
-                    output.WriteStringUnchecked(((portNav = SEP11_Serdef_dat.SyncToNavigator(portNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(209), runtime.GetAtomizedName(1)) ? portNav.Value : ""));
+                    output.WriteStringUnchecked(((hostNav = SyncToNavigator(hostNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(208), runtime.GetAtomizedName(1)) ? hostNav.Value : ""));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -282,7 +272,7 @@
                     output.WriteStringUnchecked("cen");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    output.WriteStringUnchecked(((httpsPortNav = SEP11_Serdef_dat.SyncToNavigator(httpsPortNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(1)) ? httpsPortNav.Value : ""));
+                    output.WriteStringUnchecked(((portNav = SyncToNavigator(portNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(209), runtime.GetAtomizedName(1)) ? portNav.Value : ""));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -292,12 +282,22 @@
                     output.WriteStringUnchecked("cen");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    output.WriteStringUnchecked(((authNav = SEP11_Serdef_dat.SyncToNavigator(authNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(210), runtime.GetAtomizedName(1)) ? authNav.Value : ""));
+                    output.WriteStringUnchecked(((httpsPortNav = SyncToNavigator(httpsPortNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(202), runtime.GetAtomizedName(1)) ? httpsPortNav.Value : ""));
+                    output.WriteStartElementUnchecked("BR");
+                    output.StartElementContentUnchecked();
+                    output.WriteEndElementUnchecked("BR");
+                    output.WriteEndElementUnchecked("TD");
+                    output.WriteStartElementUnchecked("TD");
+                    output.WriteStartAttributeUnchecked("class");
+                    output.WriteStringUnchecked("cen");
+                    output.WriteEndAttributeUnchecked();
+                    output.StartElementContentUnchecked();
+                    output.WriteStringUnchecked(((authNav = SyncToNavigator(authNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(210), runtime.GetAtomizedName(1)) ? authNav.Value : ""));
                     // Same rule as for HTTP(S): the " (...)" suffix appears only when the
                     // attribute exists, even if its value is empty.
-                    if ((authExtraCheckNav = SEP11_Serdef_dat.SyncToNavigator(authExtraCheckNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1))) {
+                    if ((authExtraCheckNav = SyncToNavigator(authExtraCheckNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1))) {
                         output.WriteStringUnchecked(" (");
-                        output.WriteStringUnchecked(((authExtraNav = SEP11_Serdef_dat.SyncToNavigator(authExtraNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1)) ? authExtraNav.Value : ""));
+                        output.WriteStringUnchecked(((authExtraNav = SyncToNavigator(authExtraNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(211), runtime.GetAtomizedName(1)) ? authExtraNav.Value : ""));
                         output.WriteStringUnchecked(")");
                     }
                     output.WriteStartElementUnchecked("BR");
@@ -309,20 +309,20 @@
                     output.WriteStringUnchecked("small");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    output.WriteStringUnchecked(((userNav = SEP11_Serdef_dat.SyncToNavigator(userNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? userNav.Value : ""));
-                    output.WriteStringUnchecked(((userSuffixNav = SEP11_Serdef_dat.SyncToNavigator(userSuffixNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(213), runtime.GetAtomizedName(1)) ? userSuffixNav.Value : ""));
+                    output.WriteStringUnchecked(((userNav = SyncToNavigator(userNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(212), runtime.GetAtomizedName(1)) ? userNav.Value : ""));
+                    output.WriteStringUnchecked(((userSuffixNav = SyncToNavigator(userSuffixNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(213), runtime.GetAtomizedName(1)) ? userSuffixNav.Value : ""));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
-                    output.WriteStringUnchecked(((passwordNav = SEP11_Serdef_dat.SyncToNavigator(passwordNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? passwordNav.Value : ""));
-                    output.WriteStringUnchecked(((passwordSuffixNav = SEP11_Serdef_dat.SyncToNavigator(passwordSuffixNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)) ? passwordSuffixNav.Value : ""));
+                    output.WriteStringUnchecked(((passwordNav = SyncToNavigator(passwordNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(214), runtime.GetAtomizedName(1)) ? passwordNav.Value : ""));
+                    output.WriteStringUnchecked(((passwordSuffixNav = SyncToNavigator(passwordSuffixNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(215), runtime.GetAtomizedName(1)) ? passwordSuffixNav.Value : ""));
                     output.WriteEndElementUnchecked("TD");
                     output.WriteStartElementUnchecked("TD");
                     output.WriteStartAttributeUnchecked("class");
                     output.WriteStringUnchecked("small");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    output.WriteStringUnchecked(((encryptNav = SEP11_Serdef_dat.SyncToNavigator(encryptNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? encryptNav.Value : ""));
+                    output.WriteStringUnchecked(((encryptNav = SyncToNavigator(encryptNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(216), runtime.GetAtomizedName(1)) ? encryptNav.Value : ""));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");
@@ -332,7 +332,7 @@
                     output.WriteStringUnchecked("small cen");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
-                    output.WriteStringUnchecked(((lockNav = SEP11_Serdef_dat.SyncToNavigator(lockNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)) ? lockNav.Value : ""));
+                    output.WriteStringUnchecked(((lockNav = SyncToNavigator(lockNav, entryIterator.Current)).MoveToAttribute(runtime.GetAtomizedName(217), runtime.GetAtomizedName(1)) ? lockNav.Value : ""));
                     output.WriteStartElementUnchecked("BR");
                     output.StartElementContentUnchecked();
                     output.WriteEndElementUnchecked("BR");

@@ -14,7 +14,7 @@
         /// of its attributes. When there are no matches, the cell still holds an empty list and a
         /// line break.
         /// </summary>
-        private static void hh(XmlQueryRuntime runtime, XPathNavigator input) {
+        private static void WriteP2PAuthenticationCell(XmlQueryRuntime runtime, XPathNavigator input) {
             ElementContentIterator _iter_db211b75bfe542508b4e235792db488b = default(ElementContentIterator);
             AttributeIterator _iter_7c65f245b9ed4bfdbbb282ae95e750bb = default(AttributeIterator);
             ElementContentIterator _iter_00dc5cd078a249f9ae44ddb60bafddff = default(ElementContentIterator);
@@ -64,7 +64,7 @@
                         output.WriteEndElementUnchecked("I");
                         output.WriteStringUnchecked(_iter_4f170bcee0c946c2af4e92a80361ef71.Current.Value);
                         // The three time names get a " seconds" suffix and a bracketed extra from
-                        // v. Any other attribute is written as its raw value alone. The names are
+                        // WriteDuration. Any other attribute is written as its raw value alone. The names are
                         // compared exactly and with their prefix, so a prefixed name gets no
                         // suffix.
                         if (string.Equals((_iter_4f170bcee0c946c2af4e92a80361ef71.Current.Prefix.Length != 0 ? string.Concat(_iter_4f170bcee0c946c2af4e92a80361ef71.Current.Prefix, ":", _iter_4f170bcee0c946c2af4e92a80361ef71.Current.LocalName) : _iter_4f170bcee0c946c2af4e92a80361ef71.Current.LocalName), "AllowTime")) {
@@ -77,7 +77,7 @@
                             seq = XmlQueryNodeSequence.CreateOrReuse(seq, _iter_4f170bcee0c946c2af4e92a80361ef71.Current);
                             // An empty string is passed as the last argument here, unlike the
                             // "off" passed in the firewall timer line.
-                            v(runtime, seq, "");
+                            WriteDuration(runtime, seq, "");
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }
@@ -87,7 +87,7 @@
                             output.StartElementContentUnchecked();
                             output.WriteStringUnchecked("(");
                             seq0 = XmlQueryNodeSequence.CreateOrReuse(seq0, _iter_4f170bcee0c946c2af4e92a80361ef71.Current);
-                            v(runtime, seq0, "");
+                            WriteDuration(runtime, seq0, "");
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }
@@ -97,7 +97,7 @@
                             output.StartElementContentUnchecked();
                             output.WriteStringUnchecked("(");
                             seq1 = XmlQueryNodeSequence.CreateOrReuse(seq1, _iter_4f170bcee0c946c2af4e92a80361ef71.Current);
-                            v(runtime, seq1, "");
+                            WriteDuration(runtime, seq1, "");
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }
@@ -125,7 +125,7 @@
         /// its nested list are always closed at the end, so the output stays balanced in both
         /// branches.
         /// </summary>
-        private static void hk(XmlQueryRuntime runtime, XPathNavigator input) {
+        private static void WriteFirewallEnableDisable(XmlQueryRuntime runtime, XPathNavigator input) {
             ElementContentIterator _iter_30ba48a5aa0e49a186477fcb4da4e9ae = default(ElementContentIterator);
             AttributeIterator _iter_fa6ba5a360de40f29347dd72da42b135 = default(AttributeIterator);
             ElementContentIterator _iter_85151e14cab043d8b193ddf94e198055 = default(ElementContentIterator);
@@ -316,7 +316,7 @@
                 // This call passes "off" where the other calls pass an empty string, and gets the
                 // sequence built by the loop above. An empty sequence is still passed when no
                 // element qualifies.
-                v(runtime, seq, "off");
+                WriteDuration(runtime, seq, "off");
                 output.WriteStringUnchecked(")");
                 output.WriteEndElement();
                 output.WriteEndElementUnchecked("LI");
@@ -363,10 +363,10 @@
         
         /// <summary>
         /// Writes the auto-location settings list, then the heading and header row of the location
-        /// summary table, fills its rows through ih, and ends with the warnings heading and hm. The
-        /// header cells must stay in step with the cells ih writes per row.
+        /// summary table, fills its rows through WriteLocationSummaryRows, and ends with the warnings heading and WriteWarnings. The
+        /// header cells must stay in step with the cells WriteLocationSummaryRows writes per row.
         /// </summary>
-        private static void hl(XmlQueryRuntime runtime, XPathNavigator input) {
+        private static void WriteLocationSummary(XmlQueryRuntime runtime, XPathNavigator input) {
             ElementContentIterator _iter_aae37e74867c4d2e95129d3ad3966df6 = default(ElementContentIterator);
             ElementContentIterator _iter_c493e4e8a7674632a01c6230eeb7cb7b = default(ElementContentIterator);
             XPathNavigator sync = default(XPathNavigator);
@@ -568,16 +568,16 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Auto-Location Summary");
             output.WriteEndElementUnchecked("TH");
-            // ih writes the body rows straight after the header cells, inside the still-open
-            // table. The table is closed only after ih returns.
-            ih(runtime, input);
+            // WriteLocationSummaryRows writes the body rows straight after the header cells, inside the still-open
+            // table. The table is closed only after WriteLocationSummaryRows returns.
+            WriteLocationSummaryRows(runtime, input);
             output.WriteEndElement();
             output.WriteStartElementLocalName("H2");
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Warnings:");
             output.WriteEndElement();
-            // hm writes straight after the warnings heading. It is the last output of this method,
+            // WriteWarnings writes straight after the warnings heading. It is the last output of this method,
             // so anything it leaves open is closed by the caller.
-            hm(runtime, input);
+            WriteWarnings(runtime, input);
         }
     }

@@ -13,7 +13,7 @@ public static partial class SEP11_Serdef_dat {
 	/// navigator carries a non-empty "ApplyMode"+suffix or "Lock"+suffix attribute; otherwise
 	/// nothing is written.
 	/// </summary>
-	private static void u(XmlQueryRuntime runtime, XPathNavigator navigator, string suffix)
+	private static void WriteApplyModeAndLock(XmlQueryRuntime runtime, XPathNavigator navigator, string suffix)
 	{
 		XmlQueryOutput writer = runtime.Output;
 		// The suffix is appended as given, so an empty suffix looks up plain "ApplyMode" and
@@ -130,7 +130,7 @@ public static partial class SEP11_Serdef_dat {
 	/// minutes and seconds. A 0 whose name matches none of the three writes nothing, because every
 	/// part below is zero.
 	/// </summary>
-	private static void v(XmlQueryRuntime runtime, IList<XPathItem> seconds, string name)
+	private static void WriteDuration(XmlQueryRuntime runtime, IList<XPathItem> seconds, string name)
 	{
 		XmlQueryOutput writer = runtime.Output;
 		XsltLibrary xsltFunctions = runtime.XsltFunctions;
@@ -259,7 +259,7 @@ public static partial class SEP11_Serdef_dat {
 	/// Formats seconds as mm:ss with zero padding, for example 125 gives "02:05". Minutes are not
 	/// capped at 59, so 6000 seconds gives "100:00".
 	/// </summary>
-	private static void w(XmlQueryRuntime runtime, XPathNavigator seconds)
+	private static void WriteTime(XmlQueryRuntime runtime, XPathNavigator seconds)
 	{
 		XmlQueryOutput writer = runtime.Output;
 		if (((Math.Floor((XsltConvert.ToDouble(seconds.Value) / 60))) < 10))
@@ -281,7 +281,7 @@ public static partial class SEP11_Serdef_dat {
 	/// Writes the weekday for 1..7 as Monday..Sunday, and 0 also as Sunday, so both numbering
 	/// schemes are accepted. Any other value, or text that is not a number, writes nothing.
 	/// </summary>
-	private static void x(XmlQueryRuntime runtime, XPathNavigator day)
+	private static void WriteWeekday(XmlQueryRuntime runtime, XPathNavigator day)
 	{
 		XmlQueryOutput writer = runtime.Output;
 		// The checks are independent ifs rather than else-ifs. Since the values exclude each
@@ -325,7 +325,7 @@ public static partial class SEP11_Serdef_dat {
 	/// Writes the text with the prefix removed only when the text starts with it. The prefix is
 	/// removed once, and other text passes through unchanged.
 	/// </summary>
-	private static void y(XmlQueryRuntime runtime, IList<XPathItem> text, string prefix)
+	private static void WriteWithoutPrefix(XmlQueryRuntime runtime, IList<XPathItem> text, string prefix)
 	{
 		XmlQueryOutput writer = runtime.Output;
 		writer.WriteString((XsltFunctions.StartsWith(XsltConvert.ToString(text), prefix)) ? (XsltFunctions.SubstringAfter(XsltConvert.ToString(text), prefix)) : (XsltConvert.ToString(text)));
@@ -336,7 +336,7 @@ public static partial class SEP11_Serdef_dat {
 	/// Writes one table row for each child element of context: the threat name, then three cells of
 	/// action with apply mode and lock. The node parameter is not read.
 	/// </summary>
-	private static void z(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator node)
+	private static void WriteThreatActionRows(XmlQueryRuntime runtime, XPathNavigator context, XPathNavigator node)
 	{
 		XmlQueryOutput writer = runtime.Output;
 		NodeKindContentIterator queryLoop = new NodeKindContentIterator();
@@ -410,7 +410,7 @@ public static partial class SEP11_Serdef_dat {
 				writer.WriteStringUnchecked(node1_4.MoveToAttribute(runtime.GetAtomizedName(20), runtime.GetAtomizedName(1)) ? (node1_4.Value) : "");
 			}
 			// The first part of the parentheses is printed without an "ApplyMode:" label, unlike
-			// in u.
+			// in WriteApplyModeAndLock.
 			writer.WriteStringUnchecked(", Lock: ");
 			{
 				node1_5 = SyncToNavigator(node1_5, queryLoop.Current);
@@ -506,9 +506,9 @@ public static partial class SEP11_Serdef_dat {
 
 	/// <summary>
 	/// Writes the Linux antivirus heading with the location's name, gathers the four Linux policy
-	/// link sets under context, and hands everything to ai.
+	/// link sets under context, and hands everything to WriteLinuxAntiVirusPolicies.
 	/// </summary>
-	private static void ah(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt)
+	private static void WriteLinuxAntiVirusSettings(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt)
 	{
 		XmlQueryOutput writer = runtime.Output;
 		writer.WriteStartElementLocalName("H4");
@@ -624,7 +624,7 @@ public static partial class SEP11_Serdef_dat {
 			}
 		}
 		// The arguments are passed in the reverse of this method's parameter order, with the four
-		// collected sets placed first. That order must match ai's parameter list.
-		ai(runtime, context_1, query_result, query_result2, query_result4, query_result6, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
+		// collected sets placed first. That order must match WriteLinuxAntiVirusPolicies's parameter list.
+		WriteLinuxAntiVirusPolicies(runtime, context_1, query_result, query_result2, query_result4, query_result6, MacAVCmdScanOpt, MacAVAdmScanOpt, MacAVDefLink, MacAVAPLink, LocationOSPPolicy, LocationSecurityPolicy, ArbLink, LocationDevMgr, MacLocationDevMgr, AVAPLink, AVEmailLink, AVCmdScanOpt, AVAdmScanOpt, AVGenLink, AVQuaLink, AVDefLink);
 	}
 }
