@@ -9,32 +9,31 @@ using System.Collections.Generic;
 
 public static partial class SEP11_Serdef_dat {
     
-    // Functions
     
-    private static void WriteServerListsCell(XmlQueryRuntime /*arg*/ runtime, XPathNavigator /*arg*/ contextNode, IList<XPathNavigator> /*arg*/ CommLink, IList<XPathNavigator> /*arg*/ HIDLink, IList<XPathNavigator> /*arg*/ MacIPSLink, IList<XPathNavigator> /*arg*/ IPSLink, IList<XPathNavigator> /*arg*/ LinuxExluLink, IList<XPathNavigator> /*arg*/ ExluLink, IList<XPathNavigator> /*arg*/ MacLuLink, IList<XPathNavigator> /*arg*/ LuLink, IList<XPathNavigator> /*arg*/ ProtLink, IList<XPathNavigator> /*arg*/ LinuxAVCmdScanOpt, IList<XPathNavigator> /*arg*/ LinuxAVAdmScanOpt, IList<XPathNavigator> /*arg*/ LinuxAVGenLink, IList<XPathNavigator> /*arg*/ LinuxAVAPLink, IList<XPathNavigator> /*arg*/ MacAVCmdScanOpt, IList<XPathNavigator> /*arg*/ MacAVAdmScanOpt, IList<XPathNavigator> /*arg*/ MacAVDefLink, IList<XPathNavigator> /*arg*/ MacAVAPLink, IList<XPathNavigator> /*arg*/ LocationOSPPolicy, IList<XPathNavigator> /*arg*/ LocationSecurityPolicy, IList<XPathNavigator> /*arg*/ ArbLink, IList<XPathNavigator> /*arg*/ LocationDevMgr, IList<XPathNavigator> /*arg*/ MacLocationDevMgr, IList<XPathNavigator> /*arg*/ AVAPLink, IList<XPathNavigator> /*arg*/ AVEmailLink, IList<XPathNavigator> /*arg*/ AVCmdScanOpt, IList<XPathNavigator> /*arg*/ AVAdmScanOpt, IList<XPathNavigator> /*arg*/ AVGenLink, IList<XPathNavigator> /*arg*/ AVQuaLink, IList<XPathNavigator> /*arg*/ AVDefLink, IList<XPathNavigator> /*arg*/ HpLink, IList<XPathNavigator> /*arg*/ LinuxLuLink, IList<XPathNavigator> /*arg*/ MacExluLink, IList<XPathNavigator> /*arg*/ GEMLink, IList<XPathNavigator> /*arg*/ MEMLink, IList<XPathNavigator> /*arg*/ CurrentLocation, IList<XPathNavigator> /*arg*/ LICLink, IList<XPathNavigator> /*arg*/ LocationAVXpEmb, IList<XPathNavigator> /*arg*/ ExCommLink) {
+    private static void WriteServerListsCell(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathNavigator> CommLink, IList<XPathNavigator> HIDLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MEMLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> LICLink, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> ExCommLink) {
       // Writes one table cell holding a bullet list: for each server-list child of the context
       // node, a list item with its name, then one nested item per server group holding a table of
       // that group's servers. None of the link parameters are read here; they exist only so every
       // template shares one signature.
-      XmlQueryOutput /*arg*/ output = runtime.Output;
+      XmlQueryOutput output = runtime.Output;
       output.WriteStartElementLocalName("TD");
       output.WriteStartElementLocalName("UL");
         // The three iterators and all navigators are created once and reused; each Create call
         // restarts an iterator at a new parent, and SyncToNavigator repositions a cached navigator
         // instead of allocating one per node.
-        ElementContentIterator /*arg*/ serverListIterator = new ElementContentIterator();
+        ElementContentIterator serverListIterator = new ElementContentIterator();
         serverListIterator.Create(contextNode, runtime.GetAtomizedName(196), runtime.GetAtomizedName(1));
-        XPathNavigator /*arg*/ listNameNav = null;
-        ElementContentIterator /*arg*/ serverGroupIterator = new ElementContentIterator();
-        XPathNavigator /*arg*/ groupNameNav = null;
-        ElementContentIterator /*arg*/ serverIterator = new ElementContentIterator();
-        XPathNavigator /*arg*/ addressNav = null;
-        XPathNavigator /*arg*/ protocolNav = null;
-        XPathNavigator /*arg*/ protocolCheckNav = null;
-        XPathNavigator /*arg*/ httpPortNav = null;
-        XPathNavigator /*arg*/ httpsPortNav = null;
-        XPathNavigator /*arg*/ verifySignaturesNav = null;
-        XPathNavigator /*arg*/ httpsVerifyCANav = null;
+        XPathNavigator listNameNav = null;
+        ElementContentIterator serverGroupIterator = new ElementContentIterator();
+        XPathNavigator groupNameNav = null;
+        ElementContentIterator serverIterator = new ElementContentIterator();
+        XPathNavigator addressNav = null;
+        XPathNavigator protocolNav = null;
+        XPathNavigator protocolCheckNav = null;
+        XPathNavigator httpPortNav = null;
+        XPathNavigator httpsPortNav = null;
+        XPathNavigator verifySignaturesNav = null;
+        XPathNavigator httpsVerifyCANav = null;
         while (serverListIterator.MoveNext()) {
           output.WriteStartElementLocalName("LI");
           output.StartElementContentUnchecked();
@@ -194,8 +193,8 @@ public static partial class SEP11_Serdef_dat {
     /// Only forwards to WriteManagementServerCell with the same runtime, context node and link lists given in reverse
     /// order, writing nothing itself.
     /// </summary>
-    private static void ForwardToManagementServerCell(XmlQueryRuntime /*arg*/ runtime, XPathNavigator /*arg*/ contextNode, IList<XPathNavigator> /*arg*/ HIDLink, IList<XPathNavigator> /*arg*/ MacIPSLink, IList<XPathNavigator> /*arg*/ IPSLink, IList<XPathNavigator> /*arg*/ LinuxExluLink, IList<XPathNavigator> /*arg*/ ExluLink, IList<XPathNavigator> /*arg*/ MacLuLink, IList<XPathNavigator> /*arg*/ LuLink, IList<XPathNavigator> /*arg*/ ProtLink, IList<XPathNavigator> /*arg*/ LinuxAVCmdScanOpt, IList<XPathNavigator> /*arg*/ LinuxAVAdmScanOpt, IList<XPathNavigator> /*arg*/ LinuxAVGenLink, IList<XPathNavigator> /*arg*/ LinuxAVAPLink, IList<XPathNavigator> /*arg*/ MacAVCmdScanOpt, IList<XPathNavigator> /*arg*/ MacAVAdmScanOpt, IList<XPathNavigator> /*arg*/ MacAVDefLink, IList<XPathNavigator> /*arg*/ MacAVAPLink, IList<XPathNavigator> /*arg*/ LocationOSPPolicy, IList<XPathNavigator> /*arg*/ LocationSecurityPolicy, IList<XPathNavigator> /*arg*/ ArbLink, IList<XPathNavigator> /*arg*/ LocationDevMgr, IList<XPathNavigator> /*arg*/ MacLocationDevMgr, IList<XPathNavigator> /*arg*/ AVAPLink, IList<XPathNavigator> /*arg*/ AVEmailLink, IList<XPathNavigator> /*arg*/ AVCmdScanOpt, IList<XPathNavigator> /*arg*/ AVAdmScanOpt, IList<XPathNavigator> /*arg*/ AVGenLink, IList<XPathNavigator> /*arg*/ AVQuaLink, IList<XPathNavigator> /*arg*/ AVDefLink, IList<XPathNavigator> /*arg*/ HpLink, IList<XPathNavigator> /*arg*/ LinuxLuLink, IList<XPathNavigator> /*arg*/ MacExluLink, IList<XPathNavigator> /*arg*/ GEMLink, IList<XPathNavigator> /*arg*/ MEMLink, IList<XPathNavigator> /*arg*/ CurrentLocation, IList<XPathNavigator> /*arg*/ LICLink, IList<XPathNavigator> /*arg*/ LocationAVXpEmb, IList<XPathNavigator> /*arg*/ ExCommLink) {
-      XmlQueryOutput /*arg*/ output = runtime.Output;
+    private static void ForwardToManagementServerCell(XmlQueryRuntime runtime, XPathNavigator contextNode, IList<XPathNavigator> HIDLink, IList<XPathNavigator> MacIPSLink, IList<XPathNavigator> IPSLink, IList<XPathNavigator> LinuxExluLink, IList<XPathNavigator> ExluLink, IList<XPathNavigator> MacLuLink, IList<XPathNavigator> LuLink, IList<XPathNavigator> ProtLink, IList<XPathNavigator> LinuxAVCmdScanOpt, IList<XPathNavigator> LinuxAVAdmScanOpt, IList<XPathNavigator> LinuxAVGenLink, IList<XPathNavigator> LinuxAVAPLink, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> HpLink, IList<XPathNavigator> LinuxLuLink, IList<XPathNavigator> MacExluLink, IList<XPathNavigator> GEMLink, IList<XPathNavigator> MEMLink, IList<XPathNavigator> CurrentLocation, IList<XPathNavigator> LICLink, IList<XPathNavigator> LocationAVXpEmb, IList<XPathNavigator> ExCommLink) {
+      XmlQueryOutput output = runtime.Output;
       WriteManagementServerCell(runtime, contextNode, ExCommLink, LocationAVXpEmb, LICLink, CurrentLocation, MEMLink, GEMLink, MacExluLink, LinuxLuLink, HpLink, AVDefLink, AVQuaLink, AVGenLink, AVAdmScanOpt, AVCmdScanOpt, AVEmailLink, AVAPLink, MacLocationDevMgr, LocationDevMgr, ArbLink, LocationSecurityPolicy, LocationOSPPolicy, MacAVAPLink, MacAVDefLink, MacAVAdmScanOpt, MacAVCmdScanOpt, LinuxAVAPLink, LinuxAVGenLink, LinuxAVAdmScanOpt, LinuxAVCmdScanOpt, ProtLink, LuLink, MacLuLink, ExluLink, LinuxExluLink, IPSLink, MacIPSLink, HIDLink);
     }
 }
