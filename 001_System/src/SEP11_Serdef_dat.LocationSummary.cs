@@ -15,11 +15,11 @@
         /// line break.
         /// </summary>
         private static void WriteP2PAuthenticationCell(XmlQueryRuntime runtime, XPathNavigator input) {
-            ElementContentIterator _iter_db211b75bfe542508b4e235792db488b = default(ElementContentIterator);
-            AttributeIterator _iter_7c65f245b9ed4bfdbbb282ae95e750bb = default(AttributeIterator);
-            ElementContentIterator _iter_00dc5cd078a249f9ae44ddb60bafddff = default(ElementContentIterator);
-            NodeKindContentIterator _iter_01c1682f5907470ba36dbf1025bec338 = default(NodeKindContentIterator);
-            AttributeIterator _iter_4f170bcee0c946c2af4e92a80361ef71 = default(AttributeIterator);
+            ElementContentIterator p2pIter = default(ElementContentIterator);
+            AttributeIterator p2pAttributeIter = default(AttributeIterator);
+            ElementContentIterator p2pParentIter = default(ElementContentIterator);
+            NodeKindContentIterator p2pChildIter = default(NodeKindContentIterator);
+            AttributeIterator p2pChildAttributeIter = default(AttributeIterator);
             XmlQueryNodeSequence seq = default(XmlQueryNodeSequence);
             XmlQueryNodeSequence seq0 = default(XmlQueryNodeSequence);
             XmlQueryNodeSequence seq1 = default(XmlQueryNodeSequence);
@@ -29,74 +29,74 @@
             output.WriteStartElementUnchecked("UL");
             // The same element set is walked twice on purpose: once for its own attributes, once
             // for its element children. This puts all direct attributes before any nested group.
-            _iter_db211b75bfe542508b4e235792db488b.Create(input, runtime.GetAtomizedName(397), runtime.GetAtomizedName(1));
-            while (_iter_db211b75bfe542508b4e235792db488b.MoveNext()) {
-                _iter_7c65f245b9ed4bfdbbb282ae95e750bb.Create(_iter_db211b75bfe542508b4e235792db488b.Current);
-                while (_iter_7c65f245b9ed4bfdbbb282ae95e750bb.MoveNext()) {
+            p2pIter.Create(input, runtime.GetAtomizedName(397), runtime.GetAtomizedName(1));
+            while (p2pIter.MoveNext()) {
+                p2pAttributeIter.Create(p2pIter.Current);
+                while (p2pAttributeIter.MoveNext()) {
                     output.WriteStartElementLocalName("LI");
                     output.StartElementContentUnchecked();
                     output.WriteStartElementUnchecked("I");
                     output.StartElementContentUnchecked();
-                    output.WriteStringUnchecked(((_iter_7c65f245b9ed4bfdbbb282ae95e750bb.Current.Prefix.Length != 0 ? string.Concat(_iter_7c65f245b9ed4bfdbbb282ae95e750bb.Current.Prefix, ":", _iter_7c65f245b9ed4bfdbbb282ae95e750bb.Current.LocalName) : _iter_7c65f245b9ed4bfdbbb282ae95e750bb.Current.LocalName) + ": "));
+                    output.WriteStringUnchecked(((p2pAttributeIter.Current.Prefix.Length != 0 ? string.Concat(p2pAttributeIter.Current.Prefix, ":", p2pAttributeIter.Current.LocalName) : p2pAttributeIter.Current.LocalName) + ": "));
                     output.WriteEndElementUnchecked("I");
-                    output.WriteStringUnchecked(_iter_7c65f245b9ed4bfdbbb282ae95e750bb.Current.Value);
+                    output.WriteStringUnchecked(p2pAttributeIter.Current.Value);
                     output.WriteEndElement();
                 }
             }
-            _iter_00dc5cd078a249f9ae44ddb60bafddff.Create(input, runtime.GetAtomizedName(397), runtime.GetAtomizedName(1));
-            while (_iter_00dc5cd078a249f9ae44ddb60bafddff.MoveNext()) {
-                _iter_01c1682f5907470ba36dbf1025bec338.Create(_iter_00dc5cd078a249f9ae44ddb60bafddff.Current, System.Xml.XPath.XPathNodeType.Element);
-                while (_iter_01c1682f5907470ba36dbf1025bec338.MoveNext()) {
+            p2pParentIter.Create(input, runtime.GetAtomizedName(397), runtime.GetAtomizedName(1));
+            while (p2pParentIter.MoveNext()) {
+                p2pChildIter.Create(p2pParentIter.Current, System.Xml.XPath.XPathNodeType.Element);
+                while (p2pChildIter.MoveNext()) {
                     output.WriteStartElementLocalName("LI");
                     output.StartElementContentUnchecked();
                     output.WriteStartElementUnchecked("I");
                     output.StartElementContentUnchecked();
-                    output.WriteStringUnchecked(((_iter_01c1682f5907470ba36dbf1025bec338.Current.Prefix.Length != 0 ? string.Concat(_iter_01c1682f5907470ba36dbf1025bec338.Current.Prefix, ":", _iter_01c1682f5907470ba36dbf1025bec338.Current.LocalName) : _iter_01c1682f5907470ba36dbf1025bec338.Current.LocalName) + ": "));
+                    output.WriteStringUnchecked(((p2pChildIter.Current.Prefix.Length != 0 ? string.Concat(p2pChildIter.Current.Prefix, ":", p2pChildIter.Current.LocalName) : p2pChildIter.Current.LocalName) + ": "));
                     output.WriteEndElementUnchecked("I");
                     output.WriteStartElementLocalName("UL");
-                    _iter_4f170bcee0c946c2af4e92a80361ef71.Create(_iter_01c1682f5907470ba36dbf1025bec338.Current);
-                    while (_iter_4f170bcee0c946c2af4e92a80361ef71.MoveNext()) {
+                    p2pChildAttributeIter.Create(p2pChildIter.Current);
+                    while (p2pChildAttributeIter.MoveNext()) {
                         output.WriteStartElementLocalName("LI");
                         output.StartElementContentUnchecked();
                         output.WriteStartElementUnchecked("I");
                         output.StartElementContentUnchecked();
-                        output.WriteStringUnchecked(((_iter_4f170bcee0c946c2af4e92a80361ef71.Current.Prefix.Length != 0 ? string.Concat(_iter_4f170bcee0c946c2af4e92a80361ef71.Current.Prefix, ":", _iter_4f170bcee0c946c2af4e92a80361ef71.Current.LocalName) : _iter_4f170bcee0c946c2af4e92a80361ef71.Current.LocalName) + ": "));
+                        output.WriteStringUnchecked(((p2pChildAttributeIter.Current.Prefix.Length != 0 ? string.Concat(p2pChildAttributeIter.Current.Prefix, ":", p2pChildAttributeIter.Current.LocalName) : p2pChildAttributeIter.Current.LocalName) + ": "));
                         output.WriteEndElementUnchecked("I");
-                        output.WriteStringUnchecked(_iter_4f170bcee0c946c2af4e92a80361ef71.Current.Value);
+                        output.WriteStringUnchecked(p2pChildAttributeIter.Current.Value);
                         // The three time names get a " seconds" suffix and a bracketed extra from
                         // WriteDuration. Any other attribute is written as its raw value alone. The names are
                         // compared exactly and with their prefix, so a prefixed name gets no
                         // suffix.
-                        if (string.Equals((_iter_4f170bcee0c946c2af4e92a80361ef71.Current.Prefix.Length != 0 ? string.Concat(_iter_4f170bcee0c946c2af4e92a80361ef71.Current.Prefix, ":", _iter_4f170bcee0c946c2af4e92a80361ef71.Current.LocalName) : _iter_4f170bcee0c946c2af4e92a80361ef71.Current.LocalName), "AllowTime")) {
+                        if (string.Equals((p2pChildAttributeIter.Current.Prefix.Length != 0 ? string.Concat(p2pChildAttributeIter.Current.Prefix, ":", p2pChildAttributeIter.Current.LocalName) : p2pChildAttributeIter.Current.LocalName), "AllowTime")) {
                             output.WriteStringUnchecked(" seconds ");
                             output.WriteStartElementLocalName("I");
                             output.StartElementContentUnchecked();
                             output.WriteStringUnchecked("(");
                             // Each time name has its own reused sequence, so one call's node does
                             // not stay in the sequence another call uses.
-                            seq = XmlQueryNodeSequence.CreateOrReuse(seq, _iter_4f170bcee0c946c2af4e92a80361ef71.Current);
+                            seq = XmlQueryNodeSequence.CreateOrReuse(seq, p2pChildAttributeIter.Current);
                             // An empty string is passed as the last argument here, unlike the
                             // "off" passed in the firewall timer line.
                             WriteDuration(runtime, seq, "");
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }
-                        if (string.Equals((_iter_4f170bcee0c946c2af4e92a80361ef71.Current.Prefix.Length != 0 ? string.Concat(_iter_4f170bcee0c946c2af4e92a80361ef71.Current.Prefix, ":", _iter_4f170bcee0c946c2af4e92a80361ef71.Current.LocalName) : _iter_4f170bcee0c946c2af4e92a80361ef71.Current.LocalName), "PacketInterval")) {
+                        if (string.Equals((p2pChildAttributeIter.Current.Prefix.Length != 0 ? string.Concat(p2pChildAttributeIter.Current.Prefix, ":", p2pChildAttributeIter.Current.LocalName) : p2pChildAttributeIter.Current.LocalName), "PacketInterval")) {
                             output.WriteStringUnchecked(" seconds ");
                             output.WriteStartElementLocalName("I");
                             output.StartElementContentUnchecked();
                             output.WriteStringUnchecked("(");
-                            seq0 = XmlQueryNodeSequence.CreateOrReuse(seq0, _iter_4f170bcee0c946c2af4e92a80361ef71.Current);
+                            seq0 = XmlQueryNodeSequence.CreateOrReuse(seq0, p2pChildAttributeIter.Current);
                             WriteDuration(runtime, seq0, "");
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
                         }
-                        if (string.Equals((_iter_4f170bcee0c946c2af4e92a80361ef71.Current.Prefix.Length != 0 ? string.Concat(_iter_4f170bcee0c946c2af4e92a80361ef71.Current.Prefix, ":", _iter_4f170bcee0c946c2af4e92a80361ef71.Current.LocalName) : _iter_4f170bcee0c946c2af4e92a80361ef71.Current.LocalName), "RejectTime")) {
+                        if (string.Equals((p2pChildAttributeIter.Current.Prefix.Length != 0 ? string.Concat(p2pChildAttributeIter.Current.Prefix, ":", p2pChildAttributeIter.Current.LocalName) : p2pChildAttributeIter.Current.LocalName), "RejectTime")) {
                             output.WriteStringUnchecked(" seconds ");
                             output.WriteStartElementLocalName("I");
                             output.StartElementContentUnchecked();
                             output.WriteStringUnchecked("(");
-                            seq1 = XmlQueryNodeSequence.CreateOrReuse(seq1, _iter_4f170bcee0c946c2af4e92a80361ef71.Current);
+                            seq1 = XmlQueryNodeSequence.CreateOrReuse(seq1, p2pChildAttributeIter.Current);
                             WriteDuration(runtime, seq1, "");
                             output.WriteStringUnchecked(")");
                             output.WriteEndElement();
@@ -126,30 +126,30 @@
         /// branches.
         /// </summary>
         private static void WriteFirewallEnableDisable(XmlQueryRuntime runtime, XPathNavigator input) {
-            ElementContentIterator _iter_30ba48a5aa0e49a186477fcb4da4e9ae = default(ElementContentIterator);
-            AttributeIterator _iter_fa6ba5a360de40f29347dd72da42b135 = default(AttributeIterator);
-            ElementContentIterator _iter_85151e14cab043d8b193ddf94e198055 = default(ElementContentIterator);
-            NodeKindContentIterator _iter_34f73fefccf542edb157f1b9a997bb31 = default(NodeKindContentIterator);
+            ElementContentIterator ntpSettingsIter = default(ElementContentIterator);
+            AttributeIterator ntpAttributeIter = default(AttributeIterator);
+            ElementContentIterator masterSwitchSettingsIter = default(ElementContentIterator);
+            NodeKindContentIterator masterSwitchChildIter = default(NodeKindContentIterator);
             XPathNavigator sync = default(XPathNavigator);
-            ElementContentIterator _iter_945317ad66d54b6e87568d0fe7d00207 = default(ElementContentIterator);
-            ElementContentIterator _iter_cc46da07ddd7489290b06a1e7510f034 = default(ElementContentIterator);
+            ElementContentIterator allowAllSettingsIter = default(ElementContentIterator);
+            ElementContentIterator allowAllIter = default(ElementContentIterator);
             XPathNavigator sync0 = default(XPathNavigator);
-            ElementContentIterator _iter_bf577cdb383b4ae6bc1001c1561ec11f = default(ElementContentIterator);
-            ElementContentIterator _iter_7245f6380ed040b280e567e07a8c3873 = default(ElementContentIterator);
+            ElementContentIterator allowOutgoingSettingsIter = default(ElementContentIterator);
+            ElementContentIterator allowOutgoingIter = default(ElementContentIterator);
             XPathNavigator sync1 = default(XPathNavigator);
-            ElementContentIterator _iter_84e45660c90747daa6287046f2e246db = default(ElementContentIterator);
-            NodeKindContentIterator _iter_014660c43f10457e8ea4b09bb35c6c5e = default(NodeKindContentIterator);
+            ElementContentIterator timerSettingsIter = default(ElementContentIterator);
+            NodeKindContentIterator timerChildIter = default(NodeKindContentIterator);
             XPathNavigator sync2 = default(XPathNavigator);
             XPathNavigator sync3 = default(XPathNavigator);
             XmlQueryNodeSequence seq = default(XmlQueryNodeSequence);
-            ElementContentIterator _iter_84ae3f8e71ae426a9d30ce22e2ede1f4 = default(ElementContentIterator);
-            NodeKindContentIterator _iter_86a4a90cf3a3404ab466e0b906e7c748 = default(NodeKindContentIterator);
+            ElementContentIterator timerSecondsSettingsIter = default(ElementContentIterator);
+            NodeKindContentIterator timerSecondsChildIter = default(NodeKindContentIterator);
             XPathNavigator sync4 = default(XPathNavigator);
             XPathNavigator sync5 = default(XPathNavigator);
-            ElementContentIterator _iter_51115e6801ae4c5fa5f58982bb869f89 = default(ElementContentIterator);
-            NodeKindContentIterator _iter_c8cdf92b9705436ebe2d6e58fad44c1b = default(NodeKindContentIterator);
+            ElementContentIterator switchSettingsIter = default(ElementContentIterator);
+            NodeKindContentIterator switchChildIter = default(NodeKindContentIterator);
             XPathNavigator sync6 = default(XPathNavigator);
-            AttributeIterator _iter_1a5e632c9a3c4cb29f78770be37cc752 = default(AttributeIterator);
+            AttributeIterator switchAttributeIter = default(AttributeIterator);
             XmlQueryOutput output = runtime.Output;
             output.WriteStartElementLocalName("LI");
             output.StartElementContentUnchecked();
@@ -158,37 +158,37 @@
             output.WriteStringUnchecked("Firewall enable/disable");
             output.WriteEndElementUnchecked("I");
             output.WriteStartElementLocalName("UL");
-            _iter_30ba48a5aa0e49a186477fcb4da4e9ae.Create(input, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
-            while (_iter_30ba48a5aa0e49a186477fcb4da4e9ae.MoveNext()) {
-                _iter_fa6ba5a360de40f29347dd72da42b135.Create(_iter_30ba48a5aa0e49a186477fcb4da4e9ae.Current);
-                while (_iter_fa6ba5a360de40f29347dd72da42b135.MoveNext()) {
+            ntpSettingsIter.Create(input, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
+            while (ntpSettingsIter.MoveNext()) {
+                ntpAttributeIter.Create(ntpSettingsIter.Current);
+                while (ntpAttributeIter.MoveNext()) {
                     // Only attributes whose qualified name starts with "NTP" are listed. This
                     // filter works on attributes of the matched elements, not on child elements.
-                    if (System.Xml.Xsl.Runtime.XsltFunctions.StartsWith((_iter_fa6ba5a360de40f29347dd72da42b135.Current.Prefix.Length != 0 ? string.Concat(_iter_fa6ba5a360de40f29347dd72da42b135.Current.Prefix, ":", _iter_fa6ba5a360de40f29347dd72da42b135.Current.LocalName) : _iter_fa6ba5a360de40f29347dd72da42b135.Current.LocalName), "NTP")) {
+                    if (System.Xml.Xsl.Runtime.XsltFunctions.StartsWith((ntpAttributeIter.Current.Prefix.Length != 0 ? string.Concat(ntpAttributeIter.Current.Prefix, ":", ntpAttributeIter.Current.LocalName) : ntpAttributeIter.Current.LocalName), "NTP")) {
                         output.WriteStartElementLocalName("LI");
                         output.StartElementContentUnchecked();
                         output.WriteStartElementUnchecked("I");
                         output.StartElementContentUnchecked();
-                        output.WriteStringUnchecked(((_iter_fa6ba5a360de40f29347dd72da42b135.Current.Prefix.Length != 0 ? string.Concat(_iter_fa6ba5a360de40f29347dd72da42b135.Current.Prefix, ":", _iter_fa6ba5a360de40f29347dd72da42b135.Current.LocalName) : _iter_fa6ba5a360de40f29347dd72da42b135.Current.LocalName) + ": "));
+                        output.WriteStringUnchecked(((ntpAttributeIter.Current.Prefix.Length != 0 ? string.Concat(ntpAttributeIter.Current.Prefix, ":", ntpAttributeIter.Current.LocalName) : ntpAttributeIter.Current.LocalName) + ": "));
                         output.WriteEndElementUnchecked("I");
-                        output.WriteStringUnchecked(_iter_fa6ba5a360de40f29347dd72da42b135.Current.Value);
+                        output.WriteStringUnchecked(ntpAttributeIter.Current.Value);
                         output.WriteEndElement();
                     }
                 }
             }
-            _iter_85151e14cab043d8b193ddf94e198055.Create(input, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
+            masterSwitchSettingsIter.Create(input, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
             bool masterSwitchOn = false;
             // Checking the flag in the loop condition ends the search at the first element with
             // the attribute equal to "1". The inner break only leaves the child loop, so the flag
             // is what stops the outer one.
-            while (!masterSwitchOn && _iter_85151e14cab043d8b193ddf94e198055.MoveNext()) {
-                _iter_34f73fefccf542edb157f1b9a997bb31.Create(_iter_85151e14cab043d8b193ddf94e198055.Current, System.Xml.XPath.XPathNodeType.Element);
-                while (_iter_34f73fefccf542edb157f1b9a997bb31.MoveNext()) {
+            while (!masterSwitchOn && masterSwitchSettingsIter.MoveNext()) {
+                masterSwitchChildIter.Create(masterSwitchSettingsIter.Current, System.Xml.XPath.XPathNodeType.Element);
+                while (masterSwitchChildIter.MoveNext()) {
                     // The match is a prefix test on the qualified name, so names with any suffix
                     // also match, e.g. "MasterSwitchX". If a namespace prefix is present, the
                     // qualified name begins with that prefix instead, and the test fails.
-                    if (System.Xml.Xsl.Runtime.XsltFunctions.StartsWith((_iter_34f73fefccf542edb157f1b9a997bb31.Current.Prefix.Length != 0 ? string.Concat(_iter_34f73fefccf542edb157f1b9a997bb31.Current.Prefix, ":", _iter_34f73fefccf542edb157f1b9a997bb31.Current.LocalName) : _iter_34f73fefccf542edb157f1b9a997bb31.Current.LocalName), "MasterSwitch")) {
-                        sync = SyncToNavigator(sync, _iter_34f73fefccf542edb157f1b9a997bb31.Current);
+                    if (System.Xml.Xsl.Runtime.XsltFunctions.StartsWith((masterSwitchChildIter.Current.Prefix.Length != 0 ? string.Concat(masterSwitchChildIter.Current.Prefix, ":", masterSwitchChildIter.Current.LocalName) : masterSwitchChildIter.Current.LocalName), "MasterSwitch")) {
+                        sync = SyncToNavigator(sync, masterSwitchChildIter.Current);
                         // The comparison is an exact string compare: only the text "1" counts as
                         // on. Values such as "true" or " 1" leave the section below hidden.
                         if (sync.MoveToAttribute(runtime.GetAtomizedName(10), runtime.GetAtomizedName(1)) && string.Equals(sync.Value, "1")) {
@@ -207,12 +207,12 @@
                 output.StartElementContentUnchecked();
                 output.WriteStringUnchecked("When disabled: ");
                 output.WriteEndElementUnchecked("I");
-                _iter_945317ad66d54b6e87568d0fe7d00207.Create(input, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
+                allowAllSettingsIter.Create(input, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
                 bool allowAll = false;
-                while (!allowAll && _iter_945317ad66d54b6e87568d0fe7d00207.MoveNext()) {
-                    _iter_cc46da07ddd7489290b06a1e7510f034.Create(_iter_945317ad66d54b6e87568d0fe7d00207.Current, runtime.GetAtomizedName(406), runtime.GetAtomizedName(1));
-                    while (_iter_cc46da07ddd7489290b06a1e7510f034.MoveNext()) {
-                        sync0 = SyncToNavigator(sync0, _iter_cc46da07ddd7489290b06a1e7510f034.Current);
+                while (!allowAll && allowAllSettingsIter.MoveNext()) {
+                    allowAllIter.Create(allowAllSettingsIter.Current, runtime.GetAtomizedName(406), runtime.GetAtomizedName(1));
+                    while (allowAllIter.MoveNext()) {
+                        sync0 = SyncToNavigator(sync0, allowAllIter.Current);
                         if (sync0.MoveToAttribute(runtime.GetAtomizedName(10), runtime.GetAtomizedName(1)) && string.Equals(sync0.Value, "1")) {
                             allowAll = true;
                             break;
@@ -225,12 +225,12 @@
                 if (allowAll) {
                     output.WriteStringUnchecked("Allow all traffic");
                 }
-                _iter_bf577cdb383b4ae6bc1001c1561ec11f.Create(input, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
+                allowOutgoingSettingsIter.Create(input, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
                 bool allowOutgoing = false;
-                while (!allowOutgoing && _iter_bf577cdb383b4ae6bc1001c1561ec11f.MoveNext()) {
-                    _iter_7245f6380ed040b280e567e07a8c3873.Create(_iter_bf577cdb383b4ae6bc1001c1561ec11f.Current, runtime.GetAtomizedName(407), runtime.GetAtomizedName(1));
-                    while (_iter_7245f6380ed040b280e567e07a8c3873.MoveNext()) {
-                        sync1 = SyncToNavigator(sync1, _iter_7245f6380ed040b280e567e07a8c3873.Current);
+                while (!allowOutgoing && allowOutgoingSettingsIter.MoveNext()) {
+                    allowOutgoingIter.Create(allowOutgoingSettingsIter.Current, runtime.GetAtomizedName(407), runtime.GetAtomizedName(1));
+                    while (allowOutgoingIter.MoveNext()) {
+                        sync1 = SyncToNavigator(sync1, allowOutgoingIter.Current);
                         if (sync1.MoveToAttribute(runtime.GetAtomizedName(10), runtime.GetAtomizedName(1)) && string.Equals(sync1.Value, "1")) {
                             allowOutgoing = true;
                             break;
@@ -254,12 +254,12 @@
                 // qualifying element counts. If none qualifies, the text stays empty and "
                 // seconds" is still written with no number in front.
                 bool timerFound = false;
-                _iter_84e45660c90747daa6287046f2e246db.Create(input, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
-                while (!timerFound && _iter_84e45660c90747daa6287046f2e246db.MoveNext()) {
-                    _iter_014660c43f10457e8ea4b09bb35c6c5e.Create(_iter_84e45660c90747daa6287046f2e246db.Current, System.Xml.XPath.XPathNodeType.Element);
-                    while (_iter_014660c43f10457e8ea4b09bb35c6c5e.MoveNext()) {
-                        if (System.Xml.Xsl.Runtime.XsltFunctions.StartsWith((_iter_014660c43f10457e8ea4b09bb35c6c5e.Current.Prefix.Length != 0 ? string.Concat(_iter_014660c43f10457e8ea4b09bb35c6c5e.Current.Prefix, ":", _iter_014660c43f10457e8ea4b09bb35c6c5e.Current.LocalName) : _iter_014660c43f10457e8ea4b09bb35c6c5e.Current.LocalName), "MasterSwitch")) {
-                            sync2 = SyncToNavigator(sync2, _iter_014660c43f10457e8ea4b09bb35c6c5e.Current);
+                timerSettingsIter.Create(input, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
+                while (!timerFound && timerSettingsIter.MoveNext()) {
+                    timerChildIter.Create(timerSettingsIter.Current, System.Xml.XPath.XPathNodeType.Element);
+                    while (timerChildIter.MoveNext()) {
+                        if (System.Xml.Xsl.Runtime.XsltFunctions.StartsWith((timerChildIter.Current.Prefix.Length != 0 ? string.Concat(timerChildIter.Current.Prefix, ":", timerChildIter.Current.LocalName) : timerChildIter.Current.LocalName), "MasterSwitch")) {
+                            sync2 = SyncToNavigator(sync2, timerChildIter.Current);
                             // Both attribute checks are needed. An element whose name starts with
                             // "MasterSwitch" but has no attribute of name index 10, or a value
                             // other than "1", is skipped even if it has the timer attribute.
@@ -268,7 +268,7 @@
                                     // A separate navigator is synced here because sync2 has moved
                                     // onto an attribute. Moving it again would start from the
                                     // attribute, not from the element.
-                                    sync3 = SyncToNavigator(sync3, _iter_014660c43f10457e8ea4b09bb35c6c5e.Current);
+                                    sync3 = SyncToNavigator(sync3, timerChildIter.Current);
                                     if (sync3.MoveToAttribute(runtime.GetAtomizedName(408), runtime.GetAtomizedName(1))) {
                                         text = sync3.Value;
                                         timerFound = true;
@@ -290,15 +290,15 @@
                 // an earlier run of this method must not leak into this call.
                 seq = XmlQueryNodeSequence.CreateOrReuse(seq);
                 XmlQueryNodeSequence results = seq;
-                _iter_84ae3f8e71ae426a9d30ce22e2ede1f4.Create(input, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
-                while (_iter_84ae3f8e71ae426a9d30ce22e2ede1f4.MoveNext()) {
-                    _iter_86a4a90cf3a3404ab466e0b906e7c748.Create(_iter_84ae3f8e71ae426a9d30ce22e2ede1f4.Current, System.Xml.XPath.XPathNodeType.Element);
-                    while (_iter_86a4a90cf3a3404ab466e0b906e7c748.MoveNext()) {
-                        if (System.Xml.Xsl.Runtime.XsltFunctions.StartsWith((_iter_86a4a90cf3a3404ab466e0b906e7c748.Current.Prefix.Length != 0 ? string.Concat(_iter_86a4a90cf3a3404ab466e0b906e7c748.Current.Prefix, ":", _iter_86a4a90cf3a3404ab466e0b906e7c748.Current.LocalName) : _iter_86a4a90cf3a3404ab466e0b906e7c748.Current.LocalName), "MasterSwitch")) {
-                            sync4 = SyncToNavigator(sync4, _iter_86a4a90cf3a3404ab466e0b906e7c748.Current);
+                timerSecondsSettingsIter.Create(input, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
+                while (timerSecondsSettingsIter.MoveNext()) {
+                    timerSecondsChildIter.Create(timerSecondsSettingsIter.Current, System.Xml.XPath.XPathNodeType.Element);
+                    while (timerSecondsChildIter.MoveNext()) {
+                        if (System.Xml.Xsl.Runtime.XsltFunctions.StartsWith((timerSecondsChildIter.Current.Prefix.Length != 0 ? string.Concat(timerSecondsChildIter.Current.Prefix, ":", timerSecondsChildIter.Current.LocalName) : timerSecondsChildIter.Current.LocalName), "MasterSwitch")) {
+                            sync4 = SyncToNavigator(sync4, timerSecondsChildIter.Current);
                             if (sync4.MoveToAttribute(runtime.GetAtomizedName(10), runtime.GetAtomizedName(1))) {
                                 if (string.Equals(sync4.Value, "1")) {
-                                    sync5 = SyncToNavigator(sync5, _iter_86a4a90cf3a3404ab466e0b906e7c748.Current);
+                                    sync5 = SyncToNavigator(sync5, timerSecondsChildIter.Current);
                                     if (sync5.MoveToAttribute(runtime.GetAtomizedName(408), runtime.GetAtomizedName(1))) {
                                         // Every matching attribute across all matched elements is
                                         // added, so this sequence can hold several nodes, while
@@ -320,31 +320,31 @@
                 output.WriteStringUnchecked(")");
                 output.WriteEndElement();
                 output.WriteEndElementUnchecked("LI");
-                _iter_51115e6801ae4c5fa5f58982bb869f89.Create(input, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
-                while (_iter_51115e6801ae4c5fa5f58982bb869f89.MoveNext()) {
-                    _iter_c8cdf92b9705436ebe2d6e58fad44c1b.Create(_iter_51115e6801ae4c5fa5f58982bb869f89.Current, System.Xml.XPath.XPathNodeType.Element);
-                    while (_iter_c8cdf92b9705436ebe2d6e58fad44c1b.MoveNext()) {
-                        if (System.Xml.Xsl.Runtime.XsltFunctions.StartsWith((_iter_c8cdf92b9705436ebe2d6e58fad44c1b.Current.Prefix.Length != 0 ? string.Concat(_iter_c8cdf92b9705436ebe2d6e58fad44c1b.Current.Prefix, ":", _iter_c8cdf92b9705436ebe2d6e58fad44c1b.Current.LocalName) : _iter_c8cdf92b9705436ebe2d6e58fad44c1b.Current.LocalName), "MasterSwitch")) {
-                            sync6 = SyncToNavigator(sync6, _iter_c8cdf92b9705436ebe2d6e58fad44c1b.Current);
+                switchSettingsIter.Create(input, runtime.GetAtomizedName(16), runtime.GetAtomizedName(1));
+                while (switchSettingsIter.MoveNext()) {
+                    switchChildIter.Create(switchSettingsIter.Current, System.Xml.XPath.XPathNodeType.Element);
+                    while (switchChildIter.MoveNext()) {
+                        if (System.Xml.Xsl.Runtime.XsltFunctions.StartsWith((switchChildIter.Current.Prefix.Length != 0 ? string.Concat(switchChildIter.Current.Prefix, ":", switchChildIter.Current.LocalName) : switchChildIter.Current.LocalName), "MasterSwitch")) {
+                            sync6 = SyncToNavigator(sync6, switchChildIter.Current);
                             if (sync6.MoveToAttribute(runtime.GetAtomizedName(10), runtime.GetAtomizedName(1))) {
                                 if (string.Equals(sync6.Value, "1")) {
                                     // This loop is not stopped after the first match. Each element
                                     // that passes the checks adds its attributes, so several
                                     // qualifying elements give repeated items.
-                                    _iter_1a5e632c9a3c4cb29f78770be37cc752.Create(_iter_c8cdf92b9705436ebe2d6e58fad44c1b.Current);
-                                    while (_iter_1a5e632c9a3c4cb29f78770be37cc752.MoveNext()) {
+                                    switchAttributeIter.Create(switchChildIter.Current);
+                                    while (switchAttributeIter.MoveNext()) {
                                         // The attributes named Enable and ActiveTimer are left out
                                         // here. Every other attribute of each qualifying element
                                         // is listed as its own item, in document order.
-                                        if ((string.Equals((_iter_1a5e632c9a3c4cb29f78770be37cc752.Current.Prefix.Length != 0 ? string.Concat(_iter_1a5e632c9a3c4cb29f78770be37cc752.Current.Prefix, ":", _iter_1a5e632c9a3c4cb29f78770be37cc752.Current.LocalName) : _iter_1a5e632c9a3c4cb29f78770be37cc752.Current.LocalName), "Enable")) == false) {
-                                            if ((string.Equals((_iter_1a5e632c9a3c4cb29f78770be37cc752.Current.Prefix.Length != 0 ? string.Concat(_iter_1a5e632c9a3c4cb29f78770be37cc752.Current.Prefix, ":", _iter_1a5e632c9a3c4cb29f78770be37cc752.Current.LocalName) : _iter_1a5e632c9a3c4cb29f78770be37cc752.Current.LocalName), "ActiveTimer")) == false) {
+                                        if ((string.Equals((switchAttributeIter.Current.Prefix.Length != 0 ? string.Concat(switchAttributeIter.Current.Prefix, ":", switchAttributeIter.Current.LocalName) : switchAttributeIter.Current.LocalName), "Enable")) == false) {
+                                            if ((string.Equals((switchAttributeIter.Current.Prefix.Length != 0 ? string.Concat(switchAttributeIter.Current.Prefix, ":", switchAttributeIter.Current.LocalName) : switchAttributeIter.Current.LocalName), "ActiveTimer")) == false) {
                                                 output.WriteStartElementUnchecked("LI");
                                                 output.StartElementContentUnchecked();
                                                 output.WriteStartElementUnchecked("I");
                                                 output.StartElementContentUnchecked();
-                                                output.WriteStringUnchecked(((_iter_1a5e632c9a3c4cb29f78770be37cc752.Current.Prefix.Length != 0 ? string.Concat(_iter_1a5e632c9a3c4cb29f78770be37cc752.Current.Prefix, ":", _iter_1a5e632c9a3c4cb29f78770be37cc752.Current.LocalName) : _iter_1a5e632c9a3c4cb29f78770be37cc752.Current.LocalName) + ": "));
+                                                output.WriteStringUnchecked(((switchAttributeIter.Current.Prefix.Length != 0 ? string.Concat(switchAttributeIter.Current.Prefix, ":", switchAttributeIter.Current.LocalName) : switchAttributeIter.Current.LocalName) + ": "));
                                                 output.WriteEndElementUnchecked("I");
-                                                output.WriteStringUnchecked(_iter_1a5e632c9a3c4cb29f78770be37cc752.Current.Value);
+                                                output.WriteStringUnchecked(switchAttributeIter.Current.Value);
                                                 output.WriteEndElementUnchecked("LI");
                                             }
                                         }
@@ -367,17 +367,17 @@
         /// header cells must stay in step with the cells WriteLocationSummaryRows writes per row.
         /// </summary>
         private static void WriteLocationSummary(XmlQueryRuntime runtime, XPathNavigator input) {
-            ElementContentIterator _iter_aae37e74867c4d2e95129d3ad3966df6 = default(ElementContentIterator);
-            ElementContentIterator _iter_c493e4e8a7674632a01c6230eeb7cb7b = default(ElementContentIterator);
+            ElementContentIterator autoLocationIter = default(ElementContentIterator);
+            ElementContentIterator autoLocationFrequencyIter = default(ElementContentIterator);
             XPathNavigator sync = default(XPathNavigator);
-            ElementContentIterator _iter_2662bbe7d2e4424c9112090bc430498a = default(ElementContentIterator);
+            ElementContentIterator autoLocationFrequencyValueIter = default(ElementContentIterator);
             XPathNavigator sync0 = default(XPathNavigator);
-            ElementContentIterator _iter_7b8b22cfb3cb4a8bb25d10841a67b1cc = default(ElementContentIterator);
-            ElementContentIterator _iter_75848cf6b2cf49ccb4f7ced59272138c = default(ElementContentIterator);
+            ElementContentIterator rememberLastLocationIter = default(ElementContentIterator);
+            ElementContentIterator rememberLastLocationCheckIter = default(ElementContentIterator);
             XPathNavigator sync1 = default(XPathNavigator);
             XPathNavigator sync2 = default(XPathNavigator);
-            ElementContentIterator _iter_21f3b2fd0ed04c9bb16a5f4b10719264 = default(ElementContentIterator);
-            ElementContentIterator _iter_2537dc9ee59f4a7b928e130b2083a5fa = default(ElementContentIterator);
+            ElementContentIterator notificationIter = default(ElementContentIterator);
+            ElementContentIterator notificationMessageIter = default(ElementContentIterator);
             XmlQueryOutput output = runtime.Output;
             output.WriteStartElementLocalName("UL");
             output.StartElementContentUnchecked();
@@ -387,24 +387,24 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("AutoLocation Switching enabled: ");
             output.WriteEndElementUnchecked("B");
-            _iter_aae37e74867c4d2e95129d3ad3966df6.Create(input, runtime.GetAtomizedName(409), runtime.GetAtomizedName(1));
+            autoLocationIter.Create(input, runtime.GetAtomizedName(409), runtime.GetAtomizedName(1));
             string text;
             // Only the first matching element's string value is shown. Later matches are ignored,
             // and no match gives an empty value.
-            if (_iter_aae37e74867c4d2e95129d3ad3966df6.MoveNext()) {
-                text = _iter_aae37e74867c4d2e95129d3ad3966df6.Current.Value;
+            if (autoLocationIter.MoveNext()) {
+                text = autoLocationIter.Current.Value;
             }
             else {
                 text = "";
             }
             output.WriteStringUnchecked(text);
             output.WriteEndElementUnchecked("LI");
-            _iter_c493e4e8a7674632a01c6230eeb7cb7b.Create(input, runtime.GetAtomizedName(409), runtime.GetAtomizedName(1));
+            autoLocationFrequencyIter.Create(input, runtime.GetAtomizedName(409), runtime.GetAtomizedName(1));
             bool hasFrequency = false;
             // This only checks whether any match has the frequency attribute. The frequency item
             // is left out entirely when no match has it, rather than being shown empty.
-            while (_iter_c493e4e8a7674632a01c6230eeb7cb7b.MoveNext()) {
-                sync = SyncToNavigator(sync, _iter_c493e4e8a7674632a01c6230eeb7cb7b.Current);
+            while (autoLocationFrequencyIter.MoveNext()) {
+                sync = SyncToNavigator(sync, autoLocationFrequencyIter.Current);
                 if (sync.MoveToAttribute(runtime.GetAtomizedName(410), runtime.GetAtomizedName(1))) {
                     hasFrequency = true;
                     break;
@@ -418,11 +418,11 @@
                 output.WriteStringUnchecked("AutoLocation Switching Frequency: ");
                 output.WriteEndElementUnchecked("B");
                 string text1 = "";
-                _iter_2662bbe7d2e4424c9112090bc430498a.Create(input, runtime.GetAtomizedName(409), runtime.GetAtomizedName(1));
+                autoLocationFrequencyValueIter.Create(input, runtime.GetAtomizedName(409), runtime.GetAtomizedName(1));
                 // The first match that has the attribute wins. This is the same element that made
                 // the check above true, so the value is never left empty here.
-                while (_iter_2662bbe7d2e4424c9112090bc430498a.MoveNext()) {
-                    sync0 = SyncToNavigator(sync0, _iter_2662bbe7d2e4424c9112090bc430498a.Current);
+                while (autoLocationFrequencyValueIter.MoveNext()) {
+                    sync0 = SyncToNavigator(sync0, autoLocationFrequencyValueIter.Current);
                     if (sync0.MoveToAttribute(runtime.GetAtomizedName(410), runtime.GetAtomizedName(1))) {
                         text1 = sync0.Value;
                         break;
@@ -438,10 +438,10 @@
             output.StartElementContentUnchecked();
             output.WriteStringUnchecked("Remember Last Location: ");
             output.WriteEndElementUnchecked("B");
-            _iter_7b8b22cfb3cb4a8bb25d10841a67b1cc.Create(input, runtime.GetAtomizedName(411), runtime.GetAtomizedName(1));
+            rememberLastLocationIter.Create(input, runtime.GetAtomizedName(411), runtime.GetAtomizedName(1));
             string text3;
-            if (_iter_7b8b22cfb3cb4a8bb25d10841a67b1cc.MoveNext()) {
-                text3 = _iter_7b8b22cfb3cb4a8bb25d10841a67b1cc.Current.Value;
+            if (rememberLastLocationIter.MoveNext()) {
+                text3 = rememberLastLocationIter.Current.Value;
             }
             else {
                 text3 = "";
@@ -450,8 +450,8 @@
             // A second walk over the same name checks for absence. When no element exists, "1" is
             // written as the shown default. When an element exists but is empty, nothing is
             // written.
-            _iter_75848cf6b2cf49ccb4f7ced59272138c.Create(input, runtime.GetAtomizedName(411), runtime.GetAtomizedName(1));
-            if (_iter_75848cf6b2cf49ccb4f7ced59272138c.MoveNext() == false) {
+            rememberLastLocationCheckIter.Create(input, runtime.GetAtomizedName(411), runtime.GetAtomizedName(1));
+            if (rememberLastLocationCheckIter.MoveNext() == false) {
                 output.WriteStringUnchecked("1");
             }
             output.WriteEndElementUnchecked("LI");
@@ -465,9 +465,9 @@
             // The value is read from the first match carrying the attribute of name index 10.
             // Matches without it are passed over, and if none has it the item shows only its
             // label.
-            _iter_21f3b2fd0ed04c9bb16a5f4b10719264.Create(input, runtime.GetAtomizedName(412), runtime.GetAtomizedName(1));
-            while (_iter_21f3b2fd0ed04c9bb16a5f4b10719264.MoveNext()) {
-                sync1 = SyncToNavigator(sync1, _iter_21f3b2fd0ed04c9bb16a5f4b10719264.Current);
+            notificationIter.Create(input, runtime.GetAtomizedName(412), runtime.GetAtomizedName(1));
+            while (notificationIter.MoveNext()) {
+                sync1 = SyncToNavigator(sync1, notificationIter.Current);
                 if (sync1.MoveToAttribute(runtime.GetAtomizedName(10), runtime.GetAtomizedName(1))) {
                     text5 = sync1.Value;
                     break;
@@ -484,9 +484,9 @@
             string text7 = "";
             // This reads the first match that has the message attribute, on its own. It may come
             // from a different element than the notification value above.
-            _iter_2537dc9ee59f4a7b928e130b2083a5fa.Create(input, runtime.GetAtomizedName(412), runtime.GetAtomizedName(1));
-            while (_iter_2537dc9ee59f4a7b928e130b2083a5fa.MoveNext()) {
-                sync2 = SyncToNavigator(sync2, _iter_2537dc9ee59f4a7b928e130b2083a5fa.Current);
+            notificationMessageIter.Create(input, runtime.GetAtomizedName(412), runtime.GetAtomizedName(1));
+            while (notificationMessageIter.MoveNext()) {
+                sync2 = SyncToNavigator(sync2, notificationMessageIter.Current);
                 if (sync2.MoveToAttribute(runtime.GetAtomizedName(413), runtime.GetAtomizedName(1))) {
                     text7 = sync2.Value;
                     break;

@@ -16,10 +16,10 @@ public static partial class SEP11_Serdef_dat {
     /// </summary>
     private static void WriteMacListSettings(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
         NodeKindContentIterator iter = new NodeKindContentIterator();
-        ElementContentIterator iter_i_k_m = new ElementContentIterator();
-        ElementContentIterator iter_i_k_n = new ElementContentIterator();
-        ElementContentIterator iter_i_k_o = new ElementContentIterator();
-        ElementContentIterator iter_i_k_p = new ElementContentIterator();
+        ElementContentIterator itemIter = new ElementContentIterator();
+        ElementContentIterator entryIter = new ElementContentIterator();
+        ElementContentIterator listValueIter = new ElementContentIterator();
+        ElementContentIterator listValueItemIter = new ElementContentIterator();
         XmlQueryOutput output = runtime.Output;
         iter.Create(context, XPathNodeType.Element);
         while (iter.MoveNext()) {
@@ -43,23 +43,23 @@ public static partial class SEP11_Serdef_dat {
                 // appear grouped by kind, not in document order. Each item is followed by ", ", so
                 // the last one keeps a trailing separator. An empty list prints nothing after the
                 // label.
-                iter_i_k_m.Create(iter.Current, runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
-                while (iter_i_k_m.MoveNext()) {
-                    output.WriteStringUnchecked(iter_i_k_m.Current.Value);
+                itemIter.Create(iter.Current, runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
+                while (itemIter.MoveNext()) {
+                    output.WriteStringUnchecked(itemIter.Current.Value);
                     output.WriteStringUnchecked(", ");
                 }
-                iter_i_k_n.Create(iter.Current, runtime.GetAtomizedName(259), runtime.GetAtomizedName(1));
-                while (iter_i_k_n.MoveNext()) {
-                    output.WriteStringUnchecked(iter_i_k_n.Current.Value);
+                entryIter.Create(iter.Current, runtime.GetAtomizedName(259), runtime.GetAtomizedName(1));
+                while (entryIter.MoveNext()) {
+                    output.WriteStringUnchecked(entryIter.Current.Value);
                     output.WriteStringUnchecked(", ");
                 }
                 // Only children of the first name are read inside these wrapper elements. Other
                 // content under a wrapper is ignored.
-                iter_i_k_o.Create(iter.Current, runtime.GetAtomizedName(274), runtime.GetAtomizedName(1));
-                while (iter_i_k_o.MoveNext()) {
-                    iter_i_k_p.Create(iter_i_k_o.Current, runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
-                    while (iter_i_k_p.MoveNext()) {
-                        output.WriteStringUnchecked(iter_i_k_p.Current.Value);
+                listValueIter.Create(iter.Current, runtime.GetAtomizedName(274), runtime.GetAtomizedName(1));
+                while (listValueIter.MoveNext()) {
+                    listValueItemIter.Create(listValueIter.Current, runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
+                    while (listValueItemIter.MoveNext()) {
+                        output.WriteStringUnchecked(listValueItemIter.Current.Value);
                         output.WriteStringUnchecked(", ");
                     }
                 }
@@ -79,8 +79,8 @@ public static partial class SEP11_Serdef_dat {
     /// </summary>
     private static void WriteMacAnnotatedAttributeList(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> AVDefLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVCmdScanOpt) {
         AttributeIterator iter = new AttributeIterator();
-        XPathNavigator vLocation_i_k_n = null;
-        XPathNavigator vLocation_i_k_n_i = null;
+        XPathNavigator parentNav = null;
+        XPathNavigator applyModeNav = null;
         XmlQueryOutput output = runtime.Output;
         output.WriteStartElementLocalName("UL");
         iter.Create(context);
@@ -98,11 +98,11 @@ public static partial class SEP11_Serdef_dat {
                 // element that carries "locked". If that attribute is missing, the note shows
                 // "ApplyMode: " with nothing after it. SyncToNavigator reuses the navigator across
                 // iterations instead of cloning each time.
-                vLocation_i_k_n = SyncToNavigator(vLocation_i_k_n, iter.Current);
-                if (vLocation_i_k_n.MoveToParent()) {
-                    vLocation_i_k_n_i = SyncToNavigator(vLocation_i_k_n_i, vLocation_i_k_n);
-                    if (vLocation_i_k_n_i.MoveToAttribute(runtime.GetAtomizedName(160), runtime.GetAtomizedName(1))) {
-                        output.WriteStringUnchecked(vLocation_i_k_n_i.Value);
+                parentNav = SyncToNavigator(parentNav, iter.Current);
+                if (parentNav.MoveToParent()) {
+                    applyModeNav = SyncToNavigator(applyModeNav, parentNav);
+                    if (applyModeNav.MoveToAttribute(runtime.GetAtomizedName(160), runtime.GetAtomizedName(1))) {
+                        output.WriteStringUnchecked(applyModeNav.Value);
                     } else {
                         output.WriteStringUnchecked("");
                     }
@@ -203,13 +203,13 @@ public static partial class SEP11_Serdef_dat {
     /// </summary>
     private static void WriteMacListSettingsWithAttributes(XmlQueryRuntime runtime, XPathNavigator context, IList<XPathNavigator> MacAVCmdScanOpt, IList<XPathNavigator> MacAVAdmScanOpt, IList<XPathNavigator> MacAVDefLink, IList<XPathNavigator> MacAVAPLink, IList<XPathNavigator> LocationOSPPolicy, IList<XPathNavigator> LocationSecurityPolicy, IList<XPathNavigator> ArbLink, IList<XPathNavigator> LocationDevMgr, IList<XPathNavigator> MacLocationDevMgr, IList<XPathNavigator> AVAPLink, IList<XPathNavigator> AVEmailLink, IList<XPathNavigator> AVCmdScanOpt, IList<XPathNavigator> AVAdmScanOpt, IList<XPathNavigator> AVGenLink, IList<XPathNavigator> AVQuaLink, IList<XPathNavigator> AVDefLink) {
         NodeKindContentIterator iter = new NodeKindContentIterator();
-        ElementContentIterator iter_i_k_m = new ElementContentIterator();
-        ElementContentIterator iter_i_k_n = new ElementContentIterator();
-        ElementContentIterator iter_i_k_o = new ElementContentIterator();
-        ElementContentIterator iter_i_k_p = new ElementContentIterator();
-        AttributeIterator iter_i_k_q = new AttributeIterator();
-        XPathNavigator vLocation_i_k_r = null;
-        XPathNavigator vLocation_i_k_r_i = null;
+        ElementContentIterator itemIter = new ElementContentIterator();
+        ElementContentIterator entryIter = new ElementContentIterator();
+        ElementContentIterator listValueIter = new ElementContentIterator();
+        ElementContentIterator listValueItemIter = new ElementContentIterator();
+        AttributeIterator attributeIter = new AttributeIterator();
+        XPathNavigator parentNav = null;
+        XPathNavigator applyModeNav = null;
         XmlQueryOutput output = runtime.Output;
         iter.Create(context, XPathNodeType.Element);
         while (iter.MoveNext()) {
@@ -222,21 +222,21 @@ public static partial class SEP11_Serdef_dat {
             output.WriteEndElementUnchecked("I");
             if ((iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("ExtensionsList") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("SelectedExtensionsList") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("Folders") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("Recipients") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("FileListingDetails") || (iter.Current.Prefix + ((iter.Current.Prefix.Length != 0) ? ":" : "") + iter.Current.LocalName).Equals("Items")) {
 
-                iter_i_k_m.Create(iter.Current, runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
-                while (iter_i_k_m.MoveNext()) {
-                    output.WriteStringUnchecked(iter_i_k_m.Current.Value);
+                itemIter.Create(iter.Current, runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
+                while (itemIter.MoveNext()) {
+                    output.WriteStringUnchecked(itemIter.Current.Value);
                     output.WriteStringUnchecked(", ");
                 }
-                iter_i_k_n.Create(iter.Current, runtime.GetAtomizedName(259), runtime.GetAtomizedName(1));
-                while (iter_i_k_n.MoveNext()) {
-                    output.WriteStringUnchecked(iter_i_k_n.Current.Value);
+                entryIter.Create(iter.Current, runtime.GetAtomizedName(259), runtime.GetAtomizedName(1));
+                while (entryIter.MoveNext()) {
+                    output.WriteStringUnchecked(entryIter.Current.Value);
                     output.WriteStringUnchecked(", ");
                 }
-                iter_i_k_o.Create(iter.Current, runtime.GetAtomizedName(274), runtime.GetAtomizedName(1));
-                while (iter_i_k_o.MoveNext()) {
-                    iter_i_k_p.Create(iter_i_k_o.Current, runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
-                    while (iter_i_k_p.MoveNext()) {
-                        output.WriteStringUnchecked(iter_i_k_p.Current.Value);
+                listValueIter.Create(iter.Current, runtime.GetAtomizedName(274), runtime.GetAtomizedName(1));
+                while (listValueIter.MoveNext()) {
+                    listValueItemIter.Create(listValueIter.Current, runtime.GetAtomizedName(3), runtime.GetAtomizedName(1));
+                    while (listValueItemIter.MoveNext()) {
+                        output.WriteStringUnchecked(listValueItemIter.Current.Value);
                         output.WriteStringUnchecked(", ");
                     }
                 }
@@ -246,20 +246,20 @@ public static partial class SEP11_Serdef_dat {
             output.WriteEndElement();
             // As in WriteMacListSettings, this UL comes after the closed LI, so it is a sibling of it.
             output.WriteStartElementLocalName("UL");
-            iter_i_k_q.Create(iter.Current);
-            while (iter_i_k_q.MoveNext()) {
-                if ((iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName).Equals("locked")) {
+            attributeIter.Create(iter.Current);
+            while (attributeIter.MoveNext()) {
+                if ((attributeIter.Current.Prefix + ((attributeIter.Current.Prefix.Length != 0) ? ":" : "") + attributeIter.Current.LocalName).Equals("locked")) {
                     output.WriteStartElementLocalName("I");
                     output.WriteStartAttributeUnchecked("class");
                     output.WriteStringUnchecked("small applymode");
                     output.WriteEndAttributeUnchecked();
                     output.StartElementContentUnchecked();
                     output.WriteStringUnchecked(" (ApplyMode: ");
-                    vLocation_i_k_r = SyncToNavigator(vLocation_i_k_r, iter_i_k_q.Current);
-                    if (vLocation_i_k_r.MoveToParent()) {
-                        vLocation_i_k_r_i = SyncToNavigator(vLocation_i_k_r_i, vLocation_i_k_r);
-                        if (vLocation_i_k_r_i.MoveToAttribute(runtime.GetAtomizedName(160), runtime.GetAtomizedName(1))) {
-                            output.WriteStringUnchecked(vLocation_i_k_r_i.Value);
+                    parentNav = SyncToNavigator(parentNav, attributeIter.Current);
+                    if (parentNav.MoveToParent()) {
+                        applyModeNav = SyncToNavigator(applyModeNav, parentNav);
+                        if (applyModeNav.MoveToAttribute(runtime.GetAtomizedName(160), runtime.GetAtomizedName(1))) {
+                            output.WriteStringUnchecked(applyModeNav.Value);
                         } else {
                             output.WriteStringUnchecked("");
                         }
@@ -267,31 +267,31 @@ public static partial class SEP11_Serdef_dat {
                         output.WriteStringUnchecked("");
                     }
                     output.WriteStringUnchecked(", Lock: ");
-                    output.WriteStringUnchecked(iter_i_k_q.Current.Value);
+                    output.WriteStringUnchecked(attributeIter.Current.Value);
                     output.WriteStringUnchecked(")");
                     output.WriteEndElement();
                 }
-                if ((iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName).Equals("Name")) {
+                if ((attributeIter.Current.Prefix + ((attributeIter.Current.Prefix.Length != 0) ? ":" : "") + attributeIter.Current.LocalName).Equals("Name")) {
                     continue;
                 }
-                if (XsltFunctions.StartsWith(iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName, "Lock")) {
+                if (XsltFunctions.StartsWith(attributeIter.Current.Prefix + ((attributeIter.Current.Prefix.Length != 0) ? ":" : "") + attributeIter.Current.LocalName, "Lock")) {
                     continue;
                 }
-                if (XsltFunctions.StartsWith(iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName, "ApplyMode")) {
+                if (XsltFunctions.StartsWith(attributeIter.Current.Prefix + ((attributeIter.Current.Prefix.Length != 0) ? ":" : "") + attributeIter.Current.LocalName, "ApplyMode")) {
                     continue;
                 }
-                if ((iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName).Equals("locked")) {
+                if ((attributeIter.Current.Prefix + ((attributeIter.Current.Prefix.Length != 0) ? ":" : "") + attributeIter.Current.LocalName).Equals("locked")) {
                     continue;
                 }
                 output.WriteStartElementLocalName("LI");
                 output.StartElementContentUnchecked();
                 output.WriteStartElementUnchecked("I");
                 output.StartElementContentUnchecked();
-                output.WriteStringUnchecked(iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName);
+                output.WriteStringUnchecked(attributeIter.Current.Prefix + ((attributeIter.Current.Prefix.Length != 0) ? ":" : "") + attributeIter.Current.LocalName);
                 output.WriteEndElementUnchecked("I");
                 output.WriteStringUnchecked(": ");
-                output.WriteStringUnchecked(iter_i_k_q.Current.Value);
-                WriteApplyModeAndLock(runtime, iter_i_k_q.Current, iter_i_k_q.Current.Prefix + ((iter_i_k_q.Current.Prefix.Length != 0) ? ":" : "") + iter_i_k_q.Current.LocalName);
+                output.WriteStringUnchecked(attributeIter.Current.Value);
+                WriteApplyModeAndLock(runtime, attributeIter.Current, attributeIter.Current.Prefix + ((attributeIter.Current.Prefix.Length != 0) ? ":" : "") + attributeIter.Current.LocalName);
                 output.WriteEndElement();
             }
             output.WriteEndElement();
@@ -325,11 +325,11 @@ public static partial class SEP11_Serdef_dat {
         output.WriteStringUnchecked("(location: ");
         output.WriteStartElementUnchecked("span");
         output.StartElementContentUnchecked();
-        XPathNavigator vLocation_i_k_p = null;
-        vLocation_i_k_p = SyncToNavigator(vLocation_i_k_p, context);
+        XPathNavigator nameNav = null;
+        nameNav = SyncToNavigator(nameNav, context);
         // If the location attribute is missing, the heading still renders as "(location: )" with
         // an empty span.
-        output.WriteStringUnchecked(vLocation_i_k_p.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) ? vLocation_i_k_p.Value : "");
+        output.WriteStringUnchecked(nameNav.MoveToAttribute(runtime.GetAtomizedName(14), runtime.GetAtomizedName(1)) ? nameNav.Value : "");
         output.WriteEndElementUnchecked("span");
         output.WriteStringUnchecked(")");
         output.WriteEndElementUnchecked("span");
